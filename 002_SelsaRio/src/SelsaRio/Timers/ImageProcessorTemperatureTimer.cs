@@ -1,0 +1,16 @@
+/*
+ * Declares a timer that adds nothing to BaseTimer beyond calling its parameterless constructor.
+ */
+using SelsaRio.Helper;
+using DeviceManagerSDKWrap;
+
+namespace SelsaRio.Timers
+{
+    class ImageProcessorTemperatureTimer : BaseTimer
+    {
+        public ImageProcessorTemperatureTimer()
+            : base()
+        {
+        }
+    }
+}
