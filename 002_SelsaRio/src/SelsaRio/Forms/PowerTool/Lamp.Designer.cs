@@ -1,3 +1,4 @@
+using ZenrolioLib.Utility;
 namespace SelsaRio.Forms.PowerTool
 {
     partial class Lamp

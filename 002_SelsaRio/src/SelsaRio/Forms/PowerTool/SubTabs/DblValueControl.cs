@@ -11,7 +11,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SelsaRio.CommonCore;
+using ZenrolioLib.Utility;
 using ComponentFactory.Krypton.Toolkit;
 using CoreLib;
 using DeviceManagerSDKWrap.Data;

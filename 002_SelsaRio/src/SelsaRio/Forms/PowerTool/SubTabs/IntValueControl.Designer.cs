@@ -32,7 +32,7 @@ namespace SelsaRio.Forms.PowerTool.SubTabs
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.txtValue = new SelsaRio.Forms.PowerTool.SubTabs.ValidatingIntTextField();
             this.lblLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.sliderIntValue = new SelsaRio.Forms.PowerTool.SubTabs.ZenrolioSlider();
+            this.sliderIntValue = new ZenrolioLib.Utility.ZenrolioSlider();
             ((System.ComponentModel.ISupportInitialize)(this.backPanel)).BeginInit();
             this.backPanel.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
@@ -143,7 +143,7 @@ namespace SelsaRio.Forms.PowerTool.SubTabs
 
         private ComponentFactory.Krypton.Toolkit.KryptonPanel backPanel;
         private ValidatingIntTextField txtValue;
-        private ZenrolioSlider sliderIntValue;
+        private ZenrolioLib.Utility.ZenrolioSlider sliderIntValue;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel lblLabel;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
     }
