@@ -16,7 +16,6 @@ using System.Text;
 using System.Windows.Forms;
 using DeviceManagerSDKWrap;
 using DeviceManagerSDKWrap.Data;
-using DeviceManagerSDKWrap.Parameter;
 using SelsaRio.Config;
 using SelsaRio.FakeSearchResults;
 using SelsaRio.Forms;

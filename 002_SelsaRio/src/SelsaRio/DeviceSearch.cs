@@ -17,7 +17,6 @@ using SelsaRio.Forms;
 using DeviceLocatorWorker;
 using CoreLib;
 using System.IO.Ports;
-using SelsaRio.Utilities;
 using System.Collections.ObjectModel;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Navigator;

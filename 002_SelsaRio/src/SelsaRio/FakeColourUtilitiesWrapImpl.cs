@@ -1,7 +1,6 @@
 /*
  * Colour utilities stub: the common gamut of two spaces is simply the first one passed.
  */
-using Utils;
 using DeviceManagerSDKWrap;
 
 namespace SelsaRio

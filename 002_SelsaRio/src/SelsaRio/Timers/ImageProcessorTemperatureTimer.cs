@@ -1,7 +1,6 @@
 /*
  * Declares a timer that adds nothing to BaseTimer beyond calling its parameterless constructor.
  */
-using SelsaRio.Helper;
 using DeviceManagerSDKWrap;
 
 namespace SelsaRio.Timers

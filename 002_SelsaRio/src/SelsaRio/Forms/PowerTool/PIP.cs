@@ -10,7 +10,6 @@
  * every programmatic widget change so the event handlers ignore it, and user events are queued
  * through ControlEventManager to handler methods that run on a worker thread.
  */
-using ZenrolioPowerToolTabCommon;
 using ComponentFactory.Krypton.Toolkit;
 using DeviceManagerSDKWrap;
 using DeviceManagerSDKWrap.Data;

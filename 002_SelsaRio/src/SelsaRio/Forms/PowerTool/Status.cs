@@ -19,7 +19,6 @@ using ComponentFactory.Krypton.Toolkit;
 using DeviceManagerSDKWrap;
 using DeviceManagerSDKWrap.Data;
 
-using SelsaRio.Managers;
 
 namespace SelsaRio.Forms.PowerTool
 {

@@ -14,7 +14,6 @@ using System.Threading;
 
 using DeviceManagerSDKWrap;
 using DeviceManagerSDKWrap.Data;
-using DeviceManagerSDKWrap.RemoteControlInterfaceWrap;
 using DeviceManagerSDKWrap.ControlInterfaceWrap;
 using System.Drawing;
 using Data = DeviceManagerSDKWrap.Data;
