@@ -1055,7 +1055,7 @@ namespace SelsaRio
                     item.checkPowerStatus(false);
                 }
 
-                if (item.PowerStatus != ControlInterfaceWrap.PowerStatusEnum.Unknown)
+                if (item.PowerStatus != ControlInterfaceWrap.PowerStatusEnum.eUnknown)
                 {
                     deviceViewControl.addDevice(item);
                 }
@@ -1190,22 +1190,22 @@ namespace SelsaRio
             DeviceAlertForm.AlertType type = DeviceAlertForm.AlertType.eWarning;
             switch (item.PowerStatus)
             {
-                case ControlInterfaceWrap.PowerStatusEnum.At_Standby:
+                case ControlInterfaceWrap.PowerStatusEnum.ePoweredOff:
                     alert = true;
                     type = DeviceAlertForm.AlertType.eWarning;
                     message = item.Name + " is currently off. \n\n You will be asked to power on the projector if you wish to restore.";
                     break;
-                case ControlInterfaceWrap.PowerStatusEnum.Warming:
+                case ControlInterfaceWrap.PowerStatusEnum.eTransitionToOff:
                     alert = true;
                     type = DeviceAlertForm.AlertType.eInfo;
                     message = item.Name + " is currently cooling down. \n\n Please wait for power cycle to complete.";
                     break;
-                case ControlInterfaceWrap.PowerStatusEnum.Start_Up:
+                case ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn:
                     alert = true;
                     type = DeviceAlertForm.AlertType.eInfo;
                     message = item.Name + " is currently powering up. \n\n Please wait for power cycle to complete.";
                     break;
-                case ControlInterfaceWrap.PowerStatusEnum.Ready:
+                case ControlInterfaceWrap.PowerStatusEnum.ePoweredOn:
                     break;
                 default:
                     alert = true;

@@ -790,7 +790,7 @@ namespace SelsaRio
             }
             Tag = Tag + "Status: ";
             
-            if (StatusData.ErrorLevel.Value == StatusInterfaceWrap.ErrorStatusEnum.eNone)
+            if (StatusData.ErrorLevel.Value == StatusInterfaceWrap.ErrorStatusEnum.None)
             {
                 Tag = Tag + "OK";
 

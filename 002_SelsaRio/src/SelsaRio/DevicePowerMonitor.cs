@@ -85,8 +85,8 @@ namespace SelsaRio
 
                 // A transition state keeps the loop polling. The callback fires at most once per
                 // thread, when a stable state is seen.
-                if (m_device.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.POWER_OFF ||
-                    m_device.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.POWER_ON)
+                if (m_device.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOff ||
+                    m_device.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                 {
                     exit = true;
                     if (m_callback != null)
@@ -177,8 +177,8 @@ namespace SelsaRio
             {
                 // Only monitors for devices caught mid-transition are started; devices already ON
                 // or OFF are left idle.
-                if (item.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.POWER_ON_TRANSITION ||
-                    item.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.POWER_OFF_TRANSITION)
+                if (item.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn ||
+                    item.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.eTransitionToOff)
                 {                
                     m_devicePowerMonitorList[item].startMonitor();
                 }

@@ -110,7 +110,7 @@ namespace SelsaRio
 		{
 			get
 			{
-				return PowerStatusEnum.kPoweredOn;
+				return PowerStatusEnum.ePoweredOn;
 			}
 		}
 

@@ -467,7 +467,7 @@ namespace SelsaRio.Forms
                 {
                     // Only an ON status marks the device alive; any other status just redraws the
                     // tab.
-                    if (m_newPowerStatus == ControlInterfaceWrap.PowerStatusEnum.ON)
+                    if (m_newPowerStatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                     {
                         m_device.isAlive(true);
                     }

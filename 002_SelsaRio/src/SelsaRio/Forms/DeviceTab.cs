@@ -337,7 +337,7 @@ namespace SelsaRio.Forms
             bool result = (m_deviceList.Count > 0);
             foreach (DeviceListItem device in m_deviceList)
             {
-                if (device.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.on)
+                if (device.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                 {
                     result = false;
                 }
@@ -355,7 +355,7 @@ namespace SelsaRio.Forms
             bool result = (m_deviceList.Count > 0);
             foreach (DeviceListItem device in m_deviceList)
             {
-                if (device.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.off)
+                if (device.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOff)
                 {
                     result = false;
                 }
@@ -388,8 +388,8 @@ namespace SelsaRio.Forms
         {
             foreach (DeviceListItem device in m_deviceList)
             {                                
-                if ((device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.warmingup) ||
-                    (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.cooling))
+                if ((device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn) ||
+                    (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.eTransitionToOff))
                 {
                     return true;
                 }
@@ -404,7 +404,7 @@ namespace SelsaRio.Forms
         {
             foreach (DeviceListItem device in m_deviceList)
             {
-                if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.off)
+                if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOff)
                 {
                     return true;
                 }
@@ -422,8 +422,8 @@ namespace SelsaRio.Forms
             bool result = (m_deviceList.Count > 0);
             foreach (DeviceListItem device in m_deviceList)
             {
-                if ((device.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.warmingup) &&
-                    (device.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.cooling))
+                if ((device.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn) &&
+                    (device.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.eTransitionToOff))
                 {
                     result = false;
                 }
@@ -657,7 +657,7 @@ namespace SelsaRio.Forms
             int maxSettingTestPattern = int.MaxValue;
             foreach (DeviceListItem device in m_deviceList)
             {
-                if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.on)
+                if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                 {
                     testPattern testPatternData = (testPattern)device.TestPatternData;
                     if (testPatternData != null)
@@ -699,7 +699,7 @@ namespace SelsaRio.Forms
             m_numberActiveTestPatterns = 0;
             foreach (DeviceListItem device in m_deviceList)
             {
-                if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.on)
+                if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                 {
                     testPattern testPatternData = (testPattern)device.TestPatternData;
                     if (testPatternData != null)

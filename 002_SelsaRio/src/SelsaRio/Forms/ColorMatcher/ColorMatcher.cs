@@ -103,7 +103,7 @@ namespace SelsaRio.Forms.ColorMatcher
                         DeviceManagerWrap.getInstance().setPower(1);
                         foreach (DeviceListItem device in m_deviceList)
                         {
-                            if (device.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.PowerStatus_Off)
+                            if (device.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOff)
                             {
                                 device.powerOn(false);
                                 if (DeviceMonitorManager != null)

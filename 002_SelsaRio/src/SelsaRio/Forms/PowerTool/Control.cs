@@ -80,10 +80,10 @@ namespace SelsaRio.Forms.PowerTool
             if (m_deviceList.Count == 1)
             {
                 DeviceListItem item = m_deviceList[0];
-                // A single device whose PowerStatus is NULL gets info, source and lens disabled,
+                // A single device whose PowerStatus is eUnknown gets info, source and lens disabled,
                 // and its labels keep their previous text because populatePowerControlInformation
                 // is skipped.
-                if (item.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.NULL)
+                if (item.PowerStatus != DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.eUnknown)
                 {
                     populatePowerControlInformation(item);  
                     setupSingleDeviceSelected(item, forceRefresh);
@@ -133,11 +133,11 @@ namespace SelsaRio.Forms.PowerTool
             {
                 switch (device.PowerStatus)
                 {
-                    case DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.OFF:
+                    case DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOff:
                          setupPowerOffMode(forceRefresh);
                         break;
 
-                    case DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ON:
+                    case DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOn:
                         setupSingleProjectorPowerOnMode(device, forceRefresh);
                         
                         break;

@@ -341,7 +341,7 @@ namespace SelsaRio.Forms.Ribbon
 			foreach (DeviceListItem device in m_deviceList)
 			{
 				ControlInterfaceWrap.PowerStatusEnum powerstatus = DeviceListItem.ConvertPowerStatus(device.ControlData.Power.Value);
-				if (powerstatus == ControlInterfaceWrap.PowerStatusEnum.ePowerStatus_Off)
+				if (powerstatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOff)
 				{
 					if (!device.isMobius())
 					{
@@ -362,7 +362,7 @@ namespace SelsaRio.Forms.Ribbon
 					|| ((backupFileType == BackupFileType.eMobiusBackupChannelFile) && ((device.isMobius()) || (device.isWild()))))
 				{
 					ControlInterfaceWrap.PowerStatusEnum powerstatus = DeviceListItem.ConvertPowerStatus(device.ControlData.Power.Value);
-					if (powerstatus == ControlInterfaceWrap.PowerStatusEnum.ePowerStatus_Off)
+					if (powerstatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOff)
 					{
 						if (doit)
 						{
@@ -370,9 +370,9 @@ namespace SelsaRio.Forms.Ribbon
 							// Asks the device to power on, waits for the On state with a limit of
 							// 60, and then reads the power state again. A device that is still not
 							// on is reported in an alert and then recorded as a failure below.
-							device.ControlData.waitForPowerStatus(ControlInterfaceWrap.PowerStatusEnum.ePowerStatus_On, 60);
+							device.ControlData.waitForPowerStatus(ControlInterfaceWrap.PowerStatusEnum.ePoweredOn, 60);
 							powerstatus = DeviceListItem.ConvertPowerStatus(device.ControlData.Power.Value);
-							if (powerstatus != ControlInterfaceWrap.PowerStatusEnum.ePowerStatus_On)
+							if (powerstatus != ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
 							{
 								showAlertDialog("Projector Error", device.Name + ": did not power up. Please check your projector connections.", DeviceAlertForm.AlertType.eError);
 							}
@@ -381,7 +381,7 @@ namespace SelsaRio.Forms.Ribbon
 					// This check also covers devices the user chose not to power up, which fail
 					// here with "Failed - Power is off".
 					powerstatus = DeviceListItem.ConvertPowerStatus(device.ControlData.Power.Value);
-					if (powerstatus != ControlInterfaceWrap.PowerStatusEnum.ePowerStatus_On)
+					if (powerstatus != ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
 					{
 						failedRestores.Add(new FailedBackupRestoreItem(device, "Failed - Power is off"));
 						continue;
@@ -494,9 +494,9 @@ namespace SelsaRio.Forms.Ribbon
 			foreach (DeviceListItem device in m_deviceList)
 			{
 				ControlInterfaceWrap.PowerStatusEnum powerstatus = DeviceListItem.ConvertPowerStatus(device.ControlData.Power.Value);
-				if ((powerstatus != ControlInterfaceWrap.PowerStatusEnum.ePowerStatus_On) && (powerstatus != ControlInterfaceWrap.PowerStatusEnum.ePowerStatus_Off))
+				if ((powerstatus != ControlInterfaceWrap.PowerStatusEnum.ePoweredOn) && (powerstatus != ControlInterfaceWrap.PowerStatusEnum.ePoweredOff))
 				{
-					if (powerstatus == ControlInterfaceWrap.PowerStatusEnum.ePowerStatus_NotConnected)
+					if (powerstatus == ControlInterfaceWrap.PowerStatusEnum.eUnknown)
 					{
 						showDeviceDisconnectedDialog();
 						return true;

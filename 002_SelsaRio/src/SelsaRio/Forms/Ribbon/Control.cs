@@ -101,7 +101,7 @@ namespace SelsaRio.Forms.Ribbon
             // first device stands in for the group wherever the values are shared.
             if (m_deviceList.Count == 1)
             {
-                if (m_deviceList[0].PowerStatus == ControlInterfaceWrap.PowerStatusEnum.ON)
+                if (m_deviceList[0].PowerStatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                 {
                     DeviceListItem dev = m_deviceList[0];
 
@@ -310,15 +310,15 @@ namespace SelsaRio.Forms.Ribbon
 
                 switch (powerStatus)
                 {
-                    case ControlInterfaceWrap.PowerStatusEnum.POWER_UP_PROCESS:
-                    case ControlInterfaceWrap.PowerStatusEnum.POWER_DOWN_PROCESS:
+                    case ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn:
+                    case ControlInterfaceWrap.PowerStatusEnum.eTransitionToOff:
                         break;
 
-                    case ControlInterfaceWrap.PowerStatusEnum.OFF:
+                    case ControlInterfaceWrap.PowerStatusEnum.ePoweredOff:
                         setupPowerOffMode(forceRefresh);
                         break;
 
-                    case ControlInterfaceWrap.PowerStatusEnum.ON:
+                    case ControlInterfaceWrap.PowerStatusEnum.ePoweredOn:
                         // Setting the flags and the combo selection must happen on the UI thread,
                         // so off-thread calls are marshalled with a blocking Invoke.
                         if (InvokeRequired)

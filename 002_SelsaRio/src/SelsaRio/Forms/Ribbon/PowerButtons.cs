@@ -54,13 +54,13 @@ namespace SelsaRio.Forms.Ribbon
                 bool hasPoweredOff = false;
                 foreach (DeviceListItem device in m_deviceList)
                 {
-                    if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.on ||
-                        device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.warmingup)
+                    if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOn ||
+                        device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn)
                     {
                         hasPoweredOn = true;
                     }
-                    else if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.off ||
-                        device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.cooling)
+                    else if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOff ||
+                        device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.eTransitionToOff)
                     {
                         hasPoweredOff = true;
                     }
@@ -102,7 +102,7 @@ namespace SelsaRio.Forms.Ribbon
                 // skipped when no manager is set.
                 foreach (DeviceListItem device in m_deviceList)
                 {
-                    if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.off)
+                    if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOff)
                     {
                         device.powerOn(false);
                         if (DeviceMonitorManager != null)
@@ -141,7 +141,7 @@ namespace SelsaRio.Forms.Ribbon
                 // re-added, so warming-up devices are not touched in this loop.
                 foreach (DeviceListItem device in m_deviceList)
                 {
-                    if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.on)
+                    if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                     {
                         device.powerOff(false);
                         if (DeviceMonitorManager != null)

@@ -278,7 +278,7 @@ namespace SelsaRio.Forms.Ribbon
                 if (device.isKomodo())
                 {
                     ControlInterfaceWrap.PowerStatusEnum power = DeviceListItem.ConvertPowerStatus(device.ControlData.Power.Value);
-                    if (power == ControlInterfaceWrap.PowerStatusEnum.PWR_STATUS_OFF && !device.isMobius())
+                    if (power == ControlInterfaceWrap.PowerStatusEnum.ePoweredOff && !device.isMobius())
                     {
                         poweredOffDevices.Add(device);
                     }
@@ -300,7 +300,7 @@ namespace SelsaRio.Forms.Ribbon
                     || (backupFileType == BackupFileType.eMobiusBackupPreferencesFile && (key.isMobius() || key.isWild())))
                 {
                     ControlInterfaceWrap.PowerStatusEnum powerhold = DeviceListItem.ConvertPowerStatus(key.ControlData.Power.Value);
-                    if (key.isKomodo() && powerhold == ControlInterfaceWrap.PowerStatusEnum.PWR_STATUS_OFF)
+                    if (key.isKomodo() && powerhold == ControlInterfaceWrap.PowerStatusEnum.ePoweredOff)
                     {
                         if (userPowerStatus)
                         {
@@ -309,9 +309,9 @@ namespace SelsaRio.Forms.Ribbon
                             // powerhold holds the result of the attempt.
                             key.ControlData.Power.Value = 1;
                             key.ControlData.updateProjector(DeviceManagerSDKWrap.Data.Control.POWER);
-                            key.ControlData.waitForPowerStatus(ControlInterfaceWrap.PowerStatusEnum.PWR_STATUS_ON, 60);
+                            key.ControlData.waitForPowerStatus(ControlInterfaceWrap.PowerStatusEnum.ePoweredOn, 60);
                             powerhold = DeviceListItem.ConvertPowerStatus(key.ControlData.Power.Value);
-                            if (powerhold != ControlInterfaceWrap.PowerStatusEnum.PWR_STATUS_ON)
+                            if (powerhold != ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                             {
                                 showAlertDialog("Projector Error", key.Name + ": did not power up. Please check your projector connections.", DeviceAlertForm.AlertType.eError);
                             }
@@ -320,7 +320,7 @@ namespace SelsaRio.Forms.Ribbon
                     // Komodo devices that are still not on, whether the user declined or power-up
                     // failed, are skipped and reported. Mobius and Wild devices get no power
                     // check.
-                    if (key.isKomodo() && powerhold != ControlInterfaceWrap.PowerStatusEnum.PWR_STATUS_ON)
+                    if (key.isKomodo() && powerhold != ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                     {
                         failedRestores.Add(new FailedBackupRestoreItem(key, "Failed - Power is off"));
                         continue;
@@ -416,10 +416,10 @@ namespace SelsaRio.Forms.Ribbon
             foreach (DeviceListItem key in m_deviceList)
             {
                 ControlInterfaceWrap.PowerStatusEnum status = DeviceListItem.ConvertPowerStatus(key.ControlData.Power.Value);
-                if (status != ControlInterfaceWrap.PowerStatusEnum.PWR_STATUS_ON
-                    && status != ControlInterfaceWrap.PowerStatusEnum.PWR_STATUS_OFF)
+                if (status != ControlInterfaceWrap.PowerStatusEnum.ePoweredOn
+                    && status != ControlInterfaceWrap.PowerStatusEnum.ePoweredOff)
                 {
-                    if (status == ControlInterfaceWrap.PowerStatusEnum.PWR_STATUS_DISCONNECTED)
+                    if (status == ControlInterfaceWrap.PowerStatusEnum.eUnknown)
                     {
                         showDeviceDisconnectedDialog();
                         return true;

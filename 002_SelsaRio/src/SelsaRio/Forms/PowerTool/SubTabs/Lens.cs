@@ -262,7 +262,7 @@ namespace SelsaRio.Forms.PowerTool.SubTabs
                                     }
                                 }                              
                             }
-                            else if (deviceItem.isKomodo() && (deviceItem.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.On))
+                            else if (deviceItem.isKomodo() && (deviceItem.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOn))
                             {
                                 zoomButtonEnabled = true;
                                 focusButtonEnabled = true;
