@@ -1,7 +1,7 @@
 /*
  * Defines event data that pairs a DeviceListItem with the DeviceStatusChange reported for it. Both
- * values are fixed at construction and exposed read-only. The file also declares a DataGrid
- * subclass that adds nothing to its base.
+ * values are fixed at construction and exposed read-only. The file also declares the listener that
+ * receives such events, the kinds of change, and a DataGrid subclass that adds nothing to its base.
  */
 using System;
 using System.Windows;
@@ -13,8 +13,21 @@ using DeviceManagerSDKWrap;
 
 namespace SelsaRio
 {
-    public class DeviceGridOverride : Microsoft.Windows.Controls.DataGrid
+    public class DeviceGridOverride : System.Windows.Controls.DataGrid
     {
+    }
+
+    /// <summary>
+    /// What changed on a device: its selection, or its power status.
+    /// </summary>
+    public enum DeviceStatusChange { eSelectionAdded, eSelectionRemoved, ePowerStatus }
+
+    /// <summary>
+    /// Implemented by whoever is told of a DeviceListItem's status changes.
+    /// </summary>
+    public interface IDeviceStatusUpdateListener
+    {
+        void deviceStatusUpdated(DeviceStatusUpdateEvent e);
     }
 
     public class DeviceStatusUpdateEvent : EventArgs
