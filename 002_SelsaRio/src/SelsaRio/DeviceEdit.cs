@@ -647,7 +647,7 @@ namespace SelsaRio
                 List<DeviceConfig> removeDevice = new List<DeviceConfig>();
                 foreach (DeviceConfig device in deviceConfig)
                 {
-                    if (device.ConnectionType.Type == DeviceConnectionType.Type.ETHERNET)
+                    if (device.ConnectionType.Type == DeviceConfig.Connection.ConnectionType.ETHERNET)
                     {
                         DeviceConfig.EthernetConnection etherConnection = device.ConnectionType as DeviceConfig.EthernetConnection;
 
@@ -790,7 +790,7 @@ namespace SelsaRio
                 {
                     bool skipAddDevice = false;
 
-                    if (n.device.ConnectionType.Type == DeviceConnectionType.Type.ETHERNET)
+                    if (n.device.ConnectionType.Type == DeviceConfig.Connection.ConnectionType.ETHERNET)
                     {
                         DeviceConfig.EthernetConnection etherConnection = n.device.ConnectionType as DeviceConfig.EthernetConnection;
 
@@ -900,7 +900,7 @@ namespace SelsaRio
             deviceListItem = null;
             deviceListItem = new DeviceListItem(device);
 
-            if (!skipAddDevice && device.ConnectionType.Type == DeviceConnectionType.Type.ETHERNET)
+            if (!skipAddDevice && device.ConnectionType.Type == DeviceConfig.Connection.ConnectionType.ETHERNET)
             {
                 DeviceConfig.EthernetConnection etherConnection = device.ConnectionType as DeviceConfig.EthernetConnection;
                 if (etherConnection != null)
@@ -2249,13 +2249,13 @@ namespace SelsaRio
             // device state, so their changes are ignored.
             switch (e.Status)
             {
-                case TreeViewMS.TreeNodeMSChange.eSelectionDevice:
+                case TreeViewMS.TreeNodeMSChange.eSelectionAdded:
                     if (e.Item is DeviceListItem)
                     {
                         ((DeviceListItem)e.Item).select();
                     }
                     break;
-                case TreeViewMS.TreeNodeMSChange.eDeselectionDevice:
+                case TreeViewMS.TreeNodeMSChange.eSelectionRemoved:
                     if (e.Item is DeviceListItem)
                     {
                         ((DeviceListItem)e.Item).deselect();

@@ -14,7 +14,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using SelsaRio.Forms;
-using DeviceLocatorWorker;
+using static SelsaRio.DeviceLocatorWorker;
 using CoreLib;
 using System.IO.Ports;
 using SelsaRio.Utilities;

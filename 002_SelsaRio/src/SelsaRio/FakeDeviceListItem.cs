@@ -10,7 +10,7 @@ using System;
 using System.Timers;
 using DeviceManagerSDKWrap;
 using DeviceManagerSDKWrap.Data;
-using DeviceManagerSDKWrap.ControlInterfaceWrap;
+using static DeviceManagerSDKWrap.ControlInterfaceWrap;
 using System.ComponentModel;
 using SelsaRio.Config;
 

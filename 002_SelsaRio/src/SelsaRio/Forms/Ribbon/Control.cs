@@ -15,7 +15,7 @@ using System.Threading;
 using DeviceManagerSDKWrap;
 using DeviceManagerSDKWrap.Data;
 using DeviceManagerSDKWrap.RemoteControlInterfaceWrap;
-using DeviceManagerSDKWrap.ControlInterfaceWrap;
+using static DeviceManagerSDKWrap.ControlInterfaceWrap;
 using System.Drawing;
 using Data = DeviceManagerSDKWrap.Data;
 
@@ -302,7 +302,7 @@ namespace SelsaRio.Forms.Ribbon
             // Acts only when the device answers isAlive(false). During the power-up and power-down
             // transitions nothing changes, so the flags keep their prior values.
             DummyDelegate del = null;
-            Device selectedDevice = device.Device;
+            DeviceWrap selectedDevice = device.Device;
 
             if (device.isAlive(false))
             {

@@ -30,7 +30,7 @@ namespace SelsaRio.Forms.PowerTool.SubTabs
         {
             this.backPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.txtValue = new SelsaRio.Forms.PowerTool.SubTabs.ValidatingIntTextField();
+            this.txtValue = new SelsaRio.ValidatingIntTextField();
             this.lblLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.sliderIntValue = new SelsaRio.Forms.PowerTool.SubTabs.ZenrolioSlider();
             ((System.ComponentModel.ISupportInitialize)(this.backPanel)).BeginInit();

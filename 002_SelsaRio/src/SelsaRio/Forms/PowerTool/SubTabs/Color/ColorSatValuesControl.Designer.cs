@@ -50,9 +50,9 @@ namespace SelsaRio.Forms.PowerTool.SubTabs.Color
         {
             this.backPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.redSatValue = new SelsaRio.Forms.PowerTool.SubTabs.Color.IntValueControl();
-            this.greenSatValue = new SelsaRio.Forms.PowerTool.SubTabs.Color.IntValueControl();
-            this.blueSatValue = new SelsaRio.Forms.PowerTool.SubTabs.Color.IntValueControl();
+            this.redSatValue = new SelsaRio.Forms.PowerTool.SubTabs.IntValueControl();
+            this.greenSatValue = new SelsaRio.Forms.PowerTool.SubTabs.IntValueControl();
+            this.blueSatValue = new SelsaRio.Forms.PowerTool.SubTabs.IntValueControl();
             ((System.ComponentModel.ISupportInitialize)(this.backPanel)).BeginInit();
             this.backPanel.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
@@ -91,14 +91,14 @@ namespace SelsaRio.Forms.PowerTool.SubTabs.Color
             // 
             this.redSatValue.DeviceMonitorManager = null;
             this.redSatValue.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.redSatValue.LabelDisplayPercentage = ((uint)(15u));
+            this.redSatValue.LabelDisplayPercentage = 15;
             this.redSatValue.LabelText = "Red X";
             this.redSatValue.Location = new System.Drawing.Point(3, 3);
             this.redSatValue.Name = "redSatValue";
             this.redSatValue.Size = new System.Drawing.Size(461, 44);
-            this.redSatValue.SliderDisplayPercentage = ((uint)(75u));
+            this.redSatValue.SliderDisplayPercentage = 75;
             this.redSatValue.TabIndex = 0;
-            this.redSatValue.TextDisplayPercentage = ((uint)(10u));
+            this.redSatValue.TextDisplayPercentage = 10;
             this.redSatValue.UpdatingPanel = false;
             this.redSatValue.Values = null;
             // 
@@ -106,14 +106,14 @@ namespace SelsaRio.Forms.PowerTool.SubTabs.Color
             // 
             this.greenSatValue.DeviceMonitorManager = null;
             this.greenSatValue.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.greenSatValue.LabelDisplayPercentage = ((uint)(15u));
+            this.greenSatValue.LabelDisplayPercentage = 15;
             this.greenSatValue.LabelText = "Red X";
             this.greenSatValue.Location = new System.Drawing.Point(3, 53);
             this.greenSatValue.Name = "greenSatValue";
             this.greenSatValue.Size = new System.Drawing.Size(461, 44);
-            this.greenSatValue.SliderDisplayPercentage = ((uint)(75u));
+            this.greenSatValue.SliderDisplayPercentage = 75;
             this.greenSatValue.TabIndex = 1;
-            this.greenSatValue.TextDisplayPercentage = ((uint)(10u));
+            this.greenSatValue.TextDisplayPercentage = 10;
             this.greenSatValue.UpdatingPanel = false;
             this.greenSatValue.Values = null;
             // 
@@ -121,14 +121,14 @@ namespace SelsaRio.Forms.PowerTool.SubTabs.Color
             // 
             this.blueSatValue.DeviceMonitorManager = null;
             this.blueSatValue.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.blueSatValue.LabelDisplayPercentage = ((uint)(15u));
+            this.blueSatValue.LabelDisplayPercentage = 15;
             this.blueSatValue.LabelText = "Red X";
             this.blueSatValue.Location = new System.Drawing.Point(3, 103);
             this.blueSatValue.Name = "blueSatValue";
             this.blueSatValue.Size = new System.Drawing.Size(461, 44);
-            this.blueSatValue.SliderDisplayPercentage = ((uint)(75u));
+            this.blueSatValue.SliderDisplayPercentage = 75;
             this.blueSatValue.TabIndex = 2;
-            this.blueSatValue.TextDisplayPercentage = ((uint)(10u));
+            this.blueSatValue.TextDisplayPercentage = 10;
             this.blueSatValue.UpdatingPanel = false;
             this.blueSatValue.Values = null;
             // 

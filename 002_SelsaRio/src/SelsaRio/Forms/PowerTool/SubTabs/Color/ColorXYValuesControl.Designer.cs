@@ -17,8 +17,8 @@ namespace SelsaRio.Forms.PowerTool.SubTabs.Color
         {
             this.kryptonPanel1 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.YValue = new SelsaRio.DblValueControl();
-            this.XValue = new SelsaRio.DblValueControl();
+            this.YValue = new SelsaRio.Forms.PowerTool.SubTabs.DblValueControl();
+            this.XValue = new SelsaRio.Forms.PowerTool.SubTabs.DblValueControl();
             ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel1)).BeginInit();
             this.kryptonPanel1.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
@@ -98,9 +98,9 @@ namespace SelsaRio.Forms.PowerTool.SubTabs.Color
 
         #endregion
 
-        private SelsaRio.DblValueControl XValue;
+        private SelsaRio.Forms.PowerTool.SubTabs.DblValueControl XValue;
         private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel1;
-        private SelsaRio.DblValueControl YValue;
+        private SelsaRio.Forms.PowerTool.SubTabs.DblValueControl YValue;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
 
     }

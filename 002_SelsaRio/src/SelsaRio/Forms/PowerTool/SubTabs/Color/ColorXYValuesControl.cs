@@ -32,8 +32,8 @@ namespace SelsaRio.Forms.PowerTool.SubTabs.Color
             InitializeComponent();
 
             // Set after InitializeComponent, because the sliders only exist once it has run.
-            XValue.ConversionFactor = Constants.COLOR_XY_CONVERSION_FACTOR;
-            YValue.ConversionFactor = Constants.COLOR_XY_CONVERSION_FACTOR;
+            XValue.ConversionFactor = DeviceManagerSDKWrap.Constants.COLOR_XY_CONVERSION_FACTOR;
+            YValue.ConversionFactor = DeviceManagerSDKWrap.Constants.COLOR_XY_CONVERSION_FACTOR;
         }
 
         public ColorXYValue Values
