@@ -388,8 +388,8 @@ namespace SelsaRio.Config
                                     {
                                         addXmlAttribute(doc, connectionNode, "type", "SERIAL");
                                         addXmlNode(doc, connectionNode, "port", serialConnection.Port);
-                                        // The serial rate is written under a baud element.
-                                        addXmlNode(doc, connectionNode, "baud", serialConnection.Baud);
+                                        // The serial rate is written under baudRate, where Load reads it.
+                                        addXmlNode(doc, connectionNode, "baudRate", serialConnection.Baud);
                                     }
                                 }
                                 break;

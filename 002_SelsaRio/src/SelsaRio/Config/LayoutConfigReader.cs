@@ -3,8 +3,8 @@
  * the file into an XPathDocument and passes one shared navigator to the format readers. Files
  * ending in .twist, .cal and .wmcfg yield a flat DeviceConfigList. Files ending in .cpt yield a
  * tree of DeviceNode groups and devices, plus grid size, monitor thresholds and the refresh timer.
- * The .cpt readers run in a fixed order on that one navigator, and ReadCptDevices moves it, so the
- * relative paths used afterwards are evaluated from where it stops. Any exception aborts the read,
+ * The .cpt readers run in a fixed order on that one navigator; ReadCptDevices moves it, so Read
+ * returns it to the root before the relative paths used afterwards. Any exception aborts the read,
  * returns null and is kept in LastException.
  */
 using System;
@@ -110,6 +110,7 @@ namespace SelsaRio.Config
                         else if (fullPath.EndsWith(".cpt", StringComparison.InvariantCultureIgnoreCase))
                         {
                             ReadCptDevices(config, navigator);
+                            navigator.MoveToRoot();
                             ReadCptLayout(config, navigator);
                             ReadCptMonitors(config, navigator);
                             ReadCptAutoRefresh(config, navigator);
@@ -137,8 +138,8 @@ namespace SelsaRio.Config
 
         private void ReadCptLayout(LayoutConfig config, XPathNavigator navigator)
         {
-            // These paths are relative to the navigator's current node, which ReadCptDevices has
-            // already moved. A missing or non-integer value gives the default of 2.
+            // These paths are relative to the navigator's current node, the document root. A
+            // missing or non-integer value gives the default of 2.
             config.Rows = getXMLValue(navigator, "configuration//dimensions//row", 2);
             config.Cols = getXMLValue(navigator, "configuration//dimensions//column", 2);
         }

@@ -218,7 +218,7 @@ namespace SelsaRio.Forms
 
 			public override void process()
 			{
-				m_handler(control);
+				m_handler(m_control);
 			}
 		}
         public class IntValueControlChangedEvent : ControlEvent
@@ -234,7 +234,7 @@ namespace SelsaRio.Forms
 
             public override void process()
             {
-                m_handler(control);
+                m_handler(m_control);
             }
         }
 

@@ -1169,7 +1169,7 @@ namespace SelsaRio.Forms.PowerTool
         }
 
         /// <summary>
-        /// Same -1 reference scheme as isEqualSize, applied to Gamma.
+        /// Same -1 reference scheme as isEqualSize, applied to GammaCorrection.
         /// </summary>
         private bool isEqualGamma()
         {
@@ -1181,14 +1181,14 @@ namespace SelsaRio.Forms.PowerTool
                 {
                     if (gamma != -1)
                     {
-                        if (gamma != pipData.Gamma.Value)
+                        if (gamma != pipData.GammaCorrection.Value)
                         {
                             return false;
                         }
                     }
                     else
                     {
-                        gamma = pipData.Gamma.Value;
+                        gamma = pipData.GammaCorrection.Value;
                     }
                 }
             }
@@ -1849,7 +1849,7 @@ namespace SelsaRio.Forms.PowerTool
                 DeviceManagerSDKWrap.Data.PIP pipData = deviceListItem.PIPData;
                 if (pipData != null)
                 {
-                    pipData.Gamma.Value = value;
+                    pipData.GammaCorrection.Value = value;
                     pipData.updateProjector(DeviceManagerSDKWrap.Data.PIP.SETTINGS | DeviceManagerSDKWrap.Data.PIP.GAMMA_CORRECTION);
                 }
             }
@@ -1949,7 +1949,7 @@ namespace SelsaRio.Forms.PowerTool
                 }
                 if (m_gammaValue != null && m_gammaValue.Updated)
                 {
-                    this.setAllGamma(m_gammaValue.Value);
+                    this.setAllGamma(denormalize(m_gammaValue.Value, 1000, m_gammaValue.Min, m_gammaValue.Max));
                     m_gammaValue.resetUpdated();
                 }
                 if (m_hPosValue != null && m_hPosValue.Updated)
@@ -2363,8 +2363,8 @@ namespace SelsaRio.Forms.PowerTool
             contrastBar.BaseValue += contrastBar.Offset;
         }
         /// <summary>
-        /// Same offset scheme as borderWidthBar_MouseUp, applied to Gamma, with GAMMA_CORRECTION
-        /// added to the push.
+        /// Same offset scheme as borderWidthBar_MouseUp, applied to GammaCorrection, with
+        /// GAMMA_CORRECTION added to the push.
         /// </summary>
         private void gammaBar_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -2373,7 +2373,7 @@ namespace SelsaRio.Forms.PowerTool
                 DeviceManagerSDKWrap.Data.PIP pipData = deviceListItem.PIPData;
                 if (pipData != null)
                 {
-                    pipData.Gamma.Value += gammaBar.Offset;
+                    pipData.GammaCorrection.Value += gammaBar.Offset;
                     pipData.updateProjector(DeviceManagerSDKWrap.Data.PIP.SETTINGS | DeviceManagerSDKWrap.Data.PIP.GAMMA_CORRECTION);
                 }
             }
