@@ -13,7 +13,7 @@ namespace SelsaRio.Config
     /// The layout configuration consists of the number of rows OR
     /// columns, along with a set of DeviceConfig's.
     /// </summary>
-    class LayoutConfig
+    partial class LayoutConfig
     {
         /// <summary>
         /// The file configuration type of this configuration.
@@ -33,18 +33,6 @@ namespace SelsaRio.Config
         /// layout therefore writes back to its source file unless FileName is changed first.
         /// </summary>
         private String m_fileName;
-        /// <summary>
-        /// Read from autoRefresh/timer in .cpt files, and defaults to 10 when absent.
-        /// </summary>
-        private int m_autoRefreshTimer;
-
-        /// <summary>
-        /// All three thresholds default to 90 when they are missing from a .cpt file.
-        /// </summary>
-        private int m_lampHoursWarningPct;
-        private int m_imageProcTempWarning;
-        private int m_imageProcTempCritical;
-
         /// <summary>
         /// Stays NONE when Read meets an unrecognized extension, since NONE is the enum's first
         /// value.
