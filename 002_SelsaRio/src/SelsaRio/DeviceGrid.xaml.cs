@@ -1,5 +1,5 @@
 /*
- * Hosts a WPF Toolkit data grid of discovered devices and drives device discovery, selection and
+ * Hosts a WPF data grid of discovered devices and drives device discovery, selection and
  * drag-to-swap reordering. Each search method resets the list, sets the mode and parameters on the
  * shared DeviceLocatorWorker and starts it. When the worker calls back,
  * DeviceLocatorFinishedCallback builds DeviceListItem objects for new devices and marshals onto
@@ -20,7 +20,7 @@ using SelsaRio.Forms;
 using System.Windows.Threading;
 using System.Collections;
 using System.IO.Ports;
-using DataGridRow = Microsoft.Windows.Controls.DataGridRow;
+using DataGridRow = System.Windows.Controls.DataGridRow;
 
 namespace SelsaRio
 {
@@ -83,6 +83,11 @@ namespace SelsaRio
         /// search finishes.
         /// </summary>
         private ArrayList m_currentDevices;
+
+        /// <summary>
+        /// The items the grid shows; null until a search or DeviceList sets it.
+        /// </summary>
+        private ObservableCollection<DeviceListItem> m_deviceList;
 
         public DeviceGrid()
         {
@@ -239,7 +244,7 @@ namespace SelsaRio
         /// Does nothing during a drop. It acts only when more than one cell is added in one event,
         /// and then selects the item behind each added cell.
         /// </summary>
-        private void deviceGrid_SelectedCellsChanged(object sender, Microsoft.Windows.Controls.SelectedCellsChangedEventArgs e)
+        private void deviceGrid_SelectedCellsChanged(object sender, System.Windows.Controls.SelectedCellsChangedEventArgs e)
         {
             if (!this.m_dropping)
             {

@@ -3,7 +3,7 @@
  * the cell is bound to, giving fewer columns wider cells.
  */
 using System;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Media.Effects;
 
