@@ -647,7 +647,7 @@ namespace SelsaRio
                 List<DeviceConfig> removeDevice = new List<DeviceConfig>();
                 foreach (DeviceConfig device in deviceConfig)
                 {
-                    if (device.ConnectionType.Type == DeviceConnectionType.Type.ETHERNET)
+                    if (device.ConnectionType.Type == DeviceConfig.Connection.ConnectionType.ETHERNET)
                     {
                         DeviceConfig.EthernetConnection etherConnection = device.ConnectionType as DeviceConfig.EthernetConnection;
 
@@ -790,7 +790,7 @@ namespace SelsaRio
                 {
                     bool skipAddDevice = false;
 
-                    if (n.device.ConnectionType.Type == DeviceConnectionType.Type.ETHERNET)
+                    if (n.device.ConnectionType.Type == DeviceConfig.Connection.ConnectionType.ETHERNET)
                     {
                         DeviceConfig.EthernetConnection etherConnection = n.device.ConnectionType as DeviceConfig.EthernetConnection;
 
@@ -900,7 +900,7 @@ namespace SelsaRio
             deviceListItem = null;
             deviceListItem = new DeviceListItem(device);
 
-            if (!skipAddDevice && device.ConnectionType.Type == DeviceConnectionType.Type.ETHERNET)
+            if (!skipAddDevice && device.ConnectionType.Type == DeviceConfig.Connection.ConnectionType.ETHERNET)
             {
                 DeviceConfig.EthernetConnection etherConnection = device.ConnectionType as DeviceConfig.EthernetConnection;
                 if (etherConnection != null)
@@ -1055,7 +1055,7 @@ namespace SelsaRio
                     item.checkPowerStatus(false);
                 }
 
-                if (item.PowerStatus != ControlInterfaceWrap.PowerStatusEnum.Unknown)
+                if (item.PowerStatus != ControlInterfaceWrap.PowerStatusEnum.eUnknown)
                 {
                     deviceViewControl.addDevice(item);
                 }
@@ -1190,22 +1190,22 @@ namespace SelsaRio
             DeviceAlertForm.AlertType type = DeviceAlertForm.AlertType.eWarning;
             switch (item.PowerStatus)
             {
-                case ControlInterfaceWrap.PowerStatusEnum.At_Standby:
+                case ControlInterfaceWrap.PowerStatusEnum.ePoweredOff:
                     alert = true;
                     type = DeviceAlertForm.AlertType.eWarning;
                     message = item.Name + " is currently off. \n\n You will be asked to power on the projector if you wish to restore.";
                     break;
-                case ControlInterfaceWrap.PowerStatusEnum.Warming:
+                case ControlInterfaceWrap.PowerStatusEnum.eTransitionToOff:
                     alert = true;
                     type = DeviceAlertForm.AlertType.eInfo;
                     message = item.Name + " is currently cooling down. \n\n Please wait for power cycle to complete.";
                     break;
-                case ControlInterfaceWrap.PowerStatusEnum.Start_Up:
+                case ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn:
                     alert = true;
                     type = DeviceAlertForm.AlertType.eInfo;
                     message = item.Name + " is currently powering up. \n\n Please wait for power cycle to complete.";
                     break;
-                case ControlInterfaceWrap.PowerStatusEnum.Ready:
+                case ControlInterfaceWrap.PowerStatusEnum.ePoweredOn:
                     break;
                 default:
                     alert = true;
@@ -2249,13 +2249,13 @@ namespace SelsaRio
             // device state, so their changes are ignored.
             switch (e.Status)
             {
-                case TreeViewMS.TreeNodeMSChange.eSelectionDevice:
+                case TreeViewMS.TreeNodeMSChange.eSelectionAdded:
                     if (e.Item is DeviceListItem)
                     {
                         ((DeviceListItem)e.Item).select();
                     }
                     break;
-                case TreeViewMS.TreeNodeMSChange.eDeselectionDevice:
+                case TreeViewMS.TreeNodeMSChange.eSelectionRemoved:
                     if (e.Item is DeviceListItem)
                     {
                         ((DeviceListItem)e.Item).deselect();

@@ -218,7 +218,7 @@ namespace SelsaRio.Forms
 
 			public override void process()
 			{
-				m_handler(control);
+				m_handler(m_control);
 			}
 		}
         public class IntValueControlChangedEvent : ControlEvent
@@ -234,7 +234,7 @@ namespace SelsaRio.Forms
 
             public override void process()
             {
-                m_handler(control);
+                m_handler(m_control);
             }
         }
 
@@ -467,7 +467,7 @@ namespace SelsaRio.Forms
                 {
                     // Only an ON status marks the device alive; any other status just redraws the
                     // tab.
-                    if (m_newPowerStatus == ControlInterfaceWrap.PowerStatusEnum.ON)
+                    if (m_newPowerStatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                     {
                         m_device.isAlive(true);
                     }
