@@ -96,6 +96,8 @@ namespace SelsaRio.Forms.PowerTool
             blueXYValues.Callback  = new DblValueControl.DblValueChangedCallback(colorXYValueChangedCallback);
             whiteXYValues.Callback = new DblValueControl.DblValueChangedCallback(colorXYValueChangedCallback);
 
+            colorTemperatureControl.Callback = new IntValueControl.IntValueChangedCallback(colorTempValueChangedCallback);
+
             UpdatingPanel = true;
         }
 
@@ -242,6 +244,7 @@ namespace SelsaRio.Forms.PowerTool
                 setComboSelectedIndex(colorChoicesComboBox, 3);
                 enableControl(colorChoicesComboBox, true, false);
 
+                colorTemperatureControl.Values = colorData.ColorTemp;
                 colorTemperatureControl.updateDisplay(forceRefresh);
             }
             //real coloradjustmentsignals (not 0 "max drives", "colorTemp" or -1 "unknown device")
