@@ -48,7 +48,7 @@ internal static partial class Module1
 
     #region Local Exports
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static ChannelBean* CopyChannelBean(ChannelBean* @this, ChannelBean* p0);
@@ -58,37 +58,37 @@ internal static partial class Module1
                 /// down is the local way to fill a BufferHandle from a managed string before
                 /// passing it, as SetChannelName and SetDeviceName take one.
                 /// </summary>
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static BufferHandle* GetChannelName(ChannelBean* @this, BufferHandle* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void SetChannelFlag(ChannelBean* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void SetChannelName(ChannelBean* @this, BufferHandle* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void DestroyChannelBean(ChannelBean* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static ChannelBean* InitChannelBean(ChannelBean* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void DestroyDeviceException(DeviceException* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.Cdecl, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.Cdecl, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static Gamut* CombineGamut(Gamut* @this, Gamut* p0, Gamut* p1);
@@ -96,7 +96,7 @@ internal static partial class Module1
                 /// <summary>
                 /// The one-byte return is read as a C++ bool, so any nonzero byte gives true.
                 /// </summary>
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [return:MarshalAsAttribute(UnmanagedType.U1)]
                 [SuppressUnmanagedCodeSecurity]
@@ -132,7 +132,7 @@ internal static partial class Module1
                 /// pointers on a DeviceLocatorManager. The C# overload chosen depends only on the
                 /// argument count, but the two still need distinct native entries.
                 /// </summary>
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static std.ii* FindDevices(DeviceLocatorManager* @this, std.ii* p0, BufferHandle* p1, uint p2, int p3);
@@ -175,27 +175,27 @@ internal static partial class Module1
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void* CreateEventW(_SECURITY_ATTRIBUTES* p0, int p1, int p2, char* p3);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, EntryPoint=@"FindDevicesOfType", ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static std.ii* FindDevices(DeviceLocatorManager* @this, std.ii* p0, BufferHandle* p1, uint p2, int p3, int p4, BufferHandle* p5);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void DestroyPasswordException(DevicePasswordIncorrectException* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void RemoveDevice(DeviceManager* @this, Device* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void ClearDevices(DeviceManager* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static Device* FindDevice(DeviceManager* @this, std.bf* p0);
@@ -203,157 +203,157 @@ internal static partial class Module1
                 /// <summary>
                 /// The bool p1 is marshalled as one byte to match a C++ bool parameter.
                 /// </summary>
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static Device* CreateDevice(DeviceManager* @this, DeviceTemplate* p0, [MarshalAsAttribute(UnmanagedType.U1)] bool p1);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void SetGroupValue(GroupDevice* @this, int p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void ApplyGroupToDevice(GroupDevice* @this, Device* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void AddDeviceToGroup(GroupDevice* @this, Device* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static GroupDevice* InitGroupDevice(GroupDevice* @this, Device* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static BufferHandle* GetDeviceTypeName(DeviceType* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static BufferHandle* GetDeviceTypeLabel(DeviceType* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static BufferHandle* GetDeviceName(Device* @this, BufferHandle* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void SetDeviceName(Device* @this, BufferHandle* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static Communicator* GetCommunicator(Device* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static BufferHandle* GetLampHistoryText1(LampHistoryBean* @this, BufferHandle* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static BufferHandle* GetLampHistoryText2(LampHistoryBean* @this, BufferHandle* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static uint GetLampHistoryNumber1(LampHistoryBean* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static BufferHandle* GetLampHistoryText3(LampHistoryBean* @this, BufferHandle* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static uint GetLampHistoryNumber2(LampHistoryBean* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static uint GetLampHistoryNumber3(LampHistoryBean* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static uint GetLampHistoryNumber4(LampHistoryBean* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static Device* GetProjectorDevice(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static ChannelInterface* GetChannelInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static PreferencesInterface* GetPreferencesInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static PictureInPictureInterface* GetPictureInPictureInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static LampInterface* GetLampInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static ColorInterface* GetColorInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static ImageInterface* GetImageInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static LensInterface* GetLensInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static TestPatternInterface* GetTestPatternInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static StatusInterface* GetStatusInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static ControlInterface* GetControlInterface(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static int GetProjectorNumber(Projector* @this);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static BufferHandle* GetProjectorName(Projector* @this, BufferHandle* p0);
 
-                [DllImportAttribute(null, CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static Projector* InitProjector(Projector* @this, Device* p0);

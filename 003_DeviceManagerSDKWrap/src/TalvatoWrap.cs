@@ -1,6 +1,6 @@
 /*
  * Static entry point that forwards initializeTalvato straight to
- * NativeMethods.initializeTalvato; it also declares static native and managed instance slots,
+ * Module1.initializeTalvato; it also declares static native and managed instance slots,
  * both starting null.
  */
 namespace DeviceManagerSDKWrap
@@ -17,7 +17,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public static unsafe void initializeTalvato()
         {
-            NativeMethods.initializeTalvato();
+            Module1.initializeTalvato();
         }
     }  
 }

@@ -1,0 +1,17 @@
+/*
+ * Static entry point that forwards initializeHitachi straight to Module1.initializeHitachi, as
+ * KomodoWrap, MobiusWrap and TalvatoWrap do for their modules.
+ */
+namespace DeviceManagerSDKWrap
+{
+    public class HitachiWrap
+    {
+        /***
+         * Creates a Hitachi instance and initializes
+         ***/
+        public static void initializeHitachi()
+        {
+            Module1.initializeHitachi();
+        }
+    }
+}

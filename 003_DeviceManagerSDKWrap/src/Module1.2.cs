@@ -1,0 +1,315 @@
+/*
+ * The other half of Module1: the native functions the first half lacks and the helpers and small
+ * types its own lines use (xu, aag, aah, aal, ez, fa, fd). Natives keep the first half's declaration
+ * style; device-level ones are named like its own (GetDeviceName), and each interface's are named
+ * <Interface><Member> (ControlInterfaceWrapImpl.setPower calls ControlSetPower) and kept in that
+ * interface's region. How strings, lists and errors cross is told at the top of the SDK stand-in's
+ * header, stubs/DeviceControl/DeviceControl.h.
+ */
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+#pragma warning disable 0649
+
+internal static partial class Module1
+{
+    #region Projectors and Devices
+    /// <summary>
+    /// operator new and delete of the SDK: the storage a Projector or GroupDevice is built in.
+    /// </summary>
+    [DllImportAttribute(@"DeviceControl.dll", EntryPoint = @"??2@YAPAXI@Z")]
+    unsafe public static extern void* @new(uint p0);
+
+    [DllImportAttribute(@"DeviceControl.dll", EntryPoint = @"??3@YAXPAX@Z")]
+    unsafe public static extern void delete(void* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.Cdecl, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void CloseLog();
+
+                /// <summary>
+                /// The password error the last call on this thread met, or null. The caller destroys it
+                /// with DestroyPasswordException.
+                /// </summary>
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static DevicePasswordIncorrectException* TakePasswordException(DeviceManager* @this);
+
+                /// <summary>
+                /// Reads a device element as DeviceConfig saves it into a template; null when it names
+                /// no known device type.
+                /// </summary>
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static DeviceTemplate* LoadDeviceTemplate(DeviceManager* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void RemoveDeviceFromGroup(GroupDevice* @this, Device* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void SetGroupPower(GroupDevice* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void SetGroupShutter(GroupDevice* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void SetGroupInternalTestPattern(GroupDevice* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void SetGroupInputOrdinal(GroupDevice* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void RequestGroupAutoSetup(GroupDevice* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetDeviceId(Device* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetDeviceUID(Device* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetDeviceDeviceUID(Device* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetDeviceModel(Device* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetDeviceVersion(Device* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetDeviceXml(Device* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static DeviceType* GetDeviceType(Device* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetTemplateName(DeviceTemplate* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetTemplateId(DeviceTemplate* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetTemplateUID(DeviceTemplate* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetTemplateDeviceUID(DeviceTemplate* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void SetTemplateDeviceUID(DeviceTemplate* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static DeviceType* GetTemplateType(DeviceTemplate* @this);
+
+                /// <summary>
+                /// p0 names the type; a name the SDK does not know leaves the template's type as it was.
+                /// </summary>
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void SetTemplateType(DeviceTemplate* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static Communicator* GetTemplateCommunicator(DeviceTemplate* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetCommunicatorType(Communicator* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* GetCommunicatorLocation(Communicator* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static GammaInterface* GetGammaInterface(Projector* @this);
+    #endregion
+
+    #region Control
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ControlSetPower(ControlInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ControlSetShutter(ControlInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ControlSetInputSignal(ControlInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ControlRequestAutoSetup(ControlInterface* @this);
+    #endregion
+
+    #region Status
+    #endregion
+
+    #region TestPattern
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void TestPatternSetInternalTestPattern(TestPatternInterface* @this, uint p0);
+    #endregion
+
+    #region Lens
+    #endregion
+
+    #region Image
+    #endregion
+
+    #region Color
+    #endregion
+
+    #region Lamp
+    #endregion
+
+    #region PictureInPicture
+    #endregion
+
+    #region Preferences
+    #endregion
+
+    #region Channel
+    #endregion
+
+    #region Gamma
+    #endregion
+
+    #region ColourUtilities and Gamut
+    #endregion
+
+    #region Helpers
+    /// <summary>
+    /// Two ints, read by index through aag.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct ez
+    {
+        internal int _x;
+        internal int _y;
+    }
+
+    /// <summary>
+    /// Three ints, read by index through aah.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct fa
+    {
+        internal int _x;
+        internal int _y;
+        internal int _z;
+    }
+
+    /// <summary>
+    /// Three doubles laid out as Point3DNative, read by index through aal.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct fd
+    {
+        internal double _x;
+        internal double _y;
+        internal double _z;
+    }
+
+    unsafe internal static int aag(ez* vector, int index)
+    {
+        return ((int*)vector)[index];
+    }
+
+    unsafe internal static int aah(fa* vector, int index)
+    {
+        return ((int*)vector)[index];
+    }
+
+    unsafe internal static double aal(fd* vector, int index)
+    {
+        return ((double*)vector)[index];
+    }
+
+    /// <summary>
+    /// Copies length characters of text into the BufferHandle, cut at its capacity.
+    /// </summary>
+    unsafe internal static void xu(BufferHandle* wstring, char* text, uint length)
+    {
+        if(length > BufferHandle.Capacity)
+            length = BufferHandle.Capacity;
+        for(uint i = 0; i < length; ++i)
+            wstring->_text[i] = text[i];
+        wstring->_length = length;
+    }
+
+    /// <summary>
+    /// The managed copy of a string the SDK wrote into a BufferHandle.
+    /// </summary>
+    unsafe internal static string FromNativeWString(BufferHandle* wstring)
+    {
+        return new string(wstring->_text, 0, (int)wstring->_length);
+    }
+
+    /// <summary>
+    /// The entries of a list of strings, which the SDK joins with '\n'; an empty text is an empty
+    /// list.
+    /// </summary>
+    unsafe internal static System.Collections.Generic.List<string> FromNativeWStringList(BufferHandle* wstring)
+    {
+        string text = FromNativeWString(wstring);
+        return new System.Collections.Generic.List<string>((text.Length == 0) ? new string[0] : text.Split('\n'));
+    }
+    #endregion
+}
