@@ -22,8 +22,12 @@ namespace DeviceManagerSDKWrap
         public enum ErrorStatusEnum
         {
             /// <summary>
-            /// Highest level; comparisons against these numeric values change if they are
-            /// renumbered.
+            /// The projector does not answer.
+            /// </summary>
+            eCommunicationError = 3,
+            /// <summary>
+            /// Highest level a projector reports; comparisons against these numeric values change
+            /// if they are renumbered.
             /// </summary>
             Error = 2,
             Warning = 1,
