@@ -35,7 +35,16 @@
  * - Errors never cross as C++ exceptions. A call that meets the password error returns null and
  *   keeps a DevicePasswordIncorrectException for the calling thread; the wrapper takes it with
  *   TakePasswordException, destroys it and throws DevicePwordInvalidException.
- * - Every export takes the model lock first (ModelLock lock;).
+ * - Every export that reads or changes state others may change takes the model lock first
+ *   (ModelLock lock;). A setting's live and saved value and range live in SimProjector::setting
+ *   under "<interface>.<member>", so an interface file needs no field in this header.
+ *
+ * Adding one native function: declare it in its interface's region of Module1.2.cs in Module1's
+ * style, e.g. "unsafe internal extern static int ControlGetPower(ControlInterface* @this,
+ * [MarshalAsAttribute(UnmanagedType.U1)] bool p0);", call it from the Impl member
+ * (getPower(bool toSave) returns Module1.ControlGetPower(m_pUnman, toSave)), and export it from
+ * control.cpp: "DC_EXPORT int32_t ControlGetPower(ControlInterface* self, bool toSave)
+ * { ModelLock lock; return of(self)->power(); }".
  */
 #pragma once
 
