@@ -124,7 +124,7 @@ namespace DeviceManagerSDKWrap.Data
                         if (gammaCor.Max == Int32.MaxValue)
                         {
                             //Gamma Correction not initialized -> Init max/min
-                            m_gammaInterface.getGammaCorrectionRange(ref gammaCor.Max, ref gammaCor.Min);
+                            m_gammaInterface.getGammaCorrectionRange(ref gammaCor.Min, ref gammaCor.Max);
                         }
 
                         m_gammaCorrection.setInitialValue(m_gammaInterface.getGammaCorrection());
