@@ -1,0 +1,48 @@
+/*
+ * A point of a colour gamut over the SDK's native Point3DNative, through Module1's point helpers:
+ * a view into the Gamut of the GamutWrapImpl it came from, which it keeps alive.
+ */
+namespace DeviceManagerSDKWrap
+{
+    public unsafe class Point3DWrapImpl : Point3DWrap
+    {
+        private Point3DNative* m_pUnman;
+        private GamutWrapImpl m_gamut;
+
+        internal Point3DWrapImpl(Point3DNative* point, GamutWrapImpl gamut)
+        {
+            m_pUnman = point;
+            m_gamut = gamut;
+        }
+
+        public override double getX()
+        {
+            return Module1.GetX(m_pUnman);
+        }
+
+        public override double getY()
+        {
+            return Module1.GetY(m_pUnman);
+        }
+
+        public override double getZ()
+        {
+            return Module1.GetZ(m_pUnman);
+        }
+
+        public override void setX(double x)
+        {
+            Module1.SetX(m_pUnman, &x);
+        }
+
+        public override void setY(double y)
+        {
+            Module1.SetY(m_pUnman, &y);
+        }
+
+        public override void setZ(double z)
+        {
+            Module1.SetZ(m_pUnman, &z);
+        }
+    }
+}
