@@ -214,6 +214,305 @@ internal static partial class Module1
     #endregion
 
     #region Color
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetSelectedColorAdjustment(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetSelectedColorAdjustment(ColorInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetRedOfRed(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetRedOfRedMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetRedOfRedMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetRedOfRed(ColorInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetGreenOfRed(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetGreenOfRedMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetGreenOfRedMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetGreenOfRed(ColorInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetBlueOfRed(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetBlueOfRedMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetBlueOfRedMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetBlueOfRed(ColorInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetRedOfGreen(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetRedOfGreenMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetRedOfGreenMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetRedOfGreen(ColorInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetGreenOfGreen(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetGreenOfGreenMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetGreenOfGreenMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetGreenOfGreen(ColorInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetBlueOfGreen(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetBlueOfGreenMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetBlueOfGreenMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetBlueOfGreen(ColorInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetRedOfBlue(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetRedOfBlueMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetRedOfBlueMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetRedOfBlue(ColorInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetGreenOfBlue(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetGreenOfBlueMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetGreenOfBlueMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetGreenOfBlue(ColorInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetBlueOfBlue(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetBlueOfBlueMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ColorGetBlueOfBlueMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetBlueOfBlue(ColorInterface* @this, int p0);
+
+                /// <summary>
+                /// p0 points at p1 entries, one per XY value in setColorXY's order; those that are 1 are set to p2.
+                /// </summary>
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetColorXY(ColorInterface* @this, int* p0, int p1, int p2);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetRedX(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetRedY(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetGreenX(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetGreenY(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetBlueX(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetBlueY(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetWhiteX(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetWhiteY(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetColorXYMin(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetColorXYMax(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetColorTemperature(ColorInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetColorTemperature(ColorInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorGetColorTemperatureRange(ColorInterface* @this, uint* p0, uint* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static uint ColorGetColorEnable(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetColorEnable(ColorInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ColorRecalcColorXY(ColorInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ColorRecalcColorSat(ColorInterface* @this);
+
+                /// <summary>
+                /// p0 names the colour space; the SDK fills the Gamut p1 points at and returns it, or null when
+                /// the projector has no such gamut.
+                /// </summary>
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static Gamut* ColorGetGamut(ColorInterface* @this, BufferHandle* p0, Gamut* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ColorSetGamut(ColorInterface* @this, BufferHandle* p0, Gamut* p1);
     #endregion
 
     #region Lamp
