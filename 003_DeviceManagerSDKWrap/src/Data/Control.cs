@@ -171,6 +171,37 @@ namespace DeviceManagerSDKWrap.Data
             return ((m_controlInterface != null) ? true : false);
         }
 
+        /// <summary>
+        /// Reads the power once a second, through a forced POWER refresh, until it equals
+        /// powerStatus, and returns true then; false when it has not after numberOfSeconds more
+        /// reads, or with no interface. Power keeps the last value read, so a caller can look at
+        /// it after a timeout. Nothing is sent: a caller that wants the projector to change sends
+        /// the power first.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool waitForPowerStatus(ControlInterfaceWrap.PowerStatusEnum powerStatus, int numberOfSeconds)
+        {
+            if (m_controlInterface == null)
+            {
+                return false;
+            }
+
+            for (int second = 0; second <= numberOfSeconds; second++)
+            {
+                if (second > 0)
+                {
+                    System.Threading.Thread.Sleep(1000);
+                }
+                // A failed read counts as not there yet, so a projector that drops off the line
+                // while warming up is asked again until the time is up.
+                if (refresh(POWER, true) && (m_power.Value == (int)powerStatus))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         public IntValue Power
         {
             get

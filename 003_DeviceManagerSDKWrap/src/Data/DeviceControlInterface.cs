@@ -159,10 +159,11 @@ namespace DeviceManagerSDKWrap.Data
         /// <summary>
         /// Loads a device value. A different value replaces the old one, lowers Updated so it is
         /// not written back, and raises DeviceUpdated. An equal value changes nothing and leaves a
-        /// pending edit flagged.
+        /// pending edit flagged. Either way the value counts as Initialized from then on.
         /// </summary>
         public void setInitialValue(int value)
         {
+            m_initialized = true;
             if (value != m_value)
             {
                 m_value = value;
@@ -171,9 +172,24 @@ namespace DeviceManagerSDKWrap.Data
             }
         }
 
+        /// <summary>
+        /// Raised by the first setInitialValue, so it tells a value read from the device apart
+        /// from one only assigned through Value. A refresh that tests it reads the value only when
+        /// forced or while it is false.
+        /// </summary>
+        public bool Initialized
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return this.m_initialized;
+            }
+        }
+
         public int Min;
         public int Max;
         protected int m_value;
+        protected bool m_initialized;
     }
 
     public class BoolValue : ValueBase
