@@ -210,6 +210,110 @@ namespace DeviceManagerSDKWrap.Data
             return refresh(mask, forceRefresh, true);
         }
 
+        /// <summary>
+        /// Refreshes the data in the device control from the projector
+        /// </summary>
+        /// <param name="mask">Defines which attributes shall be refreshed. Default is all settings.</param>
+        /// <param name="forceRefresh">Indicates wether we shall try to refresh the data in the device control even if the data has not changed</param>
+        /// <param name="groupSerialAPICalls">Indicates whether serial API calls shall be grouped</param>
+        /// <returns>true if refresh was successfull, false otherwise</returns>
+        [return: MarshalAs(UnmanagedType.I1)]
+        public override Boolean refresh(UInt64 mask, [MarshalAs(UnmanagedType.I1)] Boolean forceRefresh, [MarshalAs(UnmanagedType.I1)] Boolean groupSerialAPICalls)
+        {
+            if (m_lampInterface == null)
+            {
+                //Not connected.
+                return false;
+            }
+            try
+            {
+                // Grouping reads the five enabled flags with one getEnabledSettings call and the
+                // six settings with one getSettings call; without it each is read by its own
+                // getter.
+                if ((mask & ENABLED_SETTINGS) == ENABLED_SETTINGS)
+                {
+                    if (forceRefresh == true || m_enabledValuesRefreshed == false)
+                    {
+                        if (groupSerialAPICalls == true)
+                        {
+                            if (!refreshGroupedEnabledSettings())
+                            {
+                                return false;
+                            }
+                        }
+                        else
+                        {
+                            m_lampPowerEnabled = m_lampInterface.isLampPowerEnabled();
+                            m_intensityEnabled = m_lampInterface.isIntensityEnabled();
+                            m_apertureEnabled = m_lampInterface.isApertureEnabled();
+                            m_irisPositionEnabled = m_lampInterface.isDynamicIrisAvailable();
+                            m_dynamicIrisModeEnabled = m_lampInterface.isDynamicIrisModeEnabled();
+                        }
+                        m_enabledValuesRefreshed = true;
+                    }
+                }
+                // NON_ENABLED_SETTINGS names all six settings; the single bits name one each and
+                // are always read by their own getters. Without forceRefresh only values not yet
+                // read are read, and power, intensity and aperture bring their ranges with them.
+                Boolean allSettings = ((mask & NON_ENABLED_SETTINGS) == NON_ENABLED_SETTINGS);
+                if (allSettings && groupSerialAPICalls == true)
+                {
+                    if (forceRefresh == true || m_lampMode.Initialized == false)
+                    {
+                        if (!refreshGroupedSettings())
+                        {
+                            return false;
+                        }
+                    }
+                }
+                else
+                {
+                    if ((allSettings || (mask & LAMPMODE) == LAMPMODE) && (forceRefresh == true || m_lampMode.Initialized == false))
+                    {
+                        m_lampMode.setInitialValue(m_lampInterface.getLampMode());
+                    }
+                    if ((allSettings || (mask & LAMPPOWER) == LAMPPOWER) && (forceRefresh == true || m_lampPower.Initialized == false))
+                    {
+                        m_lampInterface.getLampPowerRange(ref m_lampPower.Min, ref m_lampPower.Max);
+                        m_lampPower.setInitialValue(m_lampInterface.getLampPower());
+                    }
+                    if ((allSettings || (mask & INTENSITY) == INTENSITY) && (forceRefresh == true || m_intensity.Initialized == false))
+                    {
+                        m_lampInterface.getIntensityRange(ref m_intensity.Min, ref m_intensity.Max);
+                        m_intensity.setInitialValue(m_lampInterface.getIntensity());
+                    }
+                    if ((allSettings || (mask & APERTURE) == APERTURE) && (forceRefresh == true || m_aperture.Initialized == false))
+                    {
+                        m_lampInterface.getApertureRange(ref m_aperture.Min, ref m_aperture.Max);
+                        m_aperture.setInitialValue(m_lampInterface.getAperture());
+                    }
+                    if ((allSettings || (mask & APERTURE_CONTROLTYPE) == APERTURE_CONTROLTYPE) && (forceRefresh == true || m_apertureControlType.Initialized == false))
+                    {
+                        m_apertureControlType.setInitialValue(m_lampInterface.getApertureControlType());
+                    }
+                    if ((allSettings || (mask & DYNAMIC_IRIS_MODE) == DYNAMIC_IRIS_MODE) && (forceRefresh == true || m_dynamicIrisMode.Initialized == false))
+                    {
+                        m_dynamicIrisMode.setInitialValue(m_lampInterface.getDynamicIrisMode());
+                    }
+                }
+                if ((mask & LAMP_HISTORY) == LAMP_HISTORY)
+                {
+                    // null marks the history as not yet read.
+                    if (forceRefresh == true || m_lampHistory == null)
+                    {
+                        m_lampHistory = m_lampInterface.getLampHistory();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                this.LastRefreshException = ex;
+                return false;
+            }
+
+            return true;
+        }
+
 
 
 
@@ -348,6 +452,66 @@ namespace DeviceManagerSDKWrap.Data
             {
                 m_lampInterface.adjustAperture((uint)Constants.LAMP_APERTURE_STOP);
             }
+        }
+
+        /// <summary>
+        /// Reads the five enabled flags with one call; false when the interface reports failure,
+        /// in which case no flag changes.
+        /// </summary>
+        private unsafe Boolean refreshGroupedEnabledSettings()
+        {
+            bool lampPowerEnabled = false;
+            bool intensityEnabled = false;
+            bool apertureEnabled = false;
+            bool irisPositionEnabled = false;
+            bool dynamicIrisModeEnabled = false;
+            if (!m_lampInterface.getEnabledSettings(&lampPowerEnabled, &intensityEnabled, &apertureEnabled, &irisPositionEnabled, &dynamicIrisModeEnabled))
+            {
+                return false;
+            }
+            m_lampPowerEnabled = lampPowerEnabled;
+            m_intensityEnabled = intensityEnabled;
+            m_apertureEnabled = apertureEnabled;
+            m_irisPositionEnabled = irisPositionEnabled;
+            m_dynamicIrisModeEnabled = dynamicIrisModeEnabled;
+            return true;
+        }
+
+        /// <summary>
+        /// Reads the six settings and the power, intensity and aperture ranges with one getSettings
+        /// call; false when the interface reports failure, in which case nothing changes. Lamp
+        /// limit, conditioning, message enable, hours and size come back too, but nothing here
+        /// holds them.
+        /// </summary>
+        private unsafe Boolean refreshGroupedSettings()
+        {
+            int lampMode = 0, lampPowerMin = 0, lampPowerMax = 0, lampPower = 0;
+            int intensityMin = 0, intensityMax = 0, intensity = 0;
+            int apertureMin = 0, apertureMax = 0, aperture = 0;
+            int apertureControlType = 0, dynamicIrisMode = 0, lampLimit = 0;
+            uint conditioning = 0;
+            int messageEnabled = 0, lamp1HoursOfUse = 0, lamp2HoursOfUse = 0, size = 0;
+            if (!m_lampInterface.getSettings(&lampMode, &lampPowerMin, &lampPowerMax, &lampPower,
+                    &intensityMin, &intensityMax, &intensity, &apertureMin,
+                    &apertureMax, &aperture, &apertureControlType, &dynamicIrisMode,
+                    &lampLimit, &conditioning, &messageEnabled, &lamp1HoursOfUse,
+                    &lamp2HoursOfUse, &size))
+            {
+                return false;
+            }
+            m_lampMode.setInitialValue(lampMode);
+            m_lampPower.Min = lampPowerMin;
+            m_lampPower.Max = lampPowerMax;
+            m_lampPower.setInitialValue(lampPower);
+            m_intensity.Min = intensityMin;
+            m_intensity.Max = intensityMax;
+            m_intensity.setInitialValue(intensity);
+            m_aperture.Min = apertureMin;
+            m_aperture.Max = apertureMax;
+            m_aperture.setInitialValue(aperture);
+            m_apertureControlType.setInitialValue(apertureControlType);
+            m_dynamicIrisMode.setInitialValue(dynamicIrisMode);
+            return true;
         }
 
         /// <summary>

@@ -137,6 +137,95 @@ namespace DeviceManagerSDKWrap.Data
             return refresh(mask, forceRefresh, true);
         }
 
+        /// <summary>
+        /// Refreshes the data in the device control from the projector
+        /// </summary>
+        /// <param name="mask">Defines which attributes shall be refreshed. Default is all settings.</param>
+        /// <param name="forceRefresh">Indicates wether we shall try to refresh the data in the device control even if the data has not changed</param>
+        /// <param name="groupSerialAPICalls">Indicates whether serial API calls shall be grouped</param>
+        /// <returns>true if refresh was successfull, false otherwise</returns>
+        [return: MarshalAs(UnmanagedType.I1)]
+        public override Boolean refresh(UInt64 mask, [MarshalAs(UnmanagedType.I1)] Boolean forceRefresh, [MarshalAs(UnmanagedType.I1)] Boolean groupSerialAPICalls)
+        {
+            if (m_lensInterface == null)
+            {
+                //Not connected.
+                return false;
+            }
+            try
+            {
+                // groupSerialAPICalls is not consulted: each setting is read with its own getters.
+                // The offset enabled flags come first, because a null offset value is what marks
+                // them as never read.
+                if ((mask & HORIZONTALOFFSET_ENABLED) != 0)
+                {
+                    if (forceRefresh == true || m_horizontalOffset == null)
+                    {
+                        m_horizontalOffsetEnabled = m_lensInterface.isHorizontalOffsetEnabled();
+                    }
+                }
+                if ((mask & VERTICALOFFSET_ENABLED) != 0)
+                {
+                    if (forceRefresh == true || m_verticalOffset == null)
+                    {
+                        m_verticalOffsetEnabled = m_lensInterface.isVerticalOffsetEnabled();
+                    }
+                }
+                // A setting's IntValue is created by its first read, with the range loaded into
+                // Min and Max, and is kept afterwards, so controls bound to it stay bound. A
+                // forced read reloads range, value and, for zoom and focus, the enabled flag.
+                if ((mask & ZOOM) != 0)
+                {
+                    if (forceRefresh == true || m_zoom == null)
+                    {
+                        IntValue zoom = (m_zoom != null) ? m_zoom : new IntValue();
+                        m_lensInterface.getZoomRange(ref zoom.Min, ref zoom.Max);
+                        zoom.setInitialValue(m_lensInterface.getZoom());
+                        m_zoomEnabled = m_lensInterface.isZoomEnabled();
+                        m_zoom = zoom;
+                    }
+                }
+                if ((mask & FOCUS) != 0)
+                {
+                    if (forceRefresh == true || m_focus == null)
+                    {
+                        IntValue focus = (m_focus != null) ? m_focus : new IntValue();
+                        m_lensInterface.getFocusRange(ref focus.Min, ref focus.Max);
+                        focus.setInitialValue(m_lensInterface.getFocus());
+                        m_focusEnabled = m_lensInterface.isFocusEnabled();
+                        m_focus = focus;
+                    }
+                }
+                if ((mask & HORIZONTALOFFSET) != 0)
+                {
+                    if (forceRefresh == true || m_horizontalOffset == null)
+                    {
+                        IntValue horizontalOffset = (m_horizontalOffset != null) ? m_horizontalOffset : new IntValue();
+                        m_lensInterface.getHorizontalOffsetRange(ref horizontalOffset.Min, ref horizontalOffset.Max);
+                        horizontalOffset.setInitialValue(m_lensInterface.getHorizontalOffset());
+                        m_horizontalOffset = horizontalOffset;
+                    }
+                }
+                if ((mask & VERTICALOFFSET) != 0)
+                {
+                    if (forceRefresh == true || m_verticalOffset == null)
+                    {
+                        IntValue verticalOffset = (m_verticalOffset != null) ? m_verticalOffset : new IntValue();
+                        m_lensInterface.getVerticalOffsetRange(ref verticalOffset.Min, ref verticalOffset.Max);
+                        verticalOffset.setInitialValue(m_lensInterface.getVerticalOffset());
+                        m_verticalOffset = verticalOffset;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                this.LastRefreshException = ex;
+                return false;
+            }
+
+            return true;
+        }
+
         
 
 
