@@ -194,6 +194,51 @@ internal static partial class Module1
                 [return:MarshalAsAttribute(UnmanagedType.U1)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static bool ControlRequestAutoSetup(ControlInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ControlGetInputSignal(ControlInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* ControlGetInputSignalList(ControlInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* ControlGetSignalStatus(ControlInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* ControlGetOptionalInputSignalDescription(ControlInterface* @this, BufferHandle* p0, uint p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ControlGetShutter(ControlInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ControlGetPower(ControlInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ControlGetPowerStatus(ControlInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ControlIsAutoSetupEnabled(ControlInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ControlSetFactoryDefault(ControlInterface* @this, uint p0);
     #endregion
 
     #region Status

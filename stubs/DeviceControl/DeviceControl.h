@@ -181,6 +181,10 @@ struct SimProjector
 
     // The setting under key ("<interface>.<member>"), made from initial and the range on first use.
     Setting& setting(const std::string& key, int32_t initial, int32_t min, int32_t max);
+    // The settings made so far whose keys start with prefix (backups, factory defaults).
+    std::vector<std::pair<std::string, Setting*>> settingsUnder(const std::string& prefix);
+    // Forgets the setting under key, so that its next use makes it afresh from its initial value.
+    void forgetSetting(const std::string& key);
 
 private:
     int32_t m_power = POWER_OFF;
@@ -241,9 +245,12 @@ struct DeviceTypeManager {};
 struct Projector { int32_t handle; };
 struct GroupDevice { int32_t handle; };
 
-// Interface functions that the device manager's group commands call.
+// Interface functions that the device manager's group commands and the other interfaces call.
 DC_EXPORT void ControlSetPower(ControlInterface* self, uint32_t power);
 DC_EXPORT void ControlSetShutter(ControlInterface* self, uint32_t shutter);
+DC_EXPORT int32_t ControlGetInputSignal(ControlInterface* self, bool toSave);
 DC_EXPORT void ControlSetInputSignal(ControlInterface* self, uint32_t inputSignal);
 DC_EXPORT bool ControlRequestAutoSetup(ControlInterface* self);
 DC_EXPORT void TestPatternSetInternalTestPattern(TestPatternInterface* self, uint32_t testPattern);
+// Whether the projector is on and a source is connected to its current input (control.cpp).
+bool signalShown(SimProjector* projector);

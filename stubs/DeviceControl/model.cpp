@@ -179,6 +179,20 @@ Setting& SimProjector::setting(const std::string& key, int32_t initial, int32_t 
     return found->second;
 }
 
+std::vector<std::pair<std::string, Setting*>> SimProjector::settingsUnder(const std::string& prefix)
+{
+    std::vector<std::pair<std::string, Setting*>> found;
+    for (auto& setting : m_settings)
+        if (setting.first.compare(0, prefix.size(), prefix) == 0)
+            found.emplace_back(setting.first, &setting.second);
+    return found;
+}
+
+void SimProjector::forgetSetting(const std::string& key)
+{
+    m_settings.erase(key);
+}
+
 // The folder this library was loaded from, ending in '/'.
 static std::string libraryFolder()
 {
