@@ -356,6 +356,52 @@ internal static partial class Module1
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
                 unsafe internal extern static void TestPatternSetInternalTestPattern(TestPatternInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int TestPatternGetInternalTestPattern(TestPatternInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* TestPatternGetInternalTestPatternList(TestPatternInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void TestPatternClearPointTestPattern(TestPatternInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void TestPatternEnablePointTestPattern(TestPatternInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void TestPatternFlushUserTestPattern(TestPatternInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void TestPatternClearUserTestPattern(TestPatternInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void TestPatternShowUserTestPatternGrid(TestPatternInterface* @this, int p0, int p1, int p2, int p3, int p4);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool TestPatternIsInternalTestPatternShowing(TestPatternInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void TestPatternDrawLines(TestPatternInterface* @this, int p0, int p1, int p2, int p3, int p4, int p5, int p6);
     #endregion
 
     #region Lens
