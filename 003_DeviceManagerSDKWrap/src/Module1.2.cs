@@ -504,9 +504,43 @@ internal static partial class Module1
     #endregion
 
     #region Preferences
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool PreferencesBackupPreferences(PreferencesInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool PreferencesRestorePreferences(PreferencesInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* PreferencesGetBackupUrl(PreferencesInterface* @this, BufferHandle* p0);
     #endregion
 
     #region Channel
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ChannelBackupChannel(ChannelInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ChannelRestoreChannel(ChannelInterface* @this, BufferHandle* p0, [MarshalAsAttribute(UnmanagedType.U1)] bool p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* ChannelGetBackupUrl(ChannelInterface* @this, BufferHandle* p0);
     #endregion
 
     #region Gamma

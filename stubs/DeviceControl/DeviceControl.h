@@ -254,3 +254,9 @@ DC_EXPORT bool ControlRequestAutoSetup(ControlInterface* self);
 DC_EXPORT void TestPatternSetInternalTestPattern(TestPatternInterface* self, uint32_t testPattern);
 // Whether the projector is on and a source is connected to its current input (control.cpp).
 bool signalShown(SimProjector* projector);
+// Backups (channel.cpp) of the settings a kind of backup holds, "channels" or "preferences": to
+// the file at path, or restored from it (forget also forgets those of the kind the file lacks);
+// backupUrl writes one into the backup folder and gives its file URL, "" if it cannot.
+bool backupSettings(SimProjector* projector, const std::string& kind, const std::string& path);
+bool restoreSettings(SimProjector* projector, const std::string& kind, const std::string& path, bool forget);
+std::string backupUrl(SimProjector* projector, const std::string& kind);
