@@ -15,7 +15,7 @@ namespace DeviceManagerSDKWrap
 {
     /*** Wrapper for unmanged class to access setter and getter for adjusting image attributes such as
  * brightness and contrast ***/
-    public abstract unsafe class ImageInterfaceWrap
+    public abstract unsafe partial class ImageInterfaceWrap
     {
         /***
         * Gets the status of the signal being sent to the projector
