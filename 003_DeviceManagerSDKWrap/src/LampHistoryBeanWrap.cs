@@ -71,6 +71,22 @@ namespace DeviceManagerSDKWrap
         private String m_uninstallTime; //lamp uninstall time
 
         /// <summary>
+        /// Copies one record of the native lamp history, as LampInterfaceWrapImpl.getLampHistory
+        /// lists it, into the fields.
+        /// </summary>
+        internal unsafe LampHistoryBeanWrapImpl(LampHistoryBean* historyBean)
+        {
+            BufferHandle text;
+            m_block = Module1.GetLampHistoryNumber1(historyBean);
+            m_lampUsed = Module1.GetLampHistoryNumber2(historyBean);
+            m_hours = Module1.GetLampHistoryNumber3(historyBean);
+            m_strikes = Module1.GetLampHistoryNumber4(historyBean);
+            m_serialNumber = Module1.FromNativeWString(Module1.GetLampHistoryText1(historyBean, &text));
+            m_installTime = Module1.FromNativeWString(Module1.GetLampHistoryText2(historyBean, &text));
+            m_uninstallTime = Module1.FromNativeWString(Module1.GetLampHistoryText3(historyBean, &text));
+        }
+
+        /// <summary>
         /// Getters return fields exactly as stored: a uint field comes back unchanged, and a string
         /// field that was never assigned comes back as null.
         /// </summary>
