@@ -492,6 +492,195 @@ internal static partial class Module1
     #endregion
 
     #region Image
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void GroupableCommandsToggleEnable(ImageInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void GroupableCommandsToggleDispose(ImageInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* ImageGetSignalStatus(ImageInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ImageGetBrightness(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ImageGetContrast(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ImageGetGamma(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ImageGetAutoLevels(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetBrightness(ImageInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetContrast(ImageInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetGamma(ImageInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetAutoLevels(ImageInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageGetBrightnessRange(ImageInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageGetContrastRange(ImageInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageGetGammaRange(ImageInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ImageIsBrightnessEnabled(ImageInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ImageIsContrastEnabled(ImageInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ImageIsGammaEnabled(ImageInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ImageIsAutoLevelsEnabled(ImageInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ImageIsRedBlackLevelEnabled(ImageInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ImageGetRedBlackLevel(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ImageGetGreenBlackLevel(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ImageGetBlueBlackLevel(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ImageGetRedInputDrive(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ImageGetGreenInputDrive(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int ImageGetBlueInputDrive(ImageInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetRedBlackLevel(ImageInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetGreenBlackLevel(ImageInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetBlueBlackLevel(ImageInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetRedInputDrive(ImageInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetGreenInputDrive(ImageInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageSetBlueInputDrive(ImageInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageGetBlackLevelRange(ImageInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void ImageGetInputDrivesRange(ImageInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ImageGetEnabledSettings(ImageInterface* @this, bool* p0, bool* p1, bool* p2, bool* p3, bool* p4);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ImageGetBlackAndDriveLevels(ImageInterface* @this, int* p0, int* p1, int* p2, int* p3, int* p4, int* p5, int* p6, int* p7, int* p8, int* p9);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool ImageGetBrightnessContrastGammaSettings(ImageInterface* @this, int* p0, int* p1, int* p2, int* p3, int* p4, int* p5, int* p6, int* p7, int* p8);
     #endregion
 
     #region Color
@@ -797,9 +986,433 @@ internal static partial class Module1
     #endregion
 
     #region Lamp
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static std.LampHistoryCollection* LampGetLampHistory(LampInterface* @this, std.LampHistoryCollection* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetLampMode(LampInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetLampPower(LampInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetIntensity(LampInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetAperture(LampInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetConditioning(LampInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetMessageEnable(LampInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetSize(LampInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetApertureControlType(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetDynamicIrisMode(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetLampMode(LampInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetLampPower(LampInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetIntensity(LampInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetAperture(LampInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetConditioning(LampInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetMessageEnable(LampInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetSize(LampInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetApertureControlType(LampInterface* @this, int p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetDynamicIrisMode(LampInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampGetLampPowerRange(LampInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampGetIntensityRange(LampInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampGetApertureRange(LampInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, EntryPoint=@"LampGetLampPowerRangeText", ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* LampGetLampPowerRange(LampInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetLampPowerMin(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetLampPowerMax(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetIntensityMin(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetIntensityMax(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetApertureMin(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetApertureMax(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool LampIsLampPowerEnabled(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool LampIsIntensityEnabled(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool LampIsApertureEnabled(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool LampIsDynamicIrisModeEnabled(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool LampIsDynamicIrisAvailable(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampAdjustAperture(LampInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* LampGetLOCModule(LampInterface* @this, BufferHandle* p0, [MarshalAsAttribute(UnmanagedType.U1)] bool p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetLOCModule(LampInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* LampGetLampChanged(LampInterface* @this, BufferHandle* p0, [MarshalAsAttribute(UnmanagedType.U1)] bool p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void LampSetLampChanged(LampInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetHoursOfUse(LampInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, EntryPoint=@"LampGetHoursOfUseOfLamp", ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetHoursOfUse(LampInterface* @this, int p0, [MarshalAsAttribute(UnmanagedType.U1)] bool p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetLampLimit(LampInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int LampGetStatus(LampInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool LampGetEnabledSettings(LampInterface* @this, bool* p0, bool* p1, bool* p2, bool* p3, bool* p4);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool LampGetSettings(LampInterface* @this, int* p0, int* p1, int* p2, int* p3, int* p4, int* p5, int* p6, int* p7, int* p8, int* p9, int* p10, int* p11, int* p12, uint* p13, int* p14, int* p15, int* p16, int* p17);
     #endregion
 
     #region PictureInPicture
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetAspectRatioPreset(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetBorderColor(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetBorderWidth(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetHorizontalPosition(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetHorizontalSize(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetPictureInPicture(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetPositionPreset(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetVerticalPosition(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetInputSignal(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetBrightness(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetContrast(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetGamma(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static int PictureInPictureGetGammaCorrection(PictureInPictureInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetAspectRatioPreset(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetBorderColor(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetBorderWidth(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetHorizontalPosition(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetHorizontalSize(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetPictureInPicture(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetPositionPreset(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetVerticalPosition(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetInputSignal(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetBrightness(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetContrast(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetGamma(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSetGammaCorrection(PictureInPictureInterface* @this, uint p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureGetBorderWidthRange(PictureInPictureInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureGetHorizontalPositionRange(PictureInPictureInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureGetVerticalPositionRange(PictureInPictureInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureGetHorizontalSizeRange(PictureInPictureInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureGetBrightnessRange(PictureInPictureInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureGetContrastRange(PictureInPictureInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureGetGammaRange(PictureInPictureInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureGetGammaCorrectionRange(PictureInPictureInterface* @this, int* p0, int* p1);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static void PictureInPictureSwap(PictureInPictureInterface* @this);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static BufferHandle* PictureInPictureGetSignalStatus(PictureInPictureInterface* @this, BufferHandle* p0);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool PictureInPictureGetSettings(PictureInPictureInterface* @this, int* p0, int* p1, int* p2, int* p3, int* p4, int* p5, int* p6, int* p7, int* p8, int* p9);
+
+                [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+                [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+                [return:MarshalAsAttribute(UnmanagedType.U1)]
+                [SuppressUnmanagedCodeSecurity]
+                unsafe internal extern static bool PictureInPictureGetSettingsRange(PictureInPictureInterface* @this, int* p0, int* p1, int* p2, int* p3, int* p4, int* p5, int* p6, int* p7, int* p8, int* p9, int* p10, int* p11, int* p12, int* p13);
     #endregion
 
     #region Preferences
