@@ -157,8 +157,8 @@ namespace SelsaRio.Config
 
                     // The connection type attribute must be exactly ETHERNET or SERIAL,
                     // case-sensitive. Anything else, including a missing attribute, returns
-                    // TYPEIGNORED at once, without moving the navigator back to the device element
-                    // and without setting m_xml.
+                    // TYPEIGNORED with the navigator back on the device element and without
+                    // setting m_xml.
                     if (navigator.MoveToChild("connection", xmlNamespace))
                     {
                         string type = navigator.GetAttribute("type", "");
@@ -212,6 +212,7 @@ namespace SelsaRio.Config
                         }
                         else
                         {
+                            navigator.MoveToParent();
                             return XmlLoadResults.TYPEIGNORED;
                         }
 
@@ -308,9 +309,10 @@ namespace SelsaRio.Config
                     // Previous version
                     deviceConfig.m_version = "";
                     // The UID joins protocol and MAC with three asterisks; for example, protocol P
-                    // and MAC M1 give P***M1. Type and name are not stored on the object on this
-                    // path and appear only in the rebuilt markup.
+                    // and MAC M1 give P***M1.
                     deviceConfig.m_UID = type + "***" + mac;
+                    deviceConfig.m_type = type;
+                    deviceConfig.m_name = name;
 
                     retVal = XmlLoadResults.PREVIOUSVERSION;
 
