@@ -1,9 +1,8 @@
 /*
  * Remembers the last working folder in a Nini INI file under the user's profile, as the key
- * lastWorkingDir in the section with an empty name. Each read and each write opens the file fresh
- * and runs the text through the same loop, which drops each backslash and keeps the character
- * after it. The getter turns any failure into an empty result; the setter lets errors from opening
- * or saving reach its caller.
+ * lastWorkingDir in the section with an empty name. Each read and each write opens the file fresh;
+ * the setter doubles each backslash and the getter drops the first of each pair. The getter turns
+ * any failure into an empty result; the setter lets errors from opening or saving reach its caller.
  */
 using System;
 using System.Text;
@@ -43,7 +42,7 @@ namespace SelsaRio.Config
                 StringBuilder sb = new StringBuilder( );
                 for (int i = 0; i < unformattedName.Length; ++i ) {
                     if (unformattedName[i] == '\\') {
-                        ++i;
+                        sb.Append( '\\' );
                     }
                     sb.Append( unformattedName[i] );
                 }
