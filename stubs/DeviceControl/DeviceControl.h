@@ -254,6 +254,12 @@ DC_EXPORT bool ControlRequestAutoSetup(ControlInterface* self);
 DC_EXPORT void TestPatternSetInternalTestPattern(TestPatternInterface* self, uint32_t testPattern);
 // Whether the projector is on and a source is connected to its current input (control.cpp).
 bool signalShown(SimProjector* projector);
+// Whether a source is connected to an input, and the main picture's input (control.cpp).
+bool sourceConnected(int32_t input);
+Setting& mainInput(SimProjector* projector);
+// A lamp's hours of use and the hours a lamp of the projector's type is rated for (lamp.cpp).
+DC_EXPORT int32_t LampGetHoursOfUseOfLamp(LampInterface* self, int32_t lamp, bool toSave);
+int32_t lampLife(SimProjector* projector);
 // Backups (channel.cpp) of the settings a kind of backup holds, "channels" or "preferences": to
 // the file at path, or restored from it (forget also forgets those of the kind the file lacks);
 // backupUrl writes one into the backup folder and gives its file URL, "" if it cannot.

@@ -49,9 +49,19 @@ static bool autoSetupEnabled(SimProjector* projector)
     return projector->type->code != HITACHI;
 }
 
+Setting& mainInput(SimProjector* projector)
+{
+    return inputSignal(projector);
+}
+
+bool sourceConnected(int32_t input)
+{
+    return SOURCE_CONNECTED[input - 1];
+}
+
 bool signalShown(SimProjector* projector)
 {
-    return projector->power() == POWER_ON && SOURCE_CONNECTED[inputSignal(projector).live - 1];
+    return projector->power() == POWER_ON && sourceConnected(inputSignal(projector).live);
 }
 
 DC_EXPORT int32_t ControlGetInputSignal(ControlInterface* self, bool toSave)

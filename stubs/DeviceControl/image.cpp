@@ -108,12 +108,12 @@ DC_EXPORT void GroupableCommandsToggleDispose(ImageInterface* self)
 
 // ---- Signal --------------------------------------------------------------------------------
 
-// The input has a signal while the projector is on.
+// The input has a signal while the projector is on and a source is connected to it.
 DC_EXPORT BufferHandle* ImageGetSignalStatus(ImageInterface* self, BufferHandle* status)
 {
     ModelLock lock;
     SimProjector* projector = sent(self);
-    return put(status, (projector->power() == POWER_ON) ? imageType(projector).signalOk : "No Signal");
+    return put(status, signalShown(projector) ? imageType(projector).signalOk : "No Signal");
 }
 
 // ---- Brightness, contrast, gamma and auto levels -------------------------------------------

@@ -21,7 +21,7 @@ static const LampType LAMP_TYPES[] = {
     // lamps, lamp power range, lamp power, intensity, aperture, dynamic iris, lamp life
     { 2, 300, 400, true, true, true, false, 2000 },
     { 2, 250, 350, true, true, true, true, 2000 },
-    { 2, 300, 400, true, true, false, false, 2500 },
+    { 1, 300, 400, true, true, false, false, 2500 },
     { 1, 200, 275, true, false, false, false, 3000 },
     { 1, 100, 200, true, true, false, false, 4000 },
 };
@@ -49,13 +49,19 @@ static Setting& lampPower(SimProjector* projector)
     return projector->setting("lamp.lampPower", type.lampPowerMax, type.lampPowerMin, type.lampPowerMax);
 }
 
+int32_t lampLife(SimProjector* projector)
+{
+    return lampType(projector).lampLife;
+}
+
 // The hours of use of lamp 1 or 2, different on each projector; a lamp the type lacks has none.
+// Kept outside the "lamp." settings, so that backups, restores and factory defaults leave them.
 static Setting& hoursOfUse(SimProjector* projector, int32_t lamp)
 {
     const LampType& type = lampType(projector);
     bool fitted = lamp >= 1 && lamp <= type.lamps;
     int32_t hours = fitted ? (atoi(projector->id.c_str()) * 311 + lamp * 97) % type.lampLife : 0;
-    return projector->setting("lamp.hoursOfUse" + std::to_string(fitted ? lamp : 0), hours, 0, fitted ? INT32_MAX : 0);
+    return projector->setting("lampHours.hoursOfUse" + std::to_string(fitted ? lamp : 0), hours, 0, fitted ? INT32_MAX : 0);
 }
 
 // A text setting's live and saved value.

@@ -29,12 +29,6 @@ static const PanelType& panelType(SimProjector* projector)
     return PANEL_TYPES[projector->type->code - KOMODO];
 }
 
-// The main picture's input, made as control.cpp makes it (inputs 1 to 4).
-static Setting& mainInput(SimProjector* projector)
-{
-    return projector->setting("control.inputSignal", 1, 1, 4);
-}
-
 // Modes 0 to 2: side by side, picture in picture, picture by picture (multiscreen).
 static Setting& pictureInPicture(SimProjector* projector) { return projector->setting("pictureInPicture.pictureInPicture", 0, 0, 2); }
 // Aspect ratio presets 0 (window free) to 11 (scope 2.35:1 HDTV).
@@ -137,12 +131,13 @@ DC_EXPORT void PictureInPictureSwap(PictureInPictureInterface* self)
     set(projector, inputSignal(projector), (uint32_t)main, "input");
 }
 
-// The inset shows a signal while the projector is on and the inset is shown (mode 1 or 2).
+// The inset shows a signal while the projector is on, the inset is shown (mode 1 or 2) and a
+// source is connected to its input.
 DC_EXPORT BufferHandle* PictureInPictureGetSignalStatus(PictureInPictureInterface* self, BufferHandle* status)
 {
     ModelLock lock;
     SimProjector* projector = of(self);
-    bool shown = pictureInPicture(projector).live != 0;
+    bool shown = pictureInPicture(projector).live != 0 && sourceConnected(inputSignal(projector).live);
     return put(status, (projector->power() == POWER_ON && shown) ? panelType(projector).signalOk : "No Signal");
 }
 

@@ -20,7 +20,6 @@ static const struct { const char* name; int32_t running; } SENSORS[] = {
 const int32_t ROOM_TEMPERATURE = 24;
 // As Constants.TEMPERATURE_CRITICAL_LIMIT.
 const int32_t CRITICAL_TEMPERATURE = 50;
-const int32_t LAMP_LIFE_HOURS = 2000;
 // As Constants.LAMP_HOURS_WARNING_LIMIT, in percent of the lamp's life.
 const int32_t LAMP_WARNING_PERCENT = 90;
 
@@ -52,11 +51,10 @@ static int32_t number(SimProjector* projector)
     return atoi(projector->id.c_str());
 }
 
-// The hours of lamp 1 or 2, which grow with the projector's number.
+// The hours of lamp 1 or 2, as the lamp interface reports them.
 static int32_t lampHours(SimProjector* projector, int32_t lamp)
 {
-    int32_t first = 200 + 350 * number(projector);
-    return (lamp == 1) ? first : first / 2 + 100;
+    return LampGetHoursOfUseOfLamp(&projector->lamp, lamp, false);
 }
 
 // A sensor's reading: the room while off, its running temperature while on, half way between
@@ -237,16 +235,17 @@ DC_EXPORT BufferHandle* StatusGetErrorStatus(StatusInterface* self, BufferHandle
     ModelLock lock;
     std::string text = "No errors";
     *level = 0;
+    int32_t life = lampLife(of(self));
     for (int32_t lamp = 1; lamp <= lampCount(of(self)); ++lamp)
     {
         int32_t hours = lampHours(of(self), lamp);
         std::string name = "Lamp " + std::to_string(lamp);
-        if (hours >= LAMP_LIFE_HOURS)
+        if (hours >= life)
         {
-            text = name + " is past its life of " + std::to_string(LAMP_LIFE_HOURS) + " hours";
+            text = name + " is past its life of " + std::to_string(life) + " hours";
             *level = 2;
         }
-        else if (hours * 100 >= LAMP_LIFE_HOURS * LAMP_WARNING_PERCENT && *level == 0)
+        else if (hours * 100 >= life * LAMP_WARNING_PERCENT && *level == 0)
         {
             text = name + " is near the end of its life: " + std::to_string(hours) + " hours";
             *level = 1;
