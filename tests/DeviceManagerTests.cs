@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using DeviceManagerSDKWrap;
 using Xunit;
 
@@ -77,6 +78,20 @@ namespace PowerTool.Tests
 
             manager.removeAllDevices();
             Assert.All(devices, d => Assert.False(d.isAlive()));
+        }
+
+        [Fact]
+        public void SetPowerSentToTheSelectedDevicesReadsBackThroughTheControlInterfaceAsGoingOnThenOn()
+        {
+            DeviceManagerWrap manager = DeviceManagerWrap.getInstance();
+            DeviceWrap hitachi = Projectors.device("Hitachi Lobby");
+            ControlInterfaceWrap control = new ProjectorWrap(hitachi).getControlInterfaceForInit();
+            manager.addSelected(hitachi);
+            manager.setPower(1);
+            manager.removeSelected(hitachi);
+            Assert.Equal((int)ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn, control.getPower());
+            SpinWait.SpinUntil(() => control.getPower() != (int)ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn, 3000);
+            Assert.Equal((int)ControlInterfaceWrap.PowerStatusEnum.ePoweredOn, control.getPower());
         }
     }
 }
