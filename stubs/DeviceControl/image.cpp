@@ -52,10 +52,11 @@ static Setting& contrast(SimProjector* projector)
     return projector->setting("image.contrast", 500, type.contrastMin, type.contrastMax);
 }
 
+// The projector's one gamma, which its gamma interface (gamma.cpp) sets as well.
 static Setting& gamma(SimProjector* projector)
 {
     const ImageType& type = imageType(projector);
-    return projector->setting("image.gamma", 220, type.gammaMin, type.gammaMax);
+    return projector->setting("gamma.gamma", 222, type.gammaMin, type.gammaMax);
 }
 
 static Setting& autoLevels(SimProjector* projector)
