@@ -52,10 +52,11 @@ static Setting& contrast(SimProjector* projector)
     return projector->setting("image.contrast", 500, type.contrastMin, type.contrastMax);
 }
 
+// The projector's one gamma, which its gamma interface (gamma.cpp) sets as well.
 static Setting& gamma(SimProjector* projector)
 {
     const ImageType& type = imageType(projector);
-    return projector->setting("image.gamma", 220, type.gammaMin, type.gammaMax);
+    return projector->setting("gamma.gamma", 222, type.gammaMin, type.gammaMax);
 }
 
 static Setting& autoLevels(SimProjector* projector)
@@ -108,12 +109,12 @@ DC_EXPORT void GroupableCommandsToggleDispose(ImageInterface* self)
 
 // ---- Signal --------------------------------------------------------------------------------
 
-// The input has a signal while the projector is on.
+// The input has a signal while the projector is on and a source is connected to it.
 DC_EXPORT BufferHandle* ImageGetSignalStatus(ImageInterface* self, BufferHandle* status)
 {
     ModelLock lock;
     SimProjector* projector = sent(self);
-    return put(status, (projector->power() == POWER_ON) ? imageType(projector).signalOk : "No Signal");
+    return put(status, signalShown(projector) ? imageType(projector).signalOk : "No Signal");
 }
 
 // ---- Brightness, contrast, gamma and auto levels -------------------------------------------
