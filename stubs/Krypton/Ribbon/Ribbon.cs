@@ -212,7 +212,6 @@ namespace ComponentFactory.Krypton.Ribbon
             m_appStrip.Items.Clear();
             m_appButton.Image = RibbonAppButton.AppButtonImage;
             m_appStrip.Items.Add(m_appButton);
-            fillAppMenu();
             foreach (Component component in QATButtons)
             {
                 KryptonRibbonQATButton qat = component as KryptonRibbonQATButton;
