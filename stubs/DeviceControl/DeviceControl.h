@@ -129,6 +129,9 @@ struct Setting
 
     // Clamps value to the range, stores it live and saved, and returns it.
     int32_t set(int32_t value);
+    // The saved value for toSave, else the live one.
+    int32_t value(bool toSave) const { return toSave ? saved : live; }
+    void range(int32_t* minimum, int32_t* maximum) const { *minimum = min; *maximum = max; }
 };
 
 struct SimProjector;

@@ -217,8 +217,7 @@ DC_EXPORT int32_t ColorGetSelectedColorAdjustment(ColorInterface* self, bool toS
     ModelLock lock;
     if (!hasSelection(of(self)))
         return -1;
-    Setting& value = selection(of(self));
-    return toSave ? value.saved : value.live;
+    return selection(of(self)).value(toSave);
 }
 
 DC_EXPORT void ColorSetSelectedColorAdjustment(ColorInterface* self, int32_t selectedColorAdjustment)
@@ -232,8 +231,7 @@ DC_EXPORT void ColorSetSelectedColorAdjustment(ColorInterface* self, int32_t sel
     DC_EXPORT int32_t ColorGet##Name(ColorInterface* self, bool toSave) \
     { \
         ModelLock lock; \
-        Setting& value = saturation(of(self), cell); \
-        return toSave ? value.saved : value.live; \
+        return saturation(of(self), cell).value(toSave); \
     } \
     DC_EXPORT int32_t ColorGet##Name##Min(ColorInterface* self) { ModelLock lock; return saturation(of(self), cell).min; } \
     DC_EXPORT int32_t ColorGet##Name##Max(ColorInterface* self) { ModelLock lock; return saturation(of(self), cell).max; } \
@@ -253,8 +251,7 @@ SATURATION(BlueOfBlue, 8)
     DC_EXPORT uint32_t ColorGet##Name(ColorInterface* self, bool toSave) \
     { \
         ModelLock lock; \
-        Setting& value = chromaticity(of(self), selectedSpace(of(self)), slot); \
-        return (uint32_t)(toSave ? value.saved : value.live); \
+        return (uint32_t)chromaticity(of(self), selectedSpace(of(self)), slot).value(toSave); \
     }
 
 CHROMATICITY(RedX, 0)
@@ -289,8 +286,7 @@ static Setting& colorTemperature(SimProjector* projector)
 DC_EXPORT uint32_t ColorGetColorTemperature(ColorInterface* self, bool toSave)
 {
     ModelLock lock;
-    Setting& value = colorTemperature(of(self));
-    return (uint32_t)(toSave ? value.saved : value.live);
+    return (uint32_t)colorTemperature(of(self)).value(toSave);
 }
 
 DC_EXPORT void ColorSetColorTemperature(ColorInterface* self, uint32_t kelvin)

@@ -67,8 +67,7 @@ bool signalShown(SimProjector* projector)
 DC_EXPORT int32_t ControlGetInputSignal(ControlInterface* self, bool toSave)
 {
     ModelLock lock;
-    Setting& input = inputSignal(of(self));
-    return toSave ? input.saved : input.live;
+    return inputSignal(of(self)).value(toSave);
 }
 
 DC_EXPORT BufferHandle* ControlGetInputSignalList(ControlInterface* self, BufferHandle* list)
@@ -106,8 +105,7 @@ DC_EXPORT BufferHandle* ControlGetOptionalInputSignalDescription(ControlInterfac
 DC_EXPORT int32_t ControlGetShutter(ControlInterface* self, bool toSave)
 {
     ModelLock lock;
-    Setting& value = shutter(of(self));
-    return toSave ? value.saved : value.live;
+    return shutter(of(self)).value(toSave);
 }
 
 DC_EXPORT void ControlSetShutter(ControlInterface* self, uint32_t value)

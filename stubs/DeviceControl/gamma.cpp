@@ -62,6 +62,5 @@ DC_EXPORT void GammaSetGammaCorrection(GammaInterface* self, int32_t value)
 DC_EXPORT void GammaGetGammaCorrectionRange(GammaInterface* self, int32_t* min, int32_t* max)
 {
     ModelLock lock;
-    *min = gammaCorrection(of(self)).min;
-    *max = gammaCorrection(of(self)).max;
+    gammaCorrection(of(self)).range(min, max);
 }

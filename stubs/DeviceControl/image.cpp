@@ -79,11 +79,6 @@ static Setting& inputDrive(SimProjector* projector, const std::string& colour)
                               type.inputDriveMin, type.inputDriveMax);
 }
 
-static int32_t value(const Setting& setting, bool toSave)
-{
-    return toSave ? setting.saved : setting.live;
-}
-
 static void set(SimProjector* projector, Setting& setting, int32_t value, const char* name)
 {
     logLine(projector->name + ": " + name + " " + std::to_string(setting.set(value)));
@@ -119,10 +114,10 @@ DC_EXPORT BufferHandle* ImageGetSignalStatus(ImageInterface* self, BufferHandle*
 
 // ---- Brightness, contrast, gamma and auto levels -------------------------------------------
 
-DC_EXPORT int32_t ImageGetBrightness(ImageInterface* self, bool toSave) { ModelLock lock; return value(brightness(sent(self)), toSave); }
-DC_EXPORT int32_t ImageGetContrast(ImageInterface* self, bool toSave) { ModelLock lock; return value(contrast(sent(self)), toSave); }
-DC_EXPORT int32_t ImageGetGamma(ImageInterface* self, bool toSave) { ModelLock lock; return value(gamma(sent(self)), toSave); }
-DC_EXPORT bool ImageGetAutoLevels(ImageInterface* self, bool toSave) { ModelLock lock; return value(autoLevels(sent(self)), toSave) != 0; }
+DC_EXPORT int32_t ImageGetBrightness(ImageInterface* self, bool toSave) { ModelLock lock; return brightness(sent(self)).value(toSave); }
+DC_EXPORT int32_t ImageGetContrast(ImageInterface* self, bool toSave) { ModelLock lock; return contrast(sent(self)).value(toSave); }
+DC_EXPORT int32_t ImageGetGamma(ImageInterface* self, bool toSave) { ModelLock lock; return gamma(sent(self)).value(toSave); }
+DC_EXPORT bool ImageGetAutoLevels(ImageInterface* self, bool toSave) { ModelLock lock; return autoLevels(sent(self)).value(toSave) != 0; }
 
 DC_EXPORT void ImageSetBrightness(ImageInterface* self, uint32_t value)
 {
@@ -151,25 +146,19 @@ DC_EXPORT void ImageSetAutoLevels(ImageInterface* self, uint32_t value)
 DC_EXPORT void ImageGetBrightnessRange(ImageInterface* self, int32_t* min, int32_t* max)
 {
     ModelLock lock;
-    Setting& setting = brightness(sent(self));
-    *min = setting.min;
-    *max = setting.max;
+    brightness(sent(self)).range(min, max);
 }
 
 DC_EXPORT void ImageGetContrastRange(ImageInterface* self, int32_t* min, int32_t* max)
 {
     ModelLock lock;
-    Setting& setting = contrast(sent(self));
-    *min = setting.min;
-    *max = setting.max;
+    contrast(sent(self)).range(min, max);
 }
 
 DC_EXPORT void ImageGetGammaRange(ImageInterface* self, int32_t* min, int32_t* max)
 {
     ModelLock lock;
-    Setting& setting = gamma(sent(self));
-    *min = setting.min;
-    *max = setting.max;
+    gamma(sent(self)).range(min, max);
 }
 
 DC_EXPORT bool ImageIsBrightnessEnabled(ImageInterface* self) { ModelLock lock; return imageType(sent(self)).brightness; }
@@ -180,12 +169,12 @@ DC_EXPORT bool ImageIsRedBlackLevelEnabled(ImageInterface* self) { ModelLock loc
 
 // ---- Black levels and input drives ---------------------------------------------------------
 
-DC_EXPORT int32_t ImageGetRedBlackLevel(ImageInterface* self, bool toSave) { ModelLock lock; return value(blackLevel(sent(self), "red"), toSave); }
-DC_EXPORT int32_t ImageGetGreenBlackLevel(ImageInterface* self, bool toSave) { ModelLock lock; return value(blackLevel(sent(self), "green"), toSave); }
-DC_EXPORT int32_t ImageGetBlueBlackLevel(ImageInterface* self, bool toSave) { ModelLock lock; return value(blackLevel(sent(self), "blue"), toSave); }
-DC_EXPORT int32_t ImageGetRedInputDrive(ImageInterface* self, bool toSave) { ModelLock lock; return value(inputDrive(sent(self), "red"), toSave); }
-DC_EXPORT int32_t ImageGetGreenInputDrive(ImageInterface* self, bool toSave) { ModelLock lock; return value(inputDrive(sent(self), "green"), toSave); }
-DC_EXPORT int32_t ImageGetBlueInputDrive(ImageInterface* self, bool toSave) { ModelLock lock; return value(inputDrive(sent(self), "blue"), toSave); }
+DC_EXPORT int32_t ImageGetRedBlackLevel(ImageInterface* self, bool toSave) { ModelLock lock; return blackLevel(sent(self), "red").value(toSave); }
+DC_EXPORT int32_t ImageGetGreenBlackLevel(ImageInterface* self, bool toSave) { ModelLock lock; return blackLevel(sent(self), "green").value(toSave); }
+DC_EXPORT int32_t ImageGetBlueBlackLevel(ImageInterface* self, bool toSave) { ModelLock lock; return blackLevel(sent(self), "blue").value(toSave); }
+DC_EXPORT int32_t ImageGetRedInputDrive(ImageInterface* self, bool toSave) { ModelLock lock; return inputDrive(sent(self), "red").value(toSave); }
+DC_EXPORT int32_t ImageGetGreenInputDrive(ImageInterface* self, bool toSave) { ModelLock lock; return inputDrive(sent(self), "green").value(toSave); }
+DC_EXPORT int32_t ImageGetBlueInputDrive(ImageInterface* self, bool toSave) { ModelLock lock; return inputDrive(sent(self), "blue").value(toSave); }
 
 DC_EXPORT void ImageSetRedBlackLevel(ImageInterface* self, int32_t value) { ModelLock lock; set(sent(self), blackLevel(of(self), "red"), value, "red black level"); }
 DC_EXPORT void ImageSetGreenBlackLevel(ImageInterface* self, int32_t value) { ModelLock lock; set(sent(self), blackLevel(of(self), "green"), value, "green black level"); }
@@ -198,17 +187,13 @@ DC_EXPORT void ImageSetBlueInputDrive(ImageInterface* self, int32_t value) { Mod
 DC_EXPORT void ImageGetBlackLevelRange(ImageInterface* self, int32_t* min, int32_t* max)
 {
     ModelLock lock;
-    Setting& setting = blackLevel(sent(self), "red");
-    *min = setting.min;
-    *max = setting.max;
+    blackLevel(sent(self), "red").range(min, max);
 }
 
 DC_EXPORT void ImageGetInputDrivesRange(ImageInterface* self, int32_t* min, int32_t* max)
 {
     ModelLock lock;
-    Setting& setting = inputDrive(sent(self), "red");
-    *min = setting.min;
-    *max = setting.max;
+    inputDrive(sent(self), "red").range(min, max);
 }
 
 // ---- Bulk reads: one command each, live values -----------------------------------------------
@@ -232,13 +217,11 @@ DC_EXPORT bool ImageGetBlackAndDriveLevels(ImageInterface* self, int32_t* minBla
 {
     ModelLock lock;
     SimProjector* projector = sent(self);
-    *minBlackLevel = blackLevel(projector, "red").min;
-    *maxBlackLevel = blackLevel(projector, "red").max;
+    blackLevel(projector, "red").range(minBlackLevel, maxBlackLevel);
     *redBlackLevel = blackLevel(projector, "red").live;
     *greenBlackLevel = blackLevel(projector, "green").live;
     *blueBlackLevel = blackLevel(projector, "blue").live;
-    *minInputDrive = inputDrive(projector, "red").min;
-    *maxInputDrive = inputDrive(projector, "red").max;
+    inputDrive(projector, "red").range(minInputDrive, maxInputDrive);
     *redInputDrive = inputDrive(projector, "red").live;
     *greenInputDrive = inputDrive(projector, "green").live;
     *blueInputDrive = inputDrive(projector, "blue").live;
@@ -254,14 +237,11 @@ DC_EXPORT bool ImageGetBrightnessContrastGammaSettings(ImageInterface* self, int
     Setting& brightnessSetting = brightness(projector);
     Setting& contrastSetting = contrast(projector);
     Setting& gammaSetting = gamma(projector);
-    *minBrightness = brightnessSetting.min;
-    *maxBrightness = brightnessSetting.max;
+    brightnessSetting.range(minBrightness, maxBrightness);
     *brightnessValue = brightnessSetting.live;
-    *minContrast = contrastSetting.min;
-    *maxContrast = contrastSetting.max;
+    contrastSetting.range(minContrast, maxContrast);
     *contrastValue = contrastSetting.live;
-    *minGamma = gammaSetting.min;
-    *maxGamma = gammaSetting.max;
+    gammaSetting.range(minGamma, maxGamma);
     *gammaValue = gammaSetting.live;
     return true;
 }

@@ -77,20 +77,9 @@ static TextSetting& textSetting(SimProjector* projector, const std::string& key)
     return texts[std::make_pair(projector, key)];
 }
 
-static int32_t value(const Setting& setting, bool toSave)
-{
-    return toSave ? setting.saved : setting.live;
-}
-
 static void set(SimProjector* projector, Setting& setting, int32_t value, const char* name)
 {
     logLine(projector->name + ": lamp " + name + " " + std::to_string(setting.set(value)));
-}
-
-static void range(const Setting& setting, int32_t* min, int32_t* max)
-{
-    *min = setting.min;
-    *max = setting.max;
 }
 
 // ---- Lamp history ----------------------------------------------------------------------------
@@ -156,13 +145,13 @@ DC_EXPORT uint32_t GetLampHistoryNumber4(LampHistoryBean* self) { ModelLock lock
 
 // ---- Settings ------------------------------------------------------------------------------
 
-DC_EXPORT int32_t LampGetLampMode(LampInterface* self, bool toSave) { ModelLock lock; return value(lampMode(of(self)), toSave); }
-DC_EXPORT int32_t LampGetLampPower(LampInterface* self, bool toSave) { ModelLock lock; return value(lampPower(of(self)), toSave); }
-DC_EXPORT int32_t LampGetIntensity(LampInterface* self, bool toSave) { ModelLock lock; return value(intensity(of(self)), toSave); }
-DC_EXPORT int32_t LampGetAperture(LampInterface* self, bool toSave) { ModelLock lock; return value(aperture(of(self)), toSave); }
-DC_EXPORT int32_t LampGetConditioning(LampInterface* self, bool toSave) { ModelLock lock; return value(conditioning(of(self)), toSave); }
-DC_EXPORT int32_t LampGetMessageEnable(LampInterface* self, bool toSave) { ModelLock lock; return value(messageEnable(of(self)), toSave); }
-DC_EXPORT int32_t LampGetSize(LampInterface* self, bool toSave) { ModelLock lock; return value(size(of(self)), toSave); }
+DC_EXPORT int32_t LampGetLampMode(LampInterface* self, bool toSave) { ModelLock lock; return lampMode(of(self)).value(toSave); }
+DC_EXPORT int32_t LampGetLampPower(LampInterface* self, bool toSave) { ModelLock lock; return lampPower(of(self)).value(toSave); }
+DC_EXPORT int32_t LampGetIntensity(LampInterface* self, bool toSave) { ModelLock lock; return intensity(of(self)).value(toSave); }
+DC_EXPORT int32_t LampGetAperture(LampInterface* self, bool toSave) { ModelLock lock; return aperture(of(self)).value(toSave); }
+DC_EXPORT int32_t LampGetConditioning(LampInterface* self, bool toSave) { ModelLock lock; return conditioning(of(self)).value(toSave); }
+DC_EXPORT int32_t LampGetMessageEnable(LampInterface* self, bool toSave) { ModelLock lock; return messageEnable(of(self)).value(toSave); }
+DC_EXPORT int32_t LampGetSize(LampInterface* self, bool toSave) { ModelLock lock; return size(of(self)).value(toSave); }
 DC_EXPORT int32_t LampGetApertureControlType(LampInterface* self) { ModelLock lock; return apertureControlType(of(self)).live; }
 DC_EXPORT int32_t LampGetDynamicIrisMode(LampInterface* self) { ModelLock lock; return dynamicIrisMode(of(self)).live; }
 
@@ -176,9 +165,9 @@ DC_EXPORT void LampSetSize(LampInterface* self, uint32_t value) { ModelLock lock
 DC_EXPORT void LampSetApertureControlType(LampInterface* self, int32_t value) { ModelLock lock; set(of(self), apertureControlType(of(self)), value, "aperture control type"); }
 DC_EXPORT void LampSetDynamicIrisMode(LampInterface* self, uint32_t value) { ModelLock lock; set(of(self), dynamicIrisMode(of(self)), (int32_t)value, "dynamic iris mode"); }
 
-DC_EXPORT void LampGetLampPowerRange(LampInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(lampPower(of(self)), min, max); }
-DC_EXPORT void LampGetIntensityRange(LampInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(intensity(of(self)), min, max); }
-DC_EXPORT void LampGetApertureRange(LampInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(aperture(of(self)), min, max); }
+DC_EXPORT void LampGetLampPowerRange(LampInterface* self, int32_t* min, int32_t* max) { ModelLock lock; lampPower(of(self)).range(min, max); }
+DC_EXPORT void LampGetIntensityRange(LampInterface* self, int32_t* min, int32_t* max) { ModelLock lock; intensity(of(self)).range(min, max); }
+DC_EXPORT void LampGetApertureRange(LampInterface* self, int32_t* min, int32_t* max) { ModelLock lock; aperture(of(self)).range(min, max); }
 
 // "min ~ max".
 DC_EXPORT BufferHandle* LampGetLampPowerRangeText(LampInterface* self, BufferHandle* text)
@@ -245,8 +234,8 @@ DC_EXPORT void LampSetLampChanged(LampInterface* self, BufferHandle* text)
 // ---- Hours and status ----------------------------------------------------------------------
 
 // The first lamp's hours.
-DC_EXPORT int32_t LampGetHoursOfUse(LampInterface* self, bool toSave) { ModelLock lock; return value(hoursOfUse(of(self), 1), toSave); }
-DC_EXPORT int32_t LampGetHoursOfUseOfLamp(LampInterface* self, int32_t lamp, bool toSave) { ModelLock lock; return value(hoursOfUse(of(self), lamp), toSave); }
+DC_EXPORT int32_t LampGetHoursOfUse(LampInterface* self, bool toSave) { ModelLock lock; return hoursOfUse(of(self), 1).value(toSave); }
+DC_EXPORT int32_t LampGetHoursOfUseOfLamp(LampInterface* self, int32_t lamp, bool toSave) { ModelLock lock; return hoursOfUse(of(self), lamp).value(toSave); }
 
 // The hours left before the most used lamp reaches its rated life.
 static int32_t lampLimit(SimProjector* projector)
@@ -290,11 +279,11 @@ DC_EXPORT bool LampGetSettings(LampInterface* self, int32_t* lampModeValue, int3
     ModelLock lock;
     SimProjector* projector = of(self);
     *lampModeValue = lampMode(projector).live;
-    range(lampPower(projector), lampPowerMin, lampPowerMax);
+    lampPower(projector).range(lampPowerMin, lampPowerMax);
     *lampPowerValue = lampPower(projector).live;
-    range(intensity(projector), intensityMin, intensityMax);
+    intensity(projector).range(intensityMin, intensityMax);
     *intensityValue = intensity(projector).live;
-    range(aperture(projector), apertureMin, apertureMax);
+    aperture(projector).range(apertureMin, apertureMax);
     *apertureValue = aperture(projector).live;
     *apertureControlTypeValue = apertureControlType(projector).live;
     *dynamicIrisModeValue = dynamicIrisMode(projector).live;

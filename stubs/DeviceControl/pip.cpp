@@ -64,37 +64,26 @@ static Setting& inputSignal(SimProjector* projector)
     return projector->setting("pictureInPicture.inputSignal", std::min(main.min + 1, main.max), main.min, main.max);
 }
 
-static int32_t value(const Setting& setting, bool toSave)
-{
-    return toSave ? setting.saved : setting.live;
-}
-
 static void set(SimProjector* projector, Setting& setting, uint32_t value, const char* name)
 {
     logLine(projector->name + ": PIP " + name + " " + std::to_string(setting.set((int32_t)value)));
 }
 
-static void range(const Setting& setting, int32_t* min, int32_t* max)
-{
-    *min = setting.min;
-    *max = setting.max;
-}
-
 // ---- Settings ------------------------------------------------------------------------------
 
-DC_EXPORT int32_t PictureInPictureGetAspectRatioPreset(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(aspectRatioPreset(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetBorderColor(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(borderColor(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetBorderWidth(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(borderWidth(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetHorizontalPosition(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(horizontalPosition(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetHorizontalSize(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(horizontalSize(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetPictureInPicture(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(pictureInPicture(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetPositionPreset(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(positionPreset(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetVerticalPosition(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(verticalPosition(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetInputSignal(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(inputSignal(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetBrightness(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(brightness(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetContrast(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(contrast(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetGamma(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(gamma(of(self)), toSave); }
-DC_EXPORT int32_t PictureInPictureGetGammaCorrection(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return value(gammaCorrection(of(self)), toSave); }
+DC_EXPORT int32_t PictureInPictureGetAspectRatioPreset(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return aspectRatioPreset(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetBorderColor(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return borderColor(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetBorderWidth(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return borderWidth(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetHorizontalPosition(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return horizontalPosition(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetHorizontalSize(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return horizontalSize(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetPictureInPicture(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return pictureInPicture(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetPositionPreset(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return positionPreset(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetVerticalPosition(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return verticalPosition(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetInputSignal(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return inputSignal(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetBrightness(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return brightness(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetContrast(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return contrast(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetGamma(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return gamma(of(self)).value(toSave); }
+DC_EXPORT int32_t PictureInPictureGetGammaCorrection(PictureInPictureInterface* self, bool toSave) { ModelLock lock; return gammaCorrection(of(self)).value(toSave); }
 
 DC_EXPORT void PictureInPictureSetAspectRatioPreset(PictureInPictureInterface* self, uint32_t value) { ModelLock lock; set(of(self), aspectRatioPreset(of(self)), value, "aspect ratio preset"); }
 DC_EXPORT void PictureInPictureSetBorderColor(PictureInPictureInterface* self, uint32_t value) { ModelLock lock; set(of(self), borderColor(of(self)), value, "border colour"); }
@@ -110,14 +99,14 @@ DC_EXPORT void PictureInPictureSetContrast(PictureInPictureInterface* self, uint
 DC_EXPORT void PictureInPictureSetGamma(PictureInPictureInterface* self, uint32_t value) { ModelLock lock; set(of(self), gamma(of(self)), value, "gamma"); }
 DC_EXPORT void PictureInPictureSetGammaCorrection(PictureInPictureInterface* self, uint32_t value) { ModelLock lock; set(of(self), gammaCorrection(of(self)), value, "gamma correction"); }
 
-DC_EXPORT void PictureInPictureGetBorderWidthRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(borderWidth(of(self)), min, max); }
-DC_EXPORT void PictureInPictureGetHorizontalPositionRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(horizontalPosition(of(self)), min, max); }
-DC_EXPORT void PictureInPictureGetVerticalPositionRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(verticalPosition(of(self)), min, max); }
-DC_EXPORT void PictureInPictureGetHorizontalSizeRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(horizontalSize(of(self)), min, max); }
-DC_EXPORT void PictureInPictureGetBrightnessRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(brightness(of(self)), min, max); }
-DC_EXPORT void PictureInPictureGetContrastRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(contrast(of(self)), min, max); }
-DC_EXPORT void PictureInPictureGetGammaRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(gamma(of(self)), min, max); }
-DC_EXPORT void PictureInPictureGetGammaCorrectionRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; range(gammaCorrection(of(self)), min, max); }
+DC_EXPORT void PictureInPictureGetBorderWidthRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; borderWidth(of(self)).range(min, max); }
+DC_EXPORT void PictureInPictureGetHorizontalPositionRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; horizontalPosition(of(self)).range(min, max); }
+DC_EXPORT void PictureInPictureGetVerticalPositionRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; verticalPosition(of(self)).range(min, max); }
+DC_EXPORT void PictureInPictureGetHorizontalSizeRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; horizontalSize(of(self)).range(min, max); }
+DC_EXPORT void PictureInPictureGetBrightnessRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; brightness(of(self)).range(min, max); }
+DC_EXPORT void PictureInPictureGetContrastRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; contrast(of(self)).range(min, max); }
+DC_EXPORT void PictureInPictureGetGammaRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; gamma(of(self)).range(min, max); }
+DC_EXPORT void PictureInPictureGetGammaCorrectionRange(PictureInPictureInterface* self, int32_t* min, int32_t* max) { ModelLock lock; gammaCorrection(of(self)).range(min, max); }
 
 // ---- Swap and signal -----------------------------------------------------------------------
 
@@ -169,12 +158,12 @@ DC_EXPORT bool PictureInPictureGetSettingsRange(PictureInPictureInterface* self,
 {
     ModelLock lock;
     SimProjector* projector = of(self);
-    range(brightness(projector), minBrightness, maxBrightness);
-    range(contrast(projector), minContrast, maxContrast);
-    range(gamma(projector), minGamma, maxGamma);
-    range(borderWidth(projector), minBorderWidth, maxBorderWidth);
-    range(horizontalSize(projector), minHorizontalSize, maxHorizontalSize);
-    range(horizontalPosition(projector), minHorizontalPosition, maxHorizontalPosition);
-    range(verticalPosition(projector), minVerticalPosition, maxVerticalPosition);
+    brightness(projector).range(minBrightness, maxBrightness);
+    contrast(projector).range(minContrast, maxContrast);
+    gamma(projector).range(minGamma, maxGamma);
+    borderWidth(projector).range(minBorderWidth, maxBorderWidth);
+    horizontalSize(projector).range(minHorizontalSize, maxHorizontalSize);
+    horizontalPosition(projector).range(minHorizontalPosition, maxHorizontalPosition);
+    verticalPosition(projector).range(minVerticalPosition, maxVerticalPosition);
     return true;
 }

@@ -49,8 +49,7 @@ static int32_t colour(int32_t value)
 DC_EXPORT int32_t TestPatternGetInternalTestPattern(TestPatternInterface* self, bool toSave)
 {
     ModelLock lock;
-    Setting& pattern = internalTestPattern(of(self));
-    return toSave ? pattern.saved : pattern.live;
+    return internalTestPattern(of(self)).value(toSave);
 }
 
 DC_EXPORT BufferHandle* TestPatternGetInternalTestPatternList(TestPatternInterface* self, BufferHandle* list)
