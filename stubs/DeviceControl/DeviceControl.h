@@ -260,9 +260,11 @@ bool signalShown(SimProjector* projector);
 // Whether a source is connected to an input, and the main picture's input (control.cpp).
 bool sourceConnected(int32_t input);
 Setting& mainInput(SimProjector* projector);
-// A lamp's hours of use and the hours a lamp of the projector's type is rated for (lamp.cpp).
+// A lamp's hours of use, the hours a lamp of the projector's type is rated for and the number of
+// lamps of its type (lamp.cpp).
 DC_EXPORT int32_t LampGetHoursOfUseOfLamp(LampInterface* self, int32_t lamp, bool toSave);
 int32_t lampLife(SimProjector* projector);
+int32_t lampCount(SimProjector* projector);
 // Backups (channel.cpp) of the settings a kind of backup holds, "channels" or "preferences": to
 // the file at path, or restored from it (forget also forgets those of the kind the file lacks);
 // backupUrl writes one into the backup folder and gives its file URL, "" if it cannot.

@@ -54,6 +54,11 @@ int32_t lampLife(SimProjector* projector)
     return lampType(projector).lampLife;
 }
 
+int32_t lampCount(SimProjector* projector)
+{
+    return lampType(projector).lamps;
+}
+
 // The hours of use of lamp 1 or 2, different on each projector; a lamp the type lacks has none.
 // Kept outside the "lamp." settings, so that backups, restores and factory defaults leave them.
 static Setting& hoursOfUse(SimProjector* projector, int32_t lamp)

@@ -41,11 +41,6 @@ static std::vector<Sensor> sensors(SimProjector* projector)
     }
 }
 
-static int32_t lampCount(SimProjector* projector)
-{
-    return (projector->type->code == KOMODO || projector->type->code == MOBIUS) ? 2 : 1;
-}
-
 static int32_t number(SimProjector* projector)
 {
     return atoi(projector->id.c_str());
