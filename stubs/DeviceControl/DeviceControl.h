@@ -113,7 +113,6 @@ struct DeviceType
     // Found and added only once its module is initialised (WILD is built in).
     bool registered;
     BufferHandle nameBuffer;
-    BufferHandle labelBuffer;
 };
 
 DeviceType* findType(const std::string& name);
@@ -243,7 +242,6 @@ struct Device
 
 struct DeviceManager { std::vector<Device*> devices; };
 struct DeviceLocatorManager {};
-struct DeviceTypeManager {};
 // Projector and GroupDevice are 4-byte handles; see projectorDevice and group in devices.cpp.
 struct Projector { int32_t handle; };
 struct GroupDevice { int32_t handle; };

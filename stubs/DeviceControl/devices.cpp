@@ -1,6 +1,6 @@
 /*
  * Stands in for the device side of the native device SDK: the module initialisers, the device
- * type manager, the device locator (searches of the simulated projectors), the device manager
+ * types, the device locator (searches of the simulated projectors), the device manager
  * (devices added from templates or saved XML, removed, selected as a group and sent group
  * commands), templates, devices, communicators, projector objects and the password error. See
  * DeviceControl.h for how calls cross the boundary.
@@ -49,12 +49,6 @@ DC_EXPORT DeviceManager* DeviceManager_getInstance()
     return &instance;
 }
 
-DC_EXPORT DeviceTypeManager* DeviceTypeManager_getInstance()
-{
-    static DeviceTypeManager instance;
-    return &instance;
-}
-
 // ---- The password error -------------------------------------------------------------------
 
 static thread_local DevicePasswordIncorrectException* pendingPasswordError = nullptr;
@@ -81,21 +75,11 @@ DC_EXPORT void DestroyPasswordException(DevicePasswordIncorrectException* self)
     delete self;
 }
 
-DC_EXPORT void DestroyDeviceException(DeviceException* self)
-{
-    delete self;
-}
-
 // ---- Device types -------------------------------------------------------------------------
 
 DC_EXPORT BufferHandle* GetDeviceTypeName(DeviceType* self)
 {
     return &self->nameBuffer;
-}
-
-DC_EXPORT BufferHandle* GetDeviceTypeLabel(DeviceType* self)
-{
-    return &self->labelBuffer;
 }
 
 // ---- Communicators ------------------------------------------------------------------------
@@ -167,14 +151,6 @@ DC_EXPORT PointerList<DeviceTemplate>* FindDevicesOfType(DeviceLocatorManager* s
     found->first = templates.data();
     found->last = found->end = templates.data() + templates.size();
     return found;
-}
-
-DC_EXPORT PointerList<DeviceTemplate>* FindDevices(DeviceLocatorManager* self, PointerList<DeviceTemplate>* found,
-    BufferHandle* where, uint32_t port, int32_t baud)
-{
-    BufferHandle none;
-    none.length = 0;
-    return FindDevicesOfType(self, found, where, port, baud, 0, &none);
 }
 
 // ---- Templates ----------------------------------------------------------------------------
@@ -346,17 +322,10 @@ DC_EXPORT BufferHandle* GetDeviceXml(Device* self, BufferHandle* xml)
 
 // ---- The device manager -------------------------------------------------------------------
 
-struct Group
-{
-    std::vector<Device*> members;
-    // The last command sent to the group and its value.
-    void (*command)(Device*, int32_t);
-    int32_t value;
-};
+// The members of each group, by handle.
+static std::vector<std::vector<Device*>> groups;
 
-static std::vector<Group> groups;
-
-static Group& group(GroupDevice* self)
+static std::vector<Device*>& group(GroupDevice* self)
 {
     return groups[self->handle - 1];
 }
@@ -364,8 +333,8 @@ static Group& group(GroupDevice* self)
 static void detach(Device* device)
 {
     device->communicator.open = false;
-    for (Group& g : groups)
-        g.members.erase(std::remove(g.members.begin(), g.members.end(), device), g.members.end());
+    for (std::vector<Device*>& members : groups)
+        members.erase(std::remove(members.begin(), members.end(), device), members.end());
     logLine("Removed " + device->projector->name);
 }
 
@@ -409,33 +378,22 @@ DC_EXPORT void ClearDevices(DeviceManager* self)
     self->devices.clear();
 }
 
-// The held device whose device UID or UID is uid, or null.
-DC_EXPORT Device* FindDevice(DeviceManager* self, StdBf* uid)
-{
-    ModelLock lock;
-    std::string wanted = text(uid);
-    for (Device* device : self->devices)
-        if (device->deviceUID == wanted || device->projector->uid == wanted)
-            return device;
-    return nullptr;
-}
-
 // ---- Groups: the selected devices and the commands sent to them ---------------------------
 
 DC_EXPORT GroupDevice* InitGroupDevice(GroupDevice* self, Device* first)
 {
     ModelLock lock;
-    groups.push_back(Group{ {}, nullptr, 0 });
+    groups.emplace_back();
     self->handle = (int32_t)groups.size();
     if (first)
-        group(self).members.push_back(first);
+        group(self).push_back(first);
     return self;
 }
 
 DC_EXPORT void AddDeviceToGroup(GroupDevice* self, Device* device)
 {
     ModelLock lock;
-    std::vector<Device*>& members = group(self).members;
+    std::vector<Device*>& members = group(self);
     if (device && std::find(members.begin(), members.end(), device) == members.end())
         members.push_back(device);
 }
@@ -443,35 +401,16 @@ DC_EXPORT void AddDeviceToGroup(GroupDevice* self, Device* device)
 DC_EXPORT void RemoveDeviceFromGroup(GroupDevice* self, Device* device)
 {
     ModelLock lock;
-    std::vector<Device*>& members = group(self).members;
+    std::vector<Device*>& members = group(self);
     members.erase(std::remove(members.begin(), members.end(), device), members.end());
 }
 
-// Sends the group's last command to one device.
-DC_EXPORT void ApplyGroupToDevice(GroupDevice* self, Device* device)
-{
-    ModelLock lock;
-    Group& g = group(self);
-    if (g.command && device)
-        g.command(device, g.value);
-}
-
-// Sends the group's last command again, with value, to every member.
-DC_EXPORT void SetGroupValue(GroupDevice* self, int32_t value)
-{
-    ModelLock lock;
-    Group& g = group(self);
-    g.value = value;
-    if (g.command)
-        for (Device* device : g.members)
-            g.command(device, value);
-}
-
+// Sends a command with value to every member.
 static void send(GroupDevice* self, void (*command)(Device*, int32_t), int32_t value)
 {
     ModelLock lock;
-    group(self).command = command;
-    SetGroupValue(self, value);
+    for (Device* device : group(self))
+        command(device, value);
 }
 
 DC_EXPORT void SetGroupPower(GroupDevice* self, int32_t power)
@@ -517,22 +456,10 @@ static SimProjector* simulated(Projector* self)
     return projectorDevices[self->handle - 1]->projector;
 }
 
-DC_EXPORT Device* GetProjectorDevice(Projector* self)
-{
-    ModelLock lock;
-    return projectorDevices[self->handle - 1];
-}
-
 DC_EXPORT int32_t GetProjectorNumber(Projector* self)
 {
     ModelLock lock;
     return atoi(simulated(self)->id.c_str());
-}
-
-DC_EXPORT BufferHandle* GetProjectorName(Projector* self, BufferHandle* name)
-{
-    ModelLock lock;
-    return put(name, simulated(self)->name);
 }
 
 DC_EXPORT ControlInterface* GetControlInterface(Projector* self) { ModelLock lock; return &simulated(self)->control; }

@@ -121,9 +121,8 @@ static std::vector<DeviceType*>& types()
             { "WILD", "Wild", WILD } };
         for (const auto& k : known)
         {
-            DeviceType* type = new DeviceType{ k.name, k.label, k.code, k.code == WILD, {}, {} };
+            DeviceType* type = new DeviceType{ k.name, k.label, k.code, k.code == WILD, {} };
             put(&type->nameBuffer, type->name);
-            put(&type->labelBuffer, type->label);
             all.push_back(type);
         }
     }
