@@ -177,6 +177,16 @@ static Gamut chromaticities(SimProjector* projector, int32_t space)
     return gamut;
 }
 
+// Sets a space's XY values to the X and Y of the gamut's points.
+static void setChromaticities(SimProjector* projector, int32_t space, const Gamut& gamut)
+{
+    for (int slot = 0; slot < 8; ++slot)
+    {
+        const Point3D& point = gamut.point[slot / 2];
+        chromaticity(projector, space, slot).set((int32_t)std::lround(SCALE * ((slot % 2) ? point.y : point.x)));
+    }
+}
+
 // One saturation value of the selected space: cell 3 * space primary + projector primary, so 0 is
 // red of red, 1 green of red ... 8 blue of blue. Same-colour values range over 0 to 2000, the
 // others over -1000 to 1000.
@@ -329,11 +339,7 @@ DC_EXPORT bool ColorRecalcColorXY(ColorInterface* self)
         cells[cell] = saturation(projector, cell).live;
     if (!chromaticitiesOf(cells, maxDrives(projector), space))
         return false;
-    for (int slot = 0; slot < 8; ++slot)
-    {
-        const Point3D& point = space.point[slot / 2];
-        chromaticity(projector, selectedSpace(projector), slot).set((int32_t)std::lround(SCALE * ((slot % 2) ? point.y : point.x)));
-    }
+    setChromaticities(projector, selectedSpace(projector), space);
     return true;
 }
 
@@ -370,10 +376,6 @@ DC_EXPORT void ColorSetGamut(ColorInterface* self, BufferHandle* index, Gamut* g
     int32_t space = spaceNamed(index);
     if (space < FIRST_USER_SPACE || !hasChromaticities(of(self)))
         return;
-    for (int slot = 0; slot < 8; ++slot)
-    {
-        const Point3D& point = gamut->point[slot / 2];
-        chromaticity(of(self), space, slot).set((int32_t)std::lround(SCALE * ((slot % 2) ? point.y : point.x)));
-    }
+    setChromaticities(of(self), space, *gamut);
     logLine(of(self)->name + ": gamut " + std::to_string(space));
 }
