@@ -113,7 +113,6 @@ struct DeviceType
     // Found and added only once its module is initialised (WILD is built in).
     bool registered;
     BufferHandle nameBuffer;
-    BufferHandle labelBuffer;
 };
 
 DeviceType* findType(const std::string& name);
@@ -129,6 +128,9 @@ struct Setting
 
     // Clamps value to the range, stores it live and saved, and returns it.
     int32_t set(int32_t value);
+    // The saved value for toSave, else the live one.
+    int32_t value(bool toSave) const { return toSave ? saved : live; }
+    void range(int32_t* minimum, int32_t* maximum) const { *minimum = min; *maximum = max; }
 };
 
 struct SimProjector;
@@ -240,7 +242,6 @@ struct Device
 
 struct DeviceManager { std::vector<Device*> devices; };
 struct DeviceLocatorManager {};
-struct DeviceTypeManager {};
 // Projector and GroupDevice are 4-byte handles; see projectorDevice and group in devices.cpp.
 struct Projector { int32_t handle; };
 struct GroupDevice { int32_t handle; };
@@ -257,9 +258,11 @@ bool signalShown(SimProjector* projector);
 // Whether a source is connected to an input, and the main picture's input (control.cpp).
 bool sourceConnected(int32_t input);
 Setting& mainInput(SimProjector* projector);
-// A lamp's hours of use and the hours a lamp of the projector's type is rated for (lamp.cpp).
+// A lamp's hours of use, the hours a lamp of the projector's type is rated for and the number of
+// lamps of its type (lamp.cpp).
 DC_EXPORT int32_t LampGetHoursOfUseOfLamp(LampInterface* self, int32_t lamp, bool toSave);
 int32_t lampLife(SimProjector* projector);
+int32_t lampCount(SimProjector* projector);
 // Backups (channel.cpp) of the settings a kind of backup holds, "channels" or "preferences": to
 // the file at path, or restored from it (forget also forgets those of the kind the file lacks);
 // backupUrl writes one into the backup folder and gives its file URL, "" if it cannot.

@@ -177,6 +177,16 @@ static Gamut chromaticities(SimProjector* projector, int32_t space)
     return gamut;
 }
 
+// Sets a space's XY values to the X and Y of the gamut's points.
+static void setChromaticities(SimProjector* projector, int32_t space, const Gamut& gamut)
+{
+    for (int slot = 0; slot < 8; ++slot)
+    {
+        const Point3D& point = gamut.point[slot / 2];
+        chromaticity(projector, space, slot).set((int32_t)std::lround(SCALE * ((slot % 2) ? point.y : point.x)));
+    }
+}
+
 // One saturation value of the selected space: cell 3 * space primary + projector primary, so 0 is
 // red of red, 1 green of red ... 8 blue of blue. Same-colour values range over 0 to 2000, the
 // others over -1000 to 1000.
@@ -217,8 +227,7 @@ DC_EXPORT int32_t ColorGetSelectedColorAdjustment(ColorInterface* self, bool toS
     ModelLock lock;
     if (!hasSelection(of(self)))
         return -1;
-    Setting& value = selection(of(self));
-    return toSave ? value.saved : value.live;
+    return selection(of(self)).value(toSave);
 }
 
 DC_EXPORT void ColorSetSelectedColorAdjustment(ColorInterface* self, int32_t selectedColorAdjustment)
@@ -232,8 +241,7 @@ DC_EXPORT void ColorSetSelectedColorAdjustment(ColorInterface* self, int32_t sel
     DC_EXPORT int32_t ColorGet##Name(ColorInterface* self, bool toSave) \
     { \
         ModelLock lock; \
-        Setting& value = saturation(of(self), cell); \
-        return toSave ? value.saved : value.live; \
+        return saturation(of(self), cell).value(toSave); \
     } \
     DC_EXPORT int32_t ColorGet##Name##Min(ColorInterface* self) { ModelLock lock; return saturation(of(self), cell).min; } \
     DC_EXPORT int32_t ColorGet##Name##Max(ColorInterface* self) { ModelLock lock; return saturation(of(self), cell).max; } \
@@ -253,8 +261,7 @@ SATURATION(BlueOfBlue, 8)
     DC_EXPORT uint32_t ColorGet##Name(ColorInterface* self, bool toSave) \
     { \
         ModelLock lock; \
-        Setting& value = chromaticity(of(self), selectedSpace(of(self)), slot); \
-        return (uint32_t)(toSave ? value.saved : value.live); \
+        return (uint32_t)chromaticity(of(self), selectedSpace(of(self)), slot).value(toSave); \
     }
 
 CHROMATICITY(RedX, 0)
@@ -289,8 +296,7 @@ static Setting& colorTemperature(SimProjector* projector)
 DC_EXPORT uint32_t ColorGetColorTemperature(ColorInterface* self, bool toSave)
 {
     ModelLock lock;
-    Setting& value = colorTemperature(of(self));
-    return (uint32_t)(toSave ? value.saved : value.live);
+    return (uint32_t)colorTemperature(of(self)).value(toSave);
 }
 
 DC_EXPORT void ColorSetColorTemperature(ColorInterface* self, uint32_t kelvin)
@@ -333,11 +339,7 @@ DC_EXPORT bool ColorRecalcColorXY(ColorInterface* self)
         cells[cell] = saturation(projector, cell).live;
     if (!chromaticitiesOf(cells, maxDrives(projector), space))
         return false;
-    for (int slot = 0; slot < 8; ++slot)
-    {
-        const Point3D& point = space.point[slot / 2];
-        chromaticity(projector, selectedSpace(projector), slot).set((int32_t)std::lround(SCALE * ((slot % 2) ? point.y : point.x)));
-    }
+    setChromaticities(projector, selectedSpace(projector), space);
     return true;
 }
 
@@ -374,10 +376,6 @@ DC_EXPORT void ColorSetGamut(ColorInterface* self, BufferHandle* index, Gamut* g
     int32_t space = spaceNamed(index);
     if (space < FIRST_USER_SPACE || !hasChromaticities(of(self)))
         return;
-    for (int slot = 0; slot < 8; ++slot)
-    {
-        const Point3D& point = gamut->point[slot / 2];
-        chromaticity(of(self), space, slot).set((int32_t)std::lround(SCALE * ((slot % 2) ? point.y : point.x)));
-    }
+    setChromaticities(of(self), space, *gamut);
     logLine(of(self)->name + ": gamut " + std::to_string(space));
 }
