@@ -258,7 +258,8 @@ namespace DeviceManagerSDKWrap.Data
                 Boolean allSettings = ((mask & NON_ENABLED_SETTINGS) == NON_ENABLED_SETTINGS);
                 if (allSettings && groupSerialAPICalls == true)
                 {
-                    if (forceRefresh == true || m_lampMode.Initialized == false)
+                    if (forceRefresh == true || !(m_lampMode.Initialized && m_lampPower.Initialized && m_intensity.Initialized
+                        && m_aperture.Initialized && m_apertureControlType.Initialized && m_dynamicIrisMode.Initialized))
                     {
                         if (!refreshGroupedSettings())
                         {
