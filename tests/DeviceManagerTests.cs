@@ -7,7 +7,8 @@ using Xunit;
 namespace PowerTool.Tests
 {
     // The wrapper's device classes on the SDK stand-in, whose projectors are listed in
-    // stubs/DeviceControl/SimulatedProjectors.cfg.
+    // stubs/DeviceControl/SimulatedProjectors.cfg. Hitachi Lobby's power, and Komodo Left's and
+    // Hitachi Lobby's shutter and input are changed here.
     public class DeviceManagerTests
     {
         public DeviceManagerTests()
@@ -92,6 +93,24 @@ namespace PowerTool.Tests
             Assert.Equal((int)ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn, control.getPower());
             SpinWait.SpinUntil(() => control.getPower() != (int)ControlInterfaceWrap.PowerStatusEnum.eTransitionToOn, 3000);
             Assert.Equal((int)ControlInterfaceWrap.PowerStatusEnum.ePoweredOn, control.getPower());
+        }
+
+        [Fact]
+        public void ShutterAndInputSentToTheSelectedDevicesReachThemAndNotTheOthers()
+        {
+            DeviceManagerWrap manager = DeviceManagerWrap.getInstance();
+            DeviceWrap[] selected = { Projectors.device("Komodo Left"), Projectors.device("Hitachi Lobby") };
+            ControlInterfaceWrap other = Projectors.projector("Mobius Centre").getControlInterfaceForInit();
+            int[] before = { other.getShutter(), other.getInputSignal() };
+            foreach (DeviceWrap device in selected)
+                manager.addSelected(device);
+            manager.setShutter((uint)ControlInterfaceWrap.Shutter.ON);
+            manager.setInputOrdinal(1);
+            foreach (DeviceWrap device in selected)
+                manager.removeSelected(device);
+            foreach (ControlInterfaceWrap control in selected.Select(d => new ProjectorWrap(d).getControlInterfaceForInit()))
+                Assert.Equal(new[] { 1, 2 }, new[] { control.getShutter(), control.getInputSignal() });
+            Assert.Equal(before, new[] { other.getShutter(), other.getInputSignal() });
         }
     }
 }

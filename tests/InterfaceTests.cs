@@ -109,5 +109,19 @@ namespace PowerTool.Tests
             File.Delete(path);
             Assert.Equal(300, pip.getBrightness());
         }
+
+        [Fact]
+        public void APreferencesBackupRestoresTheValuesItSaved()
+        {
+            ProjectorWrap komodo = Projectors.projector("Komodo Right");
+            LampInterfaceWrap lamp = komodo.getLampInterfaceForInit();
+            string path = Path.GetTempFileName();
+            lamp.setAperture(30);
+            Assert.True(komodo.getPreferencesInterface().backupPreferences(path));
+            lamp.setAperture(80);
+            Assert.True(komodo.getPreferencesInterface().restorePreferences(path));
+            File.Delete(path);
+            Assert.Equal(30, lamp.getAperture());
+        }
     }
 }
