@@ -84,5 +84,32 @@ namespace PowerTool.Tests
             Assert.Equal(new object[] { a, b, c }, t.SelectedNodes.ToArray());
             Assert.Equal(new[] { "eSelectionAdded a", "eSelectionAdded b", "eSelectionAdded c", "done" }, t.Heard);
         }
+
+        [Fact]
+        public void SelectAllGroupsAndTheDuplicateCheckTakeTheWholeTreeWhileItIsScrolled()
+        {
+            using (Form window = new Form())
+            {
+                ClickedTree t = new ClickedTree();
+                t.Dock = DockStyle.Fill;
+                window.Controls.Add(t);
+                TreeNode root = t.Nodes.Add("root");
+                for (int i = 0; i < 40; i++)
+                    root.Nodes.Add("d" + i);
+                root.Expand();
+                window.Show();
+                t.TopNode = root.Nodes[20];
+                Assert.Same(root.Nodes[20], t.TopNode);
+
+                // Showing the window selects the root and its subtree.
+                t.deselectAll();
+                t.selectAll();
+                Assert.Equal(41, t.SelectedNodes.Count);
+                Assert.Same(root, t.getAllGroups()[0]);
+                TreeNode added = new TreeNode("d3");
+                t.checkForDuplicateName(added);
+                Assert.Equal("d3(1)", added.Text);
+            }
+        }
     }
 }

@@ -34,10 +34,9 @@ namespace TreeViewMS
         protected ArrayList         m_updateListeners;        
 
         /// <summary>
-        /// Static, so every instance shares it, and each constructor resets it to zero, restarting
-        /// the suffixes for all instances.
+        /// Kept per instance; each constructor starts it at zero for that tree only.
         /// </summary>
-        private static uint         m_duplicateCounter;
+        private uint                m_duplicateCounter;
 
         public TreeViewMS() : base()
 		{
@@ -49,12 +48,14 @@ namespace TreeViewMS
         public ArrayList SelectedNodes
         {
             get { return m_selectedNodes; }
-            // The old list object is cleared before being replaced, so a caller still holding it
-            // sees it empty; the new list is kept by reference, not copied.
+            // The old list object is cleared before being replaced (unless the same list is
+            // assigned back), so a caller still holding it sees it empty; the new list is kept
+            // by reference, not copied.
             set
             {          
                 removePaintFromNodes();
-                m_selectedNodes.Clear();
+                if (value != m_selectedNodes)
+                    m_selectedNodes.Clear();
                 m_selectedNodes = value;
                 paintSelectedNodes();
             }
@@ -136,7 +137,7 @@ namespace TreeViewMS
             else if (bShift)
 			{							
 				Queue tempSelectedNodes = new Queue();
-				TreeNode t = m_firstNode;
+				TreeNode t = m_firstNode != null ? m_firstNode : e.Node;
 				TreeNode t2 = e.Node;
 		
 				// isParent(a, b) is true when a is an ancestor of b; the second call catches the
@@ -280,9 +281,9 @@ namespace TreeViewMS
 
         public void selectAll() 
 		{			
-			// TopNode is the first visible node, so only that node's subtree is selected; no
-			// listener events are sent.
-			recursiveSelectAll(TopNode);
+			// Every root node and its subtree is selected; no listener events are sent.
+			foreach (TreeNode node in Nodes)
+				recursiveSelectAll(node);
 			paintSelectedNodes();
 		}
 		
@@ -525,9 +526,9 @@ namespace TreeViewMS
         {
             ArrayList groupList = new ArrayList();
 
-            // TopNode is listed first even if it is not a group.
-            groupList.Add(TopNode);
-            addToGroupList(groupList, TopNode);
+            // The first root node is listed first even if it is not a group.
+            groupList.Add(Nodes[0]);
+            addToGroupList(groupList, Nodes[0]);
 
             return (groupList);
         }
@@ -551,10 +552,11 @@ namespace TreeViewMS
         // prevents the users from creating nodes with identical names...
         public void checkForDuplicateName(TreeNode newNode)
         {
-            // Searches the descendants of TopNode, not TopNode itself; on a match the new node's
+            // Searches the descendants of every root node; on a match the new node's
             // text gets a counter suffix, e.g. "Pump" becomes "Pump(1)", and the next duplicate
             // found becomes "Pump(2)".
-            recursiveCheckForDuplicateName(newNode, TopNode);
+            foreach (TreeNode root in Nodes)
+                recursiveCheckForDuplicateName(newNode, root);
         }
 
         private void recursiveCheckForDuplicateName(TreeNode newNode, TreeNode root)
