@@ -145,7 +145,10 @@ public class FormHeader : UserControl
             e.Graphics.DrawImage(BackgroundImage, new Rectangle(0, 0, Width * 2, BackgroundImage.Height), new Rectangle(0, 0, BackgroundImage.Width, BackgroundImage.Height), GraphicsUnit.Pixel );
             if (Height > BackgroundImage.Height)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(191, 219, 255)), new Rectangle(0, BackgroundImage.Height, Width * 2, Height - BackgroundImage.Height));
+                using (SolidBrush fillBrush = new SolidBrush(Color.FromArgb(191, 219, 255)))
+                {
+                    e.Graphics.FillRectangle(fillBrush, new Rectangle(0, BackgroundImage.Height, Width * 2, Height - BackgroundImage.Height));
+                }
             }
 
 			if (m_titleText != "")
@@ -174,6 +177,7 @@ public class FormHeader : UserControl
                     x = 0;
                 }
                 e.Graphics.DrawString(m_titleText, this.Font, brush, new Rectangle(x, 5, Width * 2, BackgroundImage.Height));
+                brush.Dispose();
 			}
         }
         else
