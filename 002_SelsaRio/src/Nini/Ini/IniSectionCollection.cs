@@ -133,7 +133,10 @@ namespace Nini.Ini
 		/// <param name="index">Start index</param>
 		public void CopyTo(IniSection[] array, int index) 
 		{
-			((ICollection)list).CopyTo(array, index);
+			for (int i = 0; i < list.Count; i++)
+			{
+				array[index + i] = (IniSection)list[i];
+			}
 		}
 		
 		/// <summary>
