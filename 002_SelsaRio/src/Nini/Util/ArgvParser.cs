@@ -69,7 +69,7 @@ namespace Nini.Util
 				else 
 				{
 					key = m.Groups["name"].Value;
-					parameters.Add(key, m.Groups["value"].Value.Trim(quotes));
+					parameters[key] = m.Groups["value"].Value.Trim(quotes);
 				}
 			}
 		}
