@@ -104,9 +104,15 @@ namespace SelsaRio.Config
 
                 // Save the doc to the file and exit.
                 XmlTextWriter writer = new XmlTextWriter(config.FileName, System.Text.Encoding.UTF8);
-                writer.Formatting = Formatting.Indented;
-                doc.Save(writer);
-                writer.Close();
+                try
+                {
+                    writer.Formatting = Formatting.Indented;
+                    doc.Save(writer);
+                }
+                finally
+                {
+                    writer.Close();
+                }
 
                 result = WriteResults.SUCCESS;
             }
