@@ -146,8 +146,8 @@ namespace SelsaRio
             m_statusImageList.Images.Add(Image.FromFile("images/PoweredOn.png"));
             m_statusImageList.Images.Add(Image.FromFile("images/PoweredOff.png"));
 
-            // The root node is the single top-level node. Nodes[0] and TopNode refer to it
-            // everywhere, and devices and groups are always added beneath it.
+            // The root node is the single top-level node. Nodes[0] refers to it everywhere, and
+            // devices and groups are always added beneath it.
             TreeNode root = new TreeNode("All Projectors");
             // Group-style nodes use the index equal to the icon count, 3 with three icons loaded,
             // which keeps them apart from the 0 to 2 status indices.
@@ -386,7 +386,7 @@ namespace SelsaRio
                     // The icon index is set from the item's power state before the node is added,
                     // so it shows the right icon at once.
                     device.setImageIndex();
-                    deviceTreeView.TopNode.Nodes.Add(device);
+                    deviceTreeView.Nodes[0].Nodes.Add(device);
                 }
 
                 m_deviceMonitorManager.reset();
@@ -417,7 +417,7 @@ namespace SelsaRio
             }
             else
             {
-                recursiveAddNode(deviceTreeView.TopNode, cRootNode);
+                recursiveAddNode(deviceTreeView.Nodes[0], cRootNode);
 
                 m_deviceMonitorManager.reset();
                 m_deviceMonitorManager.startTransitionDevices();
@@ -596,13 +596,13 @@ namespace SelsaRio
                     this.Invoke(new DummyDelegate(
                         () =>
                         {
-                            deviceTreeView.TopNode.Nodes.Clear();
+                            deviceTreeView.Nodes[0].Nodes.Clear();
                         }
                     ));
                 }
                 else
                 {
-                    deviceTreeView.TopNode.Nodes.Clear();
+                    deviceTreeView.Nodes[0].Nodes.Clear();
                 }
                 LayoutConfigReader reader = new LayoutConfigReader();
                 LayoutConfig config = reader.Read(recentDoc.FileName);
@@ -1513,7 +1513,7 @@ namespace SelsaRio
                         device.Name = device.Text;
                     }
 
-                    deviceTreeView.TopNode.Nodes.Add(device);
+                    deviceTreeView.Nodes[0].Nodes.Add(device);
                 }
 
                 updateDeviceSelectButtons();
@@ -1834,7 +1834,7 @@ namespace SelsaRio
                 config.AutoRefreshTimer = Convert.ToInt32(m_ribbonLayoutOptions.PollingRate.Value);
 
                 setCursor(Cursors.WaitCursor);
-                bool successfullySavedFile = saveConfig(config, deviceTreeView.TopNode.Nodes);
+                bool successfullySavedFile = saveConfig(config, deviceTreeView.Nodes[0].Nodes);
                 setCursor(Cursors.Default);
 
                 if (successfullySavedFile == true)
@@ -1900,8 +1900,6 @@ namespace SelsaRio
 
             // Writes the root's children; the root node itself is never written.
             saveConfig(lastConfig, deviceTreeView.Nodes[0].Nodes);
-
-            m_lastLayoutConfig.Dirty = false;
 
             setCursor(Cursors.Default);
         }
@@ -2151,7 +2149,7 @@ namespace SelsaRio
 
                 for (int i = this.deviceTreeView.SelectedNodes.Count - 1; i >= 0; i--)
                 {
-                    if ((TreeNode)this.deviceTreeView.SelectedNodes[i] != deviceTreeView.TopNode)
+                    if ((TreeNode)this.deviceTreeView.SelectedNodes[i] != deviceTreeView.Nodes[0])
                     {
                         deviceTreeView.Nodes.Remove((TreeNode)this.deviceTreeView.SelectedNodes[i]);
                     }
@@ -2212,7 +2210,7 @@ namespace SelsaRio
             string fileName = "IExplore.exe";
             Process showHelp = new Process();
             showHelp.StartInfo.FileName = fileName;
-            showHelp.StartInfo.Arguments = path + bookmarkTitlePageTitlePage;
+            showHelp.StartInfo.Arguments = "\"" + path + bookmarkTitlePageTitlePage + "\"";
             try
             {
                 showHelp.Start();
@@ -2535,15 +2533,16 @@ namespace SelsaRio
                 targetNode = targetNode.Parent;
             }
             // A drag that starts on a selected node moves the whole selection, but only onto an
-            // unselected target. Nodes whose parent is also selected stay with that parent, and
-            // the root is excluded because its parent is null.
+            // unselected target. Nodes whose parent is also selected stay with that parent, a
+            // group never moves into its own subtree, and the root is excluded because its parent
+            // is null.
             if (deviceTreeView.SelectedNodes.Contains(m_sourceNode))
             {
                 if (targetNode != null && !deviceTreeView.SelectedNodes.Contains(targetNode))
                 {                    
                     foreach (TreeNode node in deviceTreeView.SelectedNodes)
                     {
-                        if (node.Parent != null && !deviceTreeView.SelectedNodes.Contains(node.Parent))
+                        if (node.Parent != null && !deviceTreeView.SelectedNodes.Contains(node.Parent) && !isParent(node, targetNode))
                         {
                             node.Remove();
                             targetNode.Nodes.Insert(index, node);
@@ -2553,7 +2552,7 @@ namespace SelsaRio
                     Invalidate();
                 }
             }
-            else if (targetNode != null && targetNode != m_sourceNode)
+            else if (targetNode != null && targetNode != m_sourceNode && !isParent(m_sourceNode, targetNode))
             {
                 // Remove Node from the old parent's child node collection.
                 m_sourceNode.Remove();
@@ -2721,7 +2720,7 @@ namespace SelsaRio
         {
             bool upEnable = true;
             bool downEnable = true;
-            if (!deviceTreeView.SelectedNodes.Contains(deviceTreeView.TopNode)
+            if (!deviceTreeView.SelectedNodes.Contains(deviceTreeView.Nodes[0])
                 && m_topNode != null)
             {
                 if (deviceTreeView.SelectedNodes.Count != 1 && m_topNode is DeviceListItem)
