@@ -201,7 +201,7 @@ namespace SelsaRio
             List<DeviceTemplateWrap> deviceList = this.m_deviceLocatorWorker.getDeviceList();
             // The list is rebuilt from scratch on each callback, so results from an earlier search
             // are not carried over.
-            this.m_deviceList = new ObservableCollection<DeviceListItem>();
+            ObservableCollection<DeviceListItem> newList = new ObservableCollection<DeviceListItem>();
 
             foreach (DeviceTemplateWrap deviceItem in deviceList)
             {
@@ -214,14 +214,18 @@ namespace SelsaRio
                     if (deviceItem.Communicator != null) 
                     {
                         DeviceListItem device = new DeviceListItem(this, deviceItem, m_deviceStatusUpdateListener, m_bCheckProjectorPower);
-                        this.m_deviceList.Add(device);
+                        newList.Add(device);
                     }
                 }
             }
 
 			// Invoke blocks until dr has run on the UI thread, so the grid is bound to the new
 			// list before this callback returns.
-			this.Dispatcher.Invoke(DispatcherPriority.Normal, new DummyDelegate(this.dr));
+			this.Dispatcher.Invoke(DispatcherPriority.Normal, (Action)delegate ()
+			{
+				this.m_deviceList = newList;
+				this.dr();
+			});
         }
 
         /// <summary>
@@ -569,7 +573,7 @@ namespace SelsaRio
                             // DoDragDrop blocks until the drag ends, so DataGrid_Drop has already
                             // run by the time the flag below is set.
                             DragDrop.DoDragDrop((DependencyObject)this.m_dataGridRow,
-                                                this.m_dropListItem, System.Windows.DragDropEffects.Move);
+                                                (object)this.m_dropListItem ?? this.m_dataGridRow.Item, System.Windows.DragDropEffects.Move);
                             this.m_bIsDragStarted = true;
                         }
                     }
