@@ -96,6 +96,7 @@ namespace SelsaRio
         public void Start( DeviceLocatorFinishedCallbackType finishedCallback )
         {
             m_deviceLocatorFinishedCallback = finishedCallback;
+            m_hWorkerFinishedEvent.Reset();
             m_hLocatorThread = new Thread( LocatorThread );
             m_hLocatorThread.Start();
         }
@@ -108,8 +109,7 @@ namespace SelsaRio
         {
 
             WaitHandle[] waitHandles = { m_hWorkerFinishedEvent };
-            WaitHandle.WaitAny(waitHandles, milliSecondTimeout);
-            return true;
+            return WaitHandle.WaitAny(waitHandles, milliSecondTimeout) != WaitHandle.WaitTimeout;
         }
        
         private void LocatorThread()
