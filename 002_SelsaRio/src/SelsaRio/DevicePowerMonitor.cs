@@ -42,10 +42,12 @@ namespace SelsaRio
 
         public void startMonitor()
         {
-            // At most one thread is started per monitor. The field is cleared only by stopMonitor
+            // At most one thread runs per monitor at a time. The field is cleared only by stopMonitor
             // when it finds a live thread.
-            if (m_hMonitorThread == null)
+            if (m_hMonitorThread == null || !m_hMonitorThread.IsAlive)
             {
+                m_hMonitorShutdownEvent.Reset();
+                m_hMonitorFinishedEvent.Reset();
                 m_hMonitorThread = new Thread(new ThreadStart(MonitorThread));
                 m_hMonitorThread.Start();
             }
@@ -154,7 +156,12 @@ namespace SelsaRio
 
         public void removeDevice(DeviceListItem item)
         {
-            // Only drops the entry; a running monitor for the item is not stopped here.
+            // Stops any running monitor for the item, then drops the entry.
+            DevicePowerMonitor monitor;
+            if (m_devicePowerMonitorList.TryGetValue(item, out monitor) && monitor != null)
+            {
+                monitor.stopMonitor();
+            }
             m_devicePowerMonitorList.Remove(item);
         }
 
