@@ -742,6 +742,8 @@ namespace SelsaRio
                                     }
                                     // Returns before any progress dialog is created or any search
                                     // is started.
+                                    btnCancel.Enabled = true;
+                                    listSelectionChangedCallback();
                                     return;
                                 }
                             }
