@@ -153,6 +153,7 @@ namespace SelsaRio.Forms.ColorMatcher
                                             gamutPoint[2].X + IMAGEOFFSET_X, gamutPoint[2].Y + 10);
                 g.DrawLine(p, gamutPoint[2].X + IMAGEOFFSET_X, gamutPoint[2].Y + 10,
                                             gamutPoint[0].X + IMAGEOFFSET_X, gamutPoint[0].Y + 10);
+                p.Dispose();
             }
         }
 
@@ -168,6 +169,7 @@ namespace SelsaRio.Forms.ColorMatcher
             int y = gamutPoint[i].Y - 5;
             Pen p = new Pen(Color.Black, 1);
             g.DrawEllipse(p, x + IMAGEOFFSET_X, y + 10, 10, 10);
+            p.Dispose();
         }
 
         /// <summary>
@@ -178,7 +180,10 @@ namespace SelsaRio.Forms.ColorMatcher
         {
             // Width - 1 and Height - 1 keep the right and bottom border lines inside the control.
             Rectangle rec = new Rectangle(0, 0, Width - 1, Height - 1);
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(101, 147, 207), 1), rec);
+            using (Pen borderPen = new Pen(Color.FromArgb(101, 147, 207), 1))
+            {
+                e.Graphics.DrawRectangle(borderPen, rec);
+            }
             if (Enabled)
             {
                 BackColor = Color.White;
@@ -282,6 +287,7 @@ namespace SelsaRio.Forms.ColorMatcher
                 g.DrawLine(p, x - 3, y, x + 2, y);
                 g.DrawString("0." + (8 - i), m_font, b, x - 28, y - 6);
             }
+            p.Dispose();
         }
 
         private void drawWavelengths(Graphics g)
@@ -352,6 +358,11 @@ namespace SelsaRio.Forms.ColorMatcher
                 {
                     components.Dispose();
                 }
+                m_chromaticityEnabledImage.Dispose();
+                m_chromaticityDisabledImage.Dispose();
+                m_font.Dispose();
+                m_enabledBrush.Dispose();
+                m_disabledBrush.Dispose();
 
             }
             base.Dispose(disposing);
