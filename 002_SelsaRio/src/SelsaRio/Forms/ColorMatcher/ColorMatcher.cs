@@ -46,9 +46,8 @@ namespace SelsaRio.Forms.ColorMatcher
         /// </summary>
         private bool m_bIgnoreEvents;
         /// <summary>
-        /// Shared by determineCommonGamut, determineWhiteGamut, applyCommonGamut and didApply; when
-        /// determineCommonGamut stops early on a device error it keeps whatever value the last full
-        /// run left, or null if none has run.
+        /// Shared by determineCommonGamut, determineWhiteGamut, applyCommonGamut and didApply; it is
+        /// null after determineCommonGamut stops early on a device error.
         /// </summary>
         private GamutWrap m_commonGamut;
         
@@ -228,9 +227,13 @@ namespace SelsaRio.Forms.ColorMatcher
         private void setupMultiDeviceGamutPanel()
         {
             this.grpGamut.ValuesPrimary.Heading = "Common Gamut";
+            m_commonGamut = null;
             determineCommonGamut();
-            // Shows whatever m_commonGamut holds after determineCommonGamut, including a previous
-            // result if that call returned early on a device error.
+            // A device error leaves m_commonGamut null and the error panel in place.
+            if (m_commonGamut == null)
+            {
+                return;
+            }
             displayGamutInfo(m_commonGamut);
             enableControl(this.applyButton, true, true);
             enableControl(this.undoButton, true, false);
@@ -311,6 +314,7 @@ namespace SelsaRio.Forms.ColorMatcher
                     if (m_deviceList[i].DefaultGamut == null)
                     {
                         this.displayDeviceError(!m_deviceList[i].isTalvato());
+                        m_commonGamut = null;
                         return;
                     }
                 }
@@ -399,7 +403,7 @@ namespace SelsaRio.Forms.ColorMatcher
             foreach (DeviceListItem device in m_deviceList)
             {
                 GamutWrap deviceGamut = device.ColorData.getGamut(m_userIndex.ToString());
-                if (deviceGamut.compares(m_commonGamut) == true)
+                if (deviceGamut != null && deviceGamut.compares(m_commonGamut) == true)
                 {
                     bSuccess = true;
                 }
@@ -423,7 +427,7 @@ namespace SelsaRio.Forms.ColorMatcher
                 if (device.LastGamut != null)
                 {
                     GamutWrap deviceGamut = device.ColorData.getGamut(m_userIndex.ToString());
-                    if (deviceGamut.compares(device.LastGamut) == true)
+                    if (deviceGamut != null && deviceGamut.compares(device.LastGamut) == true)
                     {
                         bSuccess = true;
                     }
