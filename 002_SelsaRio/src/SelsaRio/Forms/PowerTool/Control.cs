@@ -87,9 +87,8 @@ namespace SelsaRio.Forms.PowerTool
                 {
                     populatePowerControlInformation(item);  
                     setupSingleDeviceSelected(item, forceRefresh);
-                    // Runs after the power-state setup, so its test-pattern check decides the
-                    // final state of sourcePanel, overriding the SignalActive choice made in
-                    // setupSingleProjectorPowerOnMode.
+                    // Runs after the power-state setup, so its test-pattern check can only
+                    // disable sourcePanel, never re-enable what that setup disabled.
                     determineAutoSetupEnabled();
                 }
                 else
@@ -142,11 +141,12 @@ namespace SelsaRio.Forms.PowerTool
                         
                         break;
 
-                    // Both standby modes show information but keep the lens disabled, leaving
-                    // sourcePanel for determineAutoSetupEnabled to set.
+                    // Both standby modes show information but keep the lens disabled, enabling
+                    // sourcePanel for determineAutoSetupEnabled to check.
                     case DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.PASSIVE_STANDBY_MODE:
                         {
                             enableControl(this.kryptonHeaderGroupPowerControlLens, true, false);
+                            enableControl(this.sourcePanel, true, true);
                             this.enableInfoPanel(true);
                         }
                         break;
@@ -154,6 +154,7 @@ namespace SelsaRio.Forms.PowerTool
                     case DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ACTIVE_STANDBY_MODE:
                         {
                             enableControl(this.kryptonHeaderGroupPowerControlLens, true, false);
+                            enableControl(this.sourcePanel, true, true);
                             this.enableInfoPanel(true);
                         }
                         break;
@@ -162,6 +163,7 @@ namespace SelsaRio.Forms.PowerTool
             else
             {
                 enableControl(this.kryptonHeaderGroupPowerControlLens, true, false);
+                enableControl(this.sourcePanel, true, false);
                 this.enableInfoPanel(false);
             }
         }
@@ -310,7 +312,7 @@ namespace SelsaRio.Forms.PowerTool
         /// <summary>
         /// Auto setup stays enabled only while every selected device reports an InternalTestPattern
         /// value of 0; a single nonzero value disables sourcePanel for the whole selection. On an
-        /// empty list the loop does nothing and the group would be enabled, but updateDisplay only
+        /// empty list the loop does nothing and the group is left as it is, but updateDisplay only
         /// calls this with at least one device.
         /// </summary>
         private void determineAutoSetupEnabled()
@@ -326,7 +328,10 @@ namespace SelsaRio.Forms.PowerTool
                 }
             }
 
-            enableControl(this.sourcePanel, true, enableAutoSetup);
+            if (!enableAutoSetup)
+            {
+                enableControl(this.sourcePanel, true, false);
+            }
         }
 
         private void btnAutoSetup_Click(object sender, EventArgs e)
