@@ -1195,15 +1195,15 @@ namespace SelsaRio.Forms.PowerTool {
 		///</summary>
 		///<returns>TRUE if devices are the same, FALSE otherwise</returns>
 		private bool isEqualBrightness() {
-			// -1 marks "no previous value yet". Example: 40, 40, 55 returns false at the third
+			// Int32.MinValue marks "no previous value yet". Example: 40, 40, 55 returns false at the third
 			// device, and a single device always returns true.
-			int prevVal = -1;
+			int prevVal = Int32.MinValue;
 			int currVal = -1;
 			DeviceManagerSDKWrap.Data.Image imageData;
 			foreach (DeviceListItem tempItem in m_deviceList) {
 				imageData = tempItem.ImageData;
 				currVal = imageData.Brightness.Value;
-				if (prevVal != -1) {
+				if (prevVal != Int32.MinValue) {
 					if (currVal != prevVal)
 						return false;
 				}
@@ -1258,13 +1258,13 @@ namespace SelsaRio.Forms.PowerTool {
 		///<returns>TRUE if devices are the same, FALSE otherwise</returns>
 		private bool isEqualContrast() {
 			// Same sentinel rule as isEqualBrightness, applied to contrast values.
-			int prevVal = -1;
+			int prevVal = Int32.MinValue;
 			int currVal = -1;
 			DeviceManagerSDKWrap.Data.Image imageData;
 			foreach (DeviceListItem tempItem in m_deviceList) {
 				imageData = tempItem.ImageData;
 				currVal = imageData.Contrast.Value;
-				if (prevVal != -1) {
+				if (prevVal != Int32.MinValue) {
 					if (currVal != prevVal)
 						return false;
 				}
