@@ -175,6 +175,10 @@ namespace SelsaRio.Forms.PowerTool
                             DummyDelegate clearTempLayout = new DummyDelegate(delegate()
                             {
                                 tempTableLayoutPanel.RowStyles.Clear();
+                                while (tempTableLayoutPanel.Controls.Count > 0)
+                                {
+                                    tempTableLayoutPanel.Controls[0].Dispose();
+                                }
                                 tempTableLayoutPanel.Controls.Clear();
                                 tempTableLayoutPanel.AutoScroll = false;
                             });
@@ -374,10 +378,10 @@ namespace SelsaRio.Forms.PowerTool
                     if (delegate_updateTemperature == null)
                     {
                         delegate_updateTemperature = new DummyDelegate(delegate() { tempTableLayoutPanel.Controls[(pos * 2)].Text = text;
-                                                                                    // On this rewrite path a reading of 0 or below shows
-                                                                                    // N/A. A new row goes through setTempLabel, where
-                                                                                    // only negative readings do.
-                                                                                    if (temp > 0)
+                                                                                    // On this rewrite path only negative readings show
+                                                                                    // N/A, as in setTempLabel, which a new row goes
+                                                                                    // through.
+                                                                                    if (temp >= 0)
                                                                                     {
                                                                                         tempTableLayoutPanel.Controls[(pos * 2) + 1].Text = temp.ToString() + " °C";
                                                                                     }
@@ -393,7 +397,7 @@ namespace SelsaRio.Forms.PowerTool
                 else
                 {
                     tempTableLayoutPanel.Controls[(pos*2)].Text = text;
-                    if (temp > 0)
+                    if (temp >= 0)
                     {
                         tempTableLayoutPanel.Controls[(pos*2) + 1].Text = temp.ToString() + " °C";
                     }
