@@ -261,6 +261,7 @@ public class DblValueControl : DeviceTab
         {
             if (checkTxtValueIsValid() == false)
             {
+                m_updatingPanel = false;
                 return;
             }
             // The flag set above makes the ValueChanged this raises return at once.
@@ -301,6 +302,7 @@ public class DblValueControl : DeviceTab
             if (double.IsNaN(value))
             {
                 showInvalidValueAlert();
+                m_updatingPanel = false;
                 return;
             }
 
@@ -308,6 +310,7 @@ public class DblValueControl : DeviceTab
             {
                 if (checkTxtValueIsValid() == false)
                 {
+                    m_updatingPanel = false;
                     return;
                 }
                 sliderDblValue.Value = Convert.ToInt32(value);
