@@ -244,7 +244,7 @@ namespace SelsaRio.Forms.PowerTool.SubTabs
             double val = this.txtValue.ConvertedValue;
             if (this.sliderIntValue.Value != val)
             {
-                if (!this.checkTxtValueIsValid()) return;
+                if (!this.checkTxtValueIsValid()) { this.m_updatingPanel = false; return; }
 
 
                 // ensure value is updated and causes the slider to update
@@ -286,12 +286,13 @@ namespace SelsaRio.Forms.PowerTool.SubTabs
                 if (Double.IsNaN(val))
                 {
                     this.showInvalidValueAlert();
+                    this.m_updatingPanel = false;
                     return;
                 }
 
                 if (this.sliderIntValue.Value != val)
                 {
-                    if (!this.checkTxtValueIsValid()) return;
+                    if (!this.checkTxtValueIsValid()) { this.m_updatingPanel = false; return; }
 
                     // ensure value is updated and causes the slider to update
                     // use convert for int values. Value is shifted on the slider
