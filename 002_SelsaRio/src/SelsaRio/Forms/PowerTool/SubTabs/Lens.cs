@@ -147,6 +147,7 @@ namespace SelsaRio.Forms.PowerTool.SubTabs
                         this.enableControl(this, true, false);
                         this.showCommunicationErrorAlert();
                         m_deviceList[0].setCommunicationError();
+                        return;
                     }
                 }
                 catch (Exception)
@@ -157,6 +158,7 @@ namespace SelsaRio.Forms.PowerTool.SubTabs
                     this.showCommunicationErrorAlert();
                     //Record the time we disconnected
                     m_deviceList[0].setCommunicationError();
+                    return;
                 }
 
             }
