@@ -47,6 +47,7 @@ namespace SelsaRio.Forms.Ribbon
                 // backslash. If the value is missing, the as cast gives null, which concatenates
                 // as an empty string and leaves a relative path.
                 string path = regKey.GetValue("InstallDir") as string;
+                regKey.Close();
                 path += "PowerTool\\VirtualRemote\\";
 
                 string vrEXE = path + "VirtualRemote.exe";
@@ -106,6 +107,7 @@ namespace SelsaRio.Forms.Ribbon
             if( regKey != null )
             {
                 string path = regKey.GetValue("InstallDir") as string;
+                regKey.Close();
                 path += "PowerTool\\LogoLoader\\";
                 
                 // Unlike the remote-control launch, this keeps the default UseShellExecute and
