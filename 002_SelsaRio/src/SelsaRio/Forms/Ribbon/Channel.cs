@@ -115,12 +115,25 @@ namespace SelsaRio.Forms.Ribbon
 							if (index != -1)
 							{
 								string filename = folder + "\\" + url.Substring(index + 1);
-								if (isFileWriteable(filename))
+								string tempPath = filename + ".tmp";
+								// The download goes to a temporary file next to the target, so
+								// a backup already at filename is replaced only once it succeeds.
+								if (isFileWriteable(tempPath))
 								{
-									System.Net.WebClient webclient = new System.Net.WebClient();
-									// Overwrites the empty file that isFileWriteable has just
-									// created.
-									webclient.DownloadFile(url, filename);
+									try
+									{
+										using (System.Net.WebClient webclient = new System.Net.WebClient())
+										{
+											// Overwrites the empty file that isFileWriteable has
+											// just created.
+											webclient.DownloadFile(url, tempPath);
+										}
+										File.Copy(tempPath, filename, true);
+									}
+									finally
+									{
+										File.Delete(tempPath);
+									}
 									return true;
 								}
 							}
@@ -233,6 +246,10 @@ namespace SelsaRio.Forms.Ribbon
 								{
 									szBackupFailures.Add(new FailedBackupRestoreItem(device, "Failed"));
 								}
+							}
+							else
+							{
+								szBackupFailures.Add(new FailedBackupRestoreItem(device, "Failed"));
 							}							
 						}
 						else if (device.isMobius() || device.isWild())
@@ -388,7 +405,7 @@ namespace SelsaRio.Forms.Ribbon
 						continue;
 					}
 					ChannelInterfaceWrap ci = device.ChannelInterface;
-					bool restored = ci.restoreChannel(absolutePath, deleteChannels);
+					bool restored = ci != null && ci.restoreChannel(absolutePath, deleteChannels);
 					if (!restored)
 					{
 						allRestored = false;
