@@ -457,6 +457,7 @@ namespace SelsaRio.Forms.Ribbon
                             maxLength = tempLength;
                         }
                     }
+                    graphics.Dispose();
 
                     // Adds 10 pixels of padding to the widest measured entry. For example, a
                     // widest entry of 100 gives a drop-down width of 110.
@@ -485,20 +486,21 @@ namespace SelsaRio.Forms.Ribbon
                         {
                             m_testPatternComboEnabled = true;
                             setCheckboxChecked(chkTestPattern, true);
+                            int patternNumber = testPatternData.InternalTestPattern.Value;
 
                             /// Mobius ITPs are a bit weird, the range of valid values are between 11-14 but with widely space numbers (ie. not all numbers are defined).  
                             /// On the other hand, our internal test pattern dropbox is contigous (ie. no holes).  Because of this we need 
                             /// to check if the ITP is a Mobius ITP, and convert it appropriately.
                             if (m_deviceList[0].isMobius() || m_deviceList[0].isWild())
                             {
-                                if (testPatternData.InternalTestPattern.Value >= 11)
+                                if (patternNumber >= 11)
                                 {
-                                    testPatternData.InternalTestPattern.Value = convertMobiusITPToIndex(testPatternData.InternalTestPattern.Value);
+                                    patternNumber = convertMobiusITPToIndex(patternNumber);
                                 }
                             }
                             // Pattern numbers are one-based and combo indices are zero-based, so
                             // value 4 selects index 3.
-                            setComboSelectedIndex(cmbTestPattern, testPatternData.InternalTestPattern.Value - 1);
+                            setComboSelectedIndex(cmbTestPattern, patternNumber - 1);
                         }
                     }
                 }
@@ -560,6 +562,7 @@ namespace SelsaRio.Forms.Ribbon
                             maxLength = tempLength;
                         }
                     }
+                    graphics.Dispose();
                     setComboDropDownWidth(cmbInputSignal, maxLength + 10);
 
                     // Special cases for Komodos and Hitachis.
@@ -954,7 +957,7 @@ namespace SelsaRio.Forms.Ribbon
             // Change the undlying atoms to all match the change.
             DeviceManagerWrap.getInstance().setInputOrdinal(mainInputSignal - 1);
 
-            bool showWarning = false;
+            bool showWarning = true;
 
             foreach (DeviceListItem dev in m_deviceList)
             {
@@ -972,7 +975,7 @@ namespace SelsaRio.Forms.Ribbon
                         if (pipData.PictureInPicture.Value == (int)ControlInterfaceWrap.PictureInPicture.ON)
                         {
                             bool ableToSwitch = isAbleToSwitchInput(pipData.InputSignal.Value, mainInputSignal, showWarning);
-                            showWarning = showWarning ? true : ableToSwitch;
+                            showWarning = showWarning && ableToSwitch;
                         }
                     }
 
@@ -984,8 +987,11 @@ namespace SelsaRio.Forms.Ribbon
                     // the pattern controls to the first entry, unchecked. The updates made here
                     // are ignored by the event handlers only while UpdatingPanel is true.
                     testPatternData.InternalTestPattern.setInitialValue(0);
+                    bool wasUpdating = UpdatingPanel;
+                    UpdatingPanel = true;
                     setComboSelectedIndex(cmbTestPattern, 0);
                     setCheckboxChecked(chkTestPattern, false);
+                    UpdatingPanel = wasUpdating;
                 }
             }
 
