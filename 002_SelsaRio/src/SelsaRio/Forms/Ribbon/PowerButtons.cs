@@ -91,6 +91,7 @@ namespace SelsaRio.Forms.Ribbon
                 PowerChangeConfirmationDialog powerDialog = new PowerChangeConfirmationDialog("Power On Devices",
                                                             "Are you sure you wish to power on these devices?", m_deviceList);
                 confirmChange = powerDialog.ShowDialog(this);
+                powerDialog.Dispose();
             }));
 
             if (confirmChange == DialogResult.Yes)
@@ -131,6 +132,7 @@ namespace SelsaRio.Forms.Ribbon
                 PowerChangeConfirmationDialog powerDialog = new PowerChangeConfirmationDialog("Power Off Devices",
                                                             "Are you sure you wish to power off these devices?", m_deviceList);
                 confirmChange = powerDialog.ShowDialog(this);
+                powerDialog.Dispose();
             }));
 
             if (confirmChange == DialogResult.Yes)
