@@ -86,21 +86,28 @@ namespace SelsaRio.Forms.Ribbon
                         {
                             string absolutePath = folder + "\\" + path.Substring(index + 1);
 
-                            // isFileWriteable creates an empty file at the target first; if that
-                            // throws, the exception leaves this method and the caller's per-device
-                            // catch records the device as failed.
-                            if (isFileWriteable(absolutePath))
+                            string tempPath = absolutePath + ".tmp";
+
+                            // isFileWriteable creates an empty file at a temporary path next to the
+                            // target first; if that throws, the exception leaves this method and
+                            // the caller's per-device catch records the device as failed.
+                            if (isFileWriteable(tempPath))
                             {
                                 try
                                 {
                                     // DownloadFile writes over the empty file just created, and
                                     // any download error is swallowed and reported as false.
-                                    WebClient client = new WebClient();
-                                    client.DownloadFile(path, absolutePath);
+                                    using (WebClient client = new WebClient())
+                                    {
+                                        client.DownloadFile(path, tempPath);
+                                    }
+                                    File.Copy(tempPath, absolutePath, true);
+                                    File.Delete(tempPath);
                                     return true;
                                 }
                                 catch
                                 {
+                                    File.Delete(tempPath);
                                     return false;
                                 }
                             }
@@ -328,7 +335,7 @@ namespace SelsaRio.Forms.Ribbon
 
                     PreferencesInterfaceWrap pi = key.PreferencesInterface;
 
-                    if (!pi.restorePreferences(absolutePath))
+                    if (pi == null || !pi.restorePreferences(absolutePath))
                     {
                         ret = false;
                         failedRestores.Add(new FailedBackupRestoreItem(key, "Failed"));
