@@ -184,6 +184,12 @@ namespace SelsaRio
                     }
                 }
             
+                // A group is never moved into its own subtree.
+                foreach( System.Windows.Forms.TreeNode node in selectedCopy )
+                    for( System.Windows.Forms.TreeNode p = grp; p != null; p = p.Parent )
+                        if( p == node )
+                            return;
+
                 foreach( System.Windows.Forms.TreeNode node in selectedCopy )
                 {
                     // The node is detached first because a TreeNode can belong to only one node
@@ -194,6 +200,9 @@ namespace SelsaRio
             }
             else
             {                
+                for( System.Windows.Forms.TreeNode p = grp; p != null; p = p.Parent )
+                    if( p == m_sourceNode )
+                        return;
                 m_sourceNode.Remove();
                 grp.Nodes.Add(m_sourceNode);
             }
