@@ -100,7 +100,7 @@ namespace SelsaRio
                 else
                 {
                     bool finished = false;
-                    while(finished)
+                    while(!finished)
                     {
                         LoadConfigurationCheck loadDlg = new LoadConfigurationCheck();
                         loadDlg.ShowDialog();
@@ -124,11 +124,11 @@ namespace SelsaRio
                                 if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                 {
                                     filename = dialog.FileName;
-                                    finished = false;
+                                    finished = true;
                                 }   
                                 break;
                             case LoadConfigurationCheck.LoadConfigurationResult.eNew:
-                                finished = false;
+                                finished = true;
                                 break;
                         }
                     }
