@@ -208,6 +208,11 @@ namespace PowerTool.Tests
                 window.clickElsewhere();
                 Assert.Equal(2, window.Alerts.Count);
                 Assert.Equal("42", field.Text);
+
+                // A cleared field is accepted as 0.
+                window.type("");
+                window.tab();
+                Assert.Equal(0, field.ConvertedValue);
             }
         }
 

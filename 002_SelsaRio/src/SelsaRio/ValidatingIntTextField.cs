@@ -22,8 +22,8 @@ namespace SelsaRio
 			: base()
 		{
 			m_minValue = 0;
-			// The default range is 0 to 65535, and Validate compares it directly with the typed
-			// number, with no conversion factor applied.
+			// The default range is 0 to 65535, and Validate compares the typed number with it
+			// after dividing it by the conversion factor.
 			m_maxValue = ushort.MaxValue;
 			m_lastValidText = "";
 			this.TextAlign = HorizontalAlignment.Right;
@@ -63,6 +63,10 @@ namespace SelsaRio
 				{
 					return 0;
 				}
+				catch (OverflowException)
+				{
+					return 0;
+				}
 			}
 			// Uses integer division, so with ConversionFactor 10, setting 1234 shows 123 and the
 			// remainder is dropped.
@@ -81,7 +85,7 @@ namespace SelsaRio
 		/// </summary>
 		public int ConvertedValue
 		{
-			get { return int.Parse(this.Text) * m_conversionFactor; }
+			get { return (this.Text == "" ? 0 : int.Parse(this.Text)) * m_conversionFactor; }
 		}
 
 		public int DisplayedMaxValue
@@ -215,7 +219,7 @@ namespace SelsaRio
 			}
 
 			// Validate the data
-			if (value < m_minValue || value > m_maxValue)
+			if (value < DisplayedMinValue || value > DisplayedMaxValue)
 			{
 				DeviceAlertForm dlg = new DeviceAlertForm("Invalid Value",
 					"Value is invalid" + "\r\n" +
