@@ -26,6 +26,10 @@ namespace SelsaRio
             }
             var cell = values[0] as DataGridCell;
             var deviceListItem = cell.DataContext as DeviceListItem;
+            if (deviceListItem == null)
+            {
+                return 200.0;
+            }
             // -1 is treated like a small grid. For example, NumCols 3 or -1 gives 200, 4 or 5
             // gives 150, and 6 or more gives 50.
             if ((deviceListItem.DeviceGrid.NumCols <= 3) || (deviceListItem.DeviceGrid.NumCols == -1))
