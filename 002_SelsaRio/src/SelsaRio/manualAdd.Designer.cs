@@ -189,7 +189,13 @@ namespace SelsaRio
                   alert.ShowDialog();
               }
           }
-          catch { }
+          catch (Exception ex)
+          {
+              using (DeviceAlertForm alert = new DeviceAlertForm("Unable to Add Projector", "Zenrolio PowerTool was unable to add " + device.LocationDes + "\r\n" + ex.Message, DeviceAlertForm.AlertType.eError))
+              {
+                  alert.ShowDialog();
+              }
+          }
         }
 
         // Notify DeviceListUI that a ManualDevice search was completed
