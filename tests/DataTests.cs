@@ -44,6 +44,21 @@ namespace PowerTool.Tests
         }
 
         [Fact]
+        public void AGammaEditOutlastsAnUnforcedRefreshAndReachesTheProjector()
+        {
+            ProjectorWrap mobius = Projectors.projector("Mobius Centre");
+            Gamma gamma = new Gamma(mobius);
+            Assert.True(gamma.refresh(Gamma.ALL_SETTINGS, false));
+            gamma.GammaCorrection.Value = 250;
+            Assert.True(gamma.refresh(Gamma.ALL_SETTINGS, false));
+            Assert.True(gamma.updateProjector(Gamma.ALL_SETTINGS));
+
+            gamma = new Gamma(mobius);
+            gamma.refresh(Gamma.GAMMA_CORRECTION, true);
+            Assert.Equal(250, gamma.GammaCorrection.Value);
+        }
+
+        [Fact]
         public void ColorXYSaturationAndAdjustmentModeRoundTrip()
         {
             ProjectorWrap mobius = Projectors.projector("Mobius Centre");

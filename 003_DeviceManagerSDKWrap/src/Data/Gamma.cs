@@ -96,6 +96,7 @@ namespace DeviceManagerSDKWrap.Data
                     if (forceRefresh == true || m_typeInitialized == false)
                     {
                         m_type.setInitialValue(m_gammaInterface.getType());
+                        m_typeInitialized = true;
                     }
                 }
                 if ((mask & GAMMA) == GAMMA)
@@ -108,6 +109,7 @@ namespace DeviceManagerSDKWrap.Data
                         m_gamma.Min = 100;
                         m_gamma.Max = 300;
                         m_gamma.setInitialValue(m_gammaInterface.getGamma());
+                        m_gammaInitialized = true;
                     }
                 }
                 if ((mask & GAMMA_CORRECTION) == GAMMA_CORRECTION)
@@ -128,6 +130,7 @@ namespace DeviceManagerSDKWrap.Data
                         }
 
                         m_gammaCorrection.setInitialValue(m_gammaInterface.getGammaCorrection());
+                        m_gammaCorrectionInitialized = true;
                     }
                 }
             }
