@@ -203,6 +203,7 @@ namespace DeviceManagerSDKWrap.Data
             // between runs as one grouped section. groupSerialAPICalls is not consulted; enable is
             // called on every connected refresh.
             GroupableCommandsToggle groupableCommandsToggle =  m_imageInterface.groupableCommandsToggle();
+            Boolean refreshed = true;
 
             try
             {
@@ -306,11 +307,12 @@ namespace DeviceManagerSDKWrap.Data
                 // The exception is recorded and the remaining groups of this call are skipped. The
                 // toggle is still disposed below, because the catch does not return.
                 this.LastRefreshException = ex;
+                refreshed = false;
             }
 
             groupableCommandsToggle.dispose();
 
-            return true;
+            return refreshed;
         }
 
         /// <summary>
@@ -443,7 +445,7 @@ namespace DeviceManagerSDKWrap.Data
         private void updateBlackAndDriveLevels()
         {
             ImageInterfaceWrap image = m_imageInterface;
-            if (image != null)
+            if (image != null && m_colorInterface != null)
             {
                 IntValue redBlackLevel = m_redBlackLevel;
                 if (redBlackLevel.Updated == true)
