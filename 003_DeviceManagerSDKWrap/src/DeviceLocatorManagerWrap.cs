@@ -49,7 +49,7 @@ namespace DeviceManagerSDKWrap
         {
             BufferHandle where;
             BufferHandle nativePassword;
-            std.ii found;
+            std.DeviceTemplateCollection found;
             Module1.ToNativeWString(typeOrPortOrIpList, &where);
             Module1.ToNativeWString((password != null) ? password : "", &nativePassword);
             Module1.FindDevices(m_pUnman, &found, &where, port, baud, devType, &nativePassword);

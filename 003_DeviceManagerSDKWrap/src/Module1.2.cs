@@ -1,10 +1,11 @@
 /*
  * The other half of Module1: the native functions the first half lacks and the helpers and small
- * types its own lines use (xu, aag, aah, aal, ez, fa, fd). Natives keep the first half's declaration
- * style; device-level ones are named like its own (GetDeviceName), and each interface's are named
- * <Interface><Member> (ControlInterfaceWrapImpl.setPower calls ControlSetPower) and kept in that
- * interface's region. How strings, lists and errors cross is told at the top of the SDK stand-in's
- * header, stubs/DeviceControl/DeviceControl.h.
+ * types its own lines use (CopyToNativeWString, Component2D, Component3D, IntVector2D, IntVector3D,
+ * Vector3D). Natives keep the first half's declaration style; device-level ones are named like its
+ * own (GetDeviceName), and each interface's are named <Interface><Member>
+ * (ControlInterfaceWrapImpl.setPower calls ControlSetPower) and kept in that interface's region.
+ * How strings, lists and errors cross is told at the top of the SDK stand-in's header,
+ * stubs/DeviceControl/DeviceControl.h.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -1498,20 +1499,20 @@ internal static partial class Module1
 
     #region Helpers
     /// <summary>
-    /// Two ints, read by index through aag.
+    /// Two ints, read by index through Component2D.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct ez
+    internal struct IntVector2D
     {
         internal int _x;
         internal int _y;
     }
 
     /// <summary>
-    /// Three ints, read by index through aah.
+    /// Three ints, read by index through Component3D.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct fa
+    internal struct IntVector3D
     {
         internal int _x;
         internal int _y;
@@ -1519,27 +1520,27 @@ internal static partial class Module1
     }
 
     /// <summary>
-    /// Three doubles laid out as Point3DNative, read by index through aal.
+    /// Three doubles laid out as Point3DNative, read by index through Component3D.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct fd
+    internal struct Vector3D
     {
         internal double _x;
         internal double _y;
         internal double _z;
     }
 
-    unsafe internal static int aag(ez* vector, int index)
+    unsafe internal static int Component2D(IntVector2D* vector, int index)
     {
         return ((int*)vector)[index];
     }
 
-    unsafe internal static int aah(fa* vector, int index)
+    unsafe internal static int Component3D(IntVector3D* vector, int index)
     {
         return ((int*)vector)[index];
     }
 
-    unsafe internal static double aal(fd* vector, int index)
+    unsafe internal static double Component3D(Vector3D* vector, int index)
     {
         return ((double*)vector)[index];
     }
@@ -1547,7 +1548,7 @@ internal static partial class Module1
     /// <summary>
     /// Copies length characters of text into the BufferHandle, cut at its capacity.
     /// </summary>
-    unsafe internal static void xu(BufferHandle* wstring, char* text, uint length)
+    unsafe internal static void CopyToNativeWString(BufferHandle* wstring, char* text, uint length)
     {
         if(length > BufferHandle.Capacity)
             length = BufferHandle.Capacity;

@@ -128,14 +128,14 @@ internal static partial class Module1
                 unsafe internal extern static void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
                 /// <summary>
-                /// This overload and the one with extra p4 and p5 both take and return std.ii
-                /// pointers on a DeviceLocatorManager. The C# overload chosen depends only on the
+                /// This overload and the one with extra p4 and p5 both take and return
+                /// std.DeviceTemplateCollection pointers on a DeviceLocatorManager. The C# overload chosen depends only on the
                 /// argument count, but the two still need distinct native entries.
                 /// </summary>
                 [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
-                unsafe internal extern static std.ii* FindDevices(DeviceLocatorManager* @this, std.ii* p0, BufferHandle* p1, uint p2, int p3);
+                unsafe internal extern static std.DeviceTemplateCollection* FindDevices(DeviceLocatorManager* @this, std.DeviceTemplateCollection* p0, BufferHandle* p1, uint p2, int p3);
 
                 /// <summary>
                 /// SetEvent, ResetEvent and CloseHandle follow Win32 BOOL: nonzero on success, zero
@@ -178,7 +178,7 @@ internal static partial class Module1
                 [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, EntryPoint=@"FindDevicesOfType", ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
-                unsafe internal extern static std.ii* FindDevices(DeviceLocatorManager* @this, std.ii* p0, BufferHandle* p1, uint p2, int p3, int p4, BufferHandle* p5);
+                unsafe internal extern static std.DeviceTemplateCollection* FindDevices(DeviceLocatorManager* @this, std.DeviceTemplateCollection* p0, BufferHandle* p1, uint p2, int p3, int p4, BufferHandle* p5);
 
                 [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -198,7 +198,7 @@ internal static partial class Module1
                 [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
                 [SuppressUnmanagedCodeSecurity]
-                unsafe internal extern static Device* FindDevice(DeviceManager* @this, std.bf* p0);
+                unsafe internal extern static Device* FindDevice(DeviceManager* @this, std.NarrowString* p0);
 
                 /// <summary>
                 /// The bool p1 is marshalled as one byte to match a C++ bool parameter.
@@ -387,9 +387,9 @@ internal static partial class Module1
     }
 
     /// <summary>
-    /// As with GetMessageSource, the std.bf pointer aliases the exception's own storage.
+    /// As with GetMessageSource, the std.NarrowString pointer aliases the exception's own storage.
     /// </summary>
-    unsafe internal static std.bf* GetMessage(ZenrolioExceptionBase* exception)
+    unsafe internal static std.NarrowString* GetMessage(ZenrolioExceptionBase* exception)
     {
         return &exception->_message;
     }
@@ -400,35 +400,35 @@ internal static partial class Module1
     }
 
     /// <summary>
-    /// Reads from as two consecutive ints and takes the matching value for each index through aag.
-    /// The differences are squared, summed and the square root is truncated toward zero. Example:
+    /// Reads from as two consecutive ints and takes the matching value for each index through
+    /// Component2D. The differences are squared, summed and the square root is truncated toward zero. Example:
     /// from (0,0) and values (3,4) give 9+16=25 and a result of 5, while (1,1) gives the square
     /// root of 2 truncated to 1. Each square is formed in int before it joins the double sum, so
     /// each difference is assumed to stay within about ±46340.
     /// </summary>
-    unsafe internal static int ComputeDistance2D(ez* from, ez* to)
+    unsafe internal static int ComputeDistance2D(IntVector2D* from, IntVector2D* to)
     {
         double sum = 0D;
         for(int i = 0; i < 2; ++i)
         {
-            int diff = aag(to, i) - ((int*)from)[i];
-            sum = (aag(to, i) - ((int*)from)[i]) * diff + sum;
+            int diff = Component2D(to, i) - ((int*)from)[i];
+            sum = (Component2D(to, i) - ((int*)from)[i]) * diff + sum;
         }
         return (int)Math.Sqrt(sum);
     }
 
     /// <summary>
-    /// This works the same way over three ints with aah. Example: from (0,0,0) and values (1,2,2)
-    /// give 1+4+4=9 and a result of 3. The int-squared range rule of the 2D version applies to each
+    /// This works the same way over three ints with Component3D. Example: from (0,0,0) and values
+    /// (1,2,2) give 1+4+4=9 and a result of 3. The int-squared range rule of the 2D version applies to each
     /// difference.
     /// </summary>
-    unsafe internal static int ComputeDistance3D(fa* from, fa* to)
+    unsafe internal static int ComputeDistance3D(IntVector3D* from, IntVector3D* to)
     {
         double sum = 0D;
         for(int i = 0; i < 3; ++i)
         {
-            int diff = aah(to, i) - ((int*)from)[i];
-            sum = (aah(to, i) - ((int*)from)[i]) * diff + sum;
+            int diff = Component3D(to, i) - ((int*)from)[i];
+            sum = (Component3D(to, i) - ((int*)from)[i]) * diff + sum;
         }
         return (int)Math.Sqrt(sum);
     }
@@ -438,7 +438,7 @@ internal static partial class Module1
     /// int. Example: (3,4) gives 25 and a result of 5, and (2,2) gives 8, whose square root of
     /// about 2.83 truncates to 2.
     /// </summary>
-    unsafe internal static int Length2D(ez* point)
+    unsafe internal static int Length2D(IntVector2D* point)
     {
         int x = ((int*)point)[0];
         int y = ((int*)point)[1];
@@ -449,7 +449,7 @@ internal static partial class Module1
     /// <summary>
     /// Same scheme with a third int. Example: (2,3,6) gives 4+9+36=49 and a result of 7.
     /// </summary>
-    unsafe internal static int Length3D(fa* point)
+    unsafe internal static int Length3D(IntVector3D* point)
     {
         int x = ((int*)point)[0];
         int y = ((int*)point)[1];
@@ -462,7 +462,7 @@ internal static partial class Module1
     /// Overwrites both ints in place with their square roots truncated to int. Example: (10,16)
     /// becomes (3,4), so the original values cannot be recovered afterwards.
     /// </summary>
-    unsafe internal static void SqrtComponents2D(ez* point)
+    unsafe internal static void SqrtComponents2D(IntVector2D* point)
     {
         int* components = (int*)point;
         for(int i = 0; i < 2; ++i)
@@ -474,7 +474,7 @@ internal static partial class Module1
     /// <summary>
     /// This is the three-component form of SqrtComponents2D. Example: (1,8,9) becomes (1,2,3).
     /// </summary>
-    unsafe internal static void SqrtComponents3D(fa* point)
+    unsafe internal static void SqrtComponents3D(IntVector3D* point)
     {
         int* components = (int*)point;
         for(int i = 0; i < 3; ++i)
@@ -486,8 +486,8 @@ internal static partial class Module1
     /// <summary>
     /// The caller's values buffer must hold nine doubles when saturation is true and eight when it
     /// is false. With saturation, it gets the X, Y and Z of red, green and blue, with blue's three
-    /// values read through aal, and white is not written. Without saturation, it gets two values
-    /// per point for red, green, blue and white, in that order, all read through aal.
+    /// values read through Component3D, and white is not written. Without saturation, it gets two
+    /// values per point for red, green, blue and white, in that order, all read through Component3D.
     /// </summary>
     unsafe internal static void ExtractGamut(Gamut* gamut, double* values, [MarshalAs(UnmanagedType.U1)] bool saturation)
     {
@@ -499,25 +499,25 @@ internal static partial class Module1
             values[3] = gamut->_Green._X;
             values[4] = gamut->_Green._Y;
             values[5] = gamut->_Green._Z;
-            fd* blue = (fd*)&gamut->_Blue;
-            values[6] = aal(blue, 0);
-            values[7] = aal(blue, 1);
-            values[8] = aal(blue, 2);
+            Vector3D* blue = (Vector3D*)&gamut->_Blue;
+            values[6] = Component3D(blue, 0);
+            values[7] = Component3D(blue, 1);
+            values[8] = Component3D(blue, 2);
         }
         else
         {
-            fd* red = (fd*)&gamut->_Red;
-            values[0] = aal(red, 0);
-            values[1] = aal(red, 1);
-            fd* green = (fd*)&gamut->_Green;
-            values[2] = aal(green, 0);
-            values[3] = aal(green, 1);
-            fd* blue = (fd*)&gamut->_Blue;
-            values[4] = aal(blue, 0);
-            values[5] = aal(blue, 1);
-            fd* white = (fd*)&gamut->_White;
-            values[6] = aal(white, 0);
-            values[7] = aal(white, 1);
+            Vector3D* red = (Vector3D*)&gamut->_Red;
+            values[0] = Component3D(red, 0);
+            values[1] = Component3D(red, 1);
+            Vector3D* green = (Vector3D*)&gamut->_Green;
+            values[2] = Component3D(green, 0);
+            values[3] = Component3D(green, 1);
+            Vector3D* blue = (Vector3D*)&gamut->_Blue;
+            values[4] = Component3D(blue, 0);
+            values[5] = Component3D(blue, 1);
+            Vector3D* white = (Vector3D*)&gamut->_White;
+            values[6] = Component3D(white, 0);
+            values[7] = Component3D(white, 1);
         }
     }
 
@@ -724,7 +724,7 @@ internal static partial class Module1
     /// <summary>
     /// Sets the three fields of the vector to zero and returns the pointer it was given.
     /// </summary>
-    unsafe internal static fd* InitVector3D(fd* vector)
+    unsafe internal static Vector3D* InitVector3D(Vector3D* vector)
     {
         vector->_x = 0D;
         vector->_y = 0D;
@@ -808,8 +808,8 @@ internal static partial class Module1
 
     /// <summary>
     /// Copies the managed string into a temporary unmanaged UTF-16 buffer and counts the characters
-    /// up to the terminator. It then passes the buffer start and that count to xu, and frees the
-    /// buffer right after xu returns, so the pointer is valid only during that call.
+    /// up to the terminator. It then passes the buffer start and that count to CopyToNativeWString,
+    /// and frees the buffer right after that returns, so the pointer is valid only during that call.
     /// </summary>
     unsafe internal static void ToNativeWString(string @string, BufferHandle* wstring)
     {
@@ -827,7 +827,7 @@ internal static partial class Module1
             for(++lptrPtr; *lptrPtr != '\0'; ++lptrPtr)
                 ;
         lWSLen = (uint)(lptrPtr - lptrTempPtr);
-        xu(wstring, lptrTempPtr, lWSLen);
+        CopyToNativeWString(wstring, lptrTempPtr, lWSLen);
         IntPtr h; h = new IntPtr(lptrTempPtr); Marshal.FreeHGlobal(h);
     }
 

@@ -80,7 +80,7 @@ internal struct Gamut
 internal struct ZenrolioExceptionBase
 {
     internal BufferHandle _messageSource;
-    internal std.bf _message;
+    internal std.NarrowString _message;
     internal int _lineNumber;
 }
 
@@ -96,7 +96,7 @@ namespace std
     /// A narrow (UTF-8) string held inline, like BufferHandle.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal unsafe struct bf
+    internal unsafe struct NarrowString
     {
         internal uint _length;
         internal fixed byte _text[1024];
@@ -106,7 +106,7 @@ namespace std
     /// The device templates a search found, from _first up to _last. The SDK owns the storage.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal unsafe struct ii
+    internal unsafe struct DeviceTemplateCollection
     {
         internal DeviceTemplate** _first;
         internal DeviceTemplate** _last;

@@ -25,9 +25,9 @@
  *   the object, and that pointer is returned (Module1.FromNativeWString reads it). A string
  *   argument is a BufferHandle the caller filled (Module1.ToNativeWString). Use text() and put().
  * - A list of strings is one BufferHandle with the entries joined by '\n' (joinLines).
- * - std.bf is the narrow (UTF-8) string carrier, StdBf here; std.ii and the other std.*
- *   collections are PointerList: {first, last, end} over object pointers, written into the
- *   caller's slot; their storage belongs to this library and stays valid.
+ * - std.NarrowString is the narrow (UTF-8) string carrier; std.DeviceTemplateCollection and the
+ *   other std.* collections are PointerList: {first, last, end} over object pointers, written into
+ *   the caller's slot; their storage belongs to this library and stays valid.
  * - bool is one byte both ways (Module1 marshals it U1); numbers are int32_t/uint32_t/double.
  * - Objects handed out (devices, templates, types, communicators, interfaces) live until the
  *   process ends; removing a device only detaches it. Projector and GroupDevice are 4-byte
@@ -67,14 +67,14 @@ struct BufferHandle
     char16_t text[BUFFER_CAPACITY];
 };
 
-// std.bf
-struct StdBf
+// std.NarrowString
+struct NarrowString
 {
     uint32_t length;
     char text[1024];
 };
 
-// std.ii (templates found by the locator) and the other std.* collections.
+// std.DeviceTemplateCollection (templates found by the locator) and the other std.* collections.
 template<class T> struct PointerList
 {
     T** first;
@@ -84,8 +84,8 @@ template<class T> struct PointerList
 
 std::string text(const BufferHandle* buffer);
 BufferHandle* put(BufferHandle* buffer, const std::string& utf8);
-std::string text(const StdBf* buffer);
-StdBf* put(StdBf* buffer, const std::string& utf8);
+std::string text(const NarrowString* buffer);
+NarrowString* put(NarrowString* buffer, const std::string& utf8);
 std::string joinLines(const std::vector<std::string>& lines);
 
 // ---- Exceptions ---------------------------------------------------------------------------
@@ -93,7 +93,7 @@ std::string joinLines(const std::vector<std::string>& lines);
 struct ZenrolioExceptionBase
 {
     BufferHandle messageSource;
-    StdBf message;
+    NarrowString message;
     int32_t lineNumber;
 };
 

@@ -88,12 +88,12 @@ BufferHandle* put(BufferHandle* buffer, const std::string& utf8)
     return buffer;
 }
 
-std::string text(const StdBf* buffer)
+std::string text(const NarrowString* buffer)
 {
     return buffer ? std::string(buffer->text, std::min<size_t>(buffer->length, sizeof buffer->text)) : std::string();
 }
 
-StdBf* put(StdBf* buffer, const std::string& utf8)
+NarrowString* put(NarrowString* buffer, const std::string& utf8)
 {
     buffer->length = (uint32_t)std::min(utf8.size(), sizeof buffer->text);
     std::copy(utf8.begin(), utf8.begin() + buffer->length, buffer->text);

@@ -219,12 +219,12 @@ namespace SelsaRio
                 }
             }
 
-			// Invoke blocks until dr has run on the UI thread, so the grid is bound to the new
-			// list before this callback returns.
+			// Invoke blocks until bindDeviceList has run on the UI thread, so the grid is bound to
+			// the new list before this callback returns.
 			this.Dispatcher.Invoke(DispatcherPriority.Normal, (Action)delegate ()
 			{
 				this.m_deviceList = newList;
-				this.dr();
+				this.bindDeviceList();
 			});
         }
 
@@ -612,7 +612,7 @@ namespace SelsaRio
         /// Run through the dispatcher by DeviceLocatorFinishedCallback, so the newly built list is
         /// bound on the UI thread.
         /// </summary>
-        private void dr()
+        private void bindDeviceList()
         {
             this.deviceGrid.ItemsSource = m_deviceList;
         }
