@@ -1,6 +1,6 @@
 /*
  * The channel backup of one projector over the SDK's native ChannelInterface: each member calls
- * the native function for it (see Module1's Channel region).
+ * the native function for it (see NativeMethods's Channel region).
  */
 using System;
 
@@ -18,15 +18,15 @@ namespace DeviceManagerSDKWrap
         public override bool backupChannel(String absolutePath)
         {
             BufferHandle path;
-            Module1.ToNativeWString(absolutePath, &path);
-            return Module1.ChannelBackupChannel(m_pUnman, &path);
+            NativeMethods.ToNativeWString(absolutePath, &path);
+            return NativeMethods.ChannelBackupChannel(m_pUnman, &path);
         }
 
         public override bool restoreChannel(String absolutePath, bool deleteChannels)
         {
             BufferHandle path;
-            Module1.ToNativeWString(absolutePath, &path);
-            return Module1.ChannelRestoreChannel(m_pUnman, &path, deleteChannels);
+            NativeMethods.ToNativeWString(absolutePath, &path);
+            return NativeMethods.ChannelRestoreChannel(m_pUnman, &path, deleteChannels);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace DeviceManagerSDKWrap
         public override String getBackupUrl()
         {
             BufferHandle url;
-            return Module1.FromNativeWString(Module1.ChannelGetBackupUrl(m_pUnman, &url));
+            return NativeMethods.FromNativeWString(NativeMethods.ChannelGetBackupUrl(m_pUnman, &url));
         }
     }
 }

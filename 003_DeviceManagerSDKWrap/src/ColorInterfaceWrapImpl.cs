@@ -24,12 +24,12 @@ namespace DeviceManagerSDKWrap
 
         public override int getSelectedColorAdjustment(bool toSave)
         {
-            return Module1.ColorGetSelectedColorAdjustment(m_pUnman, toSave);
+            return NativeMethods.ColorGetSelectedColorAdjustment(m_pUnman, toSave);
         }
 
         public override void setSelectedColorAdjustment(int selectedColorAdjustment)
         {
-            Module1.ColorSetSelectedColorAdjustment(m_pUnman, selectedColorAdjustment);
+            NativeMethods.ColorSetSelectedColorAdjustment(m_pUnman, selectedColorAdjustment);
         }
 
         public override int getRedOfRed()
@@ -39,22 +39,22 @@ namespace DeviceManagerSDKWrap
 
         public override int getRedOfRed(bool toSave)
         {
-            return Module1.ColorGetRedOfRed(m_pUnman, toSave);
+            return NativeMethods.ColorGetRedOfRed(m_pUnman, toSave);
         }
 
         public override int getRedOfRedMin()
         {
-            return Module1.ColorGetRedOfRedMin(m_pUnman);
+            return NativeMethods.ColorGetRedOfRedMin(m_pUnman);
         }
 
         public override int getRedOfRedMax()
         {
-            return Module1.ColorGetRedOfRedMax(m_pUnman);
+            return NativeMethods.ColorGetRedOfRedMax(m_pUnman);
         }
 
         public override void setRedOfRed(int redOfRed)
         {
-            Module1.ColorSetRedOfRed(m_pUnman, redOfRed);
+            NativeMethods.ColorSetRedOfRed(m_pUnman, redOfRed);
         }
 
         public override int getGreenOfRed()
@@ -64,22 +64,22 @@ namespace DeviceManagerSDKWrap
 
         public override int getGreenOfRed(bool toSave)
         {
-            return Module1.ColorGetGreenOfRed(m_pUnman, toSave);
+            return NativeMethods.ColorGetGreenOfRed(m_pUnman, toSave);
         }
 
         public override int getGreenOfRedMin()
         {
-            return Module1.ColorGetGreenOfRedMin(m_pUnman);
+            return NativeMethods.ColorGetGreenOfRedMin(m_pUnman);
         }
 
         public override int getGreenOfRedMax()
         {
-            return Module1.ColorGetGreenOfRedMax(m_pUnman);
+            return NativeMethods.ColorGetGreenOfRedMax(m_pUnman);
         }
 
         public override void setGreenOfRed(int greenOfRed)
         {
-            Module1.ColorSetGreenOfRed(m_pUnman, greenOfRed);
+            NativeMethods.ColorSetGreenOfRed(m_pUnman, greenOfRed);
         }
 
         public override int getBlueOfRed()
@@ -89,22 +89,22 @@ namespace DeviceManagerSDKWrap
 
         public override int getBlueOfRed(bool toSave)
         {
-            return Module1.ColorGetBlueOfRed(m_pUnman, toSave);
+            return NativeMethods.ColorGetBlueOfRed(m_pUnman, toSave);
         }
 
         public override int getBlueOfRedMin()
         {
-            return Module1.ColorGetBlueOfRedMin(m_pUnman);
+            return NativeMethods.ColorGetBlueOfRedMin(m_pUnman);
         }
 
         public override int getBlueOfRedMax()
         {
-            return Module1.ColorGetBlueOfRedMax(m_pUnman);
+            return NativeMethods.ColorGetBlueOfRedMax(m_pUnman);
         }
 
         public override void setBlueOfRed(int blueOfRed)
         {
-            Module1.ColorSetBlueOfRed(m_pUnman, blueOfRed);
+            NativeMethods.ColorSetBlueOfRed(m_pUnman, blueOfRed);
         }
 
         public override int getRedOfGreen()
@@ -114,22 +114,22 @@ namespace DeviceManagerSDKWrap
 
         public override int getRedOfGreen(bool toSave)
         {
-            return Module1.ColorGetRedOfGreen(m_pUnman, toSave);
+            return NativeMethods.ColorGetRedOfGreen(m_pUnman, toSave);
         }
 
         public override int getRedOfGreenMin()
         {
-            return Module1.ColorGetRedOfGreenMin(m_pUnman);
+            return NativeMethods.ColorGetRedOfGreenMin(m_pUnman);
         }
 
         public override int getRedOfGreenMax()
         {
-            return Module1.ColorGetRedOfGreenMax(m_pUnman);
+            return NativeMethods.ColorGetRedOfGreenMax(m_pUnman);
         }
 
         public override void setRedOfGreen(int redOfGreen)
         {
-            Module1.ColorSetRedOfGreen(m_pUnman, redOfGreen);
+            NativeMethods.ColorSetRedOfGreen(m_pUnman, redOfGreen);
         }
 
         public override int getGreenOfGreen()
@@ -139,22 +139,22 @@ namespace DeviceManagerSDKWrap
 
         public override int getGreenOfGreen(bool toSave)
         {
-            return Module1.ColorGetGreenOfGreen(m_pUnman, toSave);
+            return NativeMethods.ColorGetGreenOfGreen(m_pUnman, toSave);
         }
 
         public override int getGreenOfGreenMin()
         {
-            return Module1.ColorGetGreenOfGreenMin(m_pUnman);
+            return NativeMethods.ColorGetGreenOfGreenMin(m_pUnman);
         }
 
         public override int getGreenOfGreenMax()
         {
-            return Module1.ColorGetGreenOfGreenMax(m_pUnman);
+            return NativeMethods.ColorGetGreenOfGreenMax(m_pUnman);
         }
 
         public override void setGreenOfGreen(int greenOfGreen)
         {
-            Module1.ColorSetGreenOfGreen(m_pUnman, greenOfGreen);
+            NativeMethods.ColorSetGreenOfGreen(m_pUnman, greenOfGreen);
         }
 
         public override int getBlueOfGreen()
@@ -164,22 +164,22 @@ namespace DeviceManagerSDKWrap
 
         public override int getBlueOfGreen(bool toSave)
         {
-            return Module1.ColorGetBlueOfGreen(m_pUnman, toSave);
+            return NativeMethods.ColorGetBlueOfGreen(m_pUnman, toSave);
         }
 
         public override int getBlueOfGreenMin()
         {
-            return Module1.ColorGetBlueOfGreenMin(m_pUnman);
+            return NativeMethods.ColorGetBlueOfGreenMin(m_pUnman);
         }
 
         public override int getBlueOfGreenMax()
         {
-            return Module1.ColorGetBlueOfGreenMax(m_pUnman);
+            return NativeMethods.ColorGetBlueOfGreenMax(m_pUnman);
         }
 
         public override void setBlueOfGreen(int blueOfGreen)
         {
-            Module1.ColorSetBlueOfGreen(m_pUnman, blueOfGreen);
+            NativeMethods.ColorSetBlueOfGreen(m_pUnman, blueOfGreen);
         }
 
         public override int getRedOfBlue()
@@ -189,22 +189,22 @@ namespace DeviceManagerSDKWrap
 
         public override int getRedOfBlue(bool toSave)
         {
-            return Module1.ColorGetRedOfBlue(m_pUnman, toSave);
+            return NativeMethods.ColorGetRedOfBlue(m_pUnman, toSave);
         }
 
         public override int getRedOfBlueMin()
         {
-            return Module1.ColorGetRedOfBlueMin(m_pUnman);
+            return NativeMethods.ColorGetRedOfBlueMin(m_pUnman);
         }
 
         public override int getRedOfBlueMax()
         {
-            return Module1.ColorGetRedOfBlueMax(m_pUnman);
+            return NativeMethods.ColorGetRedOfBlueMax(m_pUnman);
         }
 
         public override void setRedOfBlue(int redOfBlue)
         {
-            Module1.ColorSetRedOfBlue(m_pUnman, redOfBlue);
+            NativeMethods.ColorSetRedOfBlue(m_pUnman, redOfBlue);
         }
 
         public override int getGreenOfBlue()
@@ -214,22 +214,22 @@ namespace DeviceManagerSDKWrap
 
         public override int getGreenOfBlue(bool toSave)
         {
-            return Module1.ColorGetGreenOfBlue(m_pUnman, toSave);
+            return NativeMethods.ColorGetGreenOfBlue(m_pUnman, toSave);
         }
 
         public override int getGreenOfBlueMin()
         {
-            return Module1.ColorGetGreenOfBlueMin(m_pUnman);
+            return NativeMethods.ColorGetGreenOfBlueMin(m_pUnman);
         }
 
         public override int getGreenOfBlueMax()
         {
-            return Module1.ColorGetGreenOfBlueMax(m_pUnman);
+            return NativeMethods.ColorGetGreenOfBlueMax(m_pUnman);
         }
 
         public override void setGreenOfBlue(int greenOfBlue)
         {
-            Module1.ColorSetGreenOfBlue(m_pUnman, greenOfBlue);
+            NativeMethods.ColorSetGreenOfBlue(m_pUnman, greenOfBlue);
         }
 
         public override int getBlueOfBlue()
@@ -239,22 +239,22 @@ namespace DeviceManagerSDKWrap
 
         public override int getBlueOfBlue(bool toSave)
         {
-            return Module1.ColorGetBlueOfBlue(m_pUnman, toSave);
+            return NativeMethods.ColorGetBlueOfBlue(m_pUnman, toSave);
         }
 
         public override int getBlueOfBlueMin()
         {
-            return Module1.ColorGetBlueOfBlueMin(m_pUnman);
+            return NativeMethods.ColorGetBlueOfBlueMin(m_pUnman);
         }
 
         public override int getBlueOfBlueMax()
         {
-            return Module1.ColorGetBlueOfBlueMax(m_pUnman);
+            return NativeMethods.ColorGetBlueOfBlueMax(m_pUnman);
         }
 
         public override void setBlueOfBlue(int blueOfBlue)
         {
-            Module1.ColorSetBlueOfBlue(m_pUnman, blueOfBlue);
+            NativeMethods.ColorSetBlueOfBlue(m_pUnman, blueOfBlue);
         }
 
         public override void setColorXY(List<int> colorParam, int colorSetting)
@@ -262,7 +262,7 @@ namespace DeviceManagerSDKWrap
             int[] selected = colorParam.ToArray();
             fixed (int* first = selected)
             {
-                Module1.ColorSetColorXY(m_pUnman, first, selected.Length, colorSetting);
+                NativeMethods.ColorSetColorXY(m_pUnman, first, selected.Length, colorSetting);
             }
         }
 
@@ -273,7 +273,7 @@ namespace DeviceManagerSDKWrap
 
         public override uint getRedX(bool toSave)
         {
-            return Module1.ColorGetRedX(m_pUnman, toSave);
+            return NativeMethods.ColorGetRedX(m_pUnman, toSave);
         }
 
         public override uint getRedY()
@@ -283,7 +283,7 @@ namespace DeviceManagerSDKWrap
 
         public override uint getRedY(bool toSave)
         {
-            return Module1.ColorGetRedY(m_pUnman, toSave);
+            return NativeMethods.ColorGetRedY(m_pUnman, toSave);
         }
 
         public override uint getGreenX()
@@ -293,7 +293,7 @@ namespace DeviceManagerSDKWrap
 
         public override uint getGreenX(bool toSave)
         {
-            return Module1.ColorGetGreenX(m_pUnman, toSave);
+            return NativeMethods.ColorGetGreenX(m_pUnman, toSave);
         }
 
         public override uint getGreenY()
@@ -303,7 +303,7 @@ namespace DeviceManagerSDKWrap
 
         public override uint getGreenY(bool toSave)
         {
-            return Module1.ColorGetGreenY(m_pUnman, toSave);
+            return NativeMethods.ColorGetGreenY(m_pUnman, toSave);
         }
 
         public override uint getBlueX()
@@ -313,7 +313,7 @@ namespace DeviceManagerSDKWrap
 
         public override uint getBlueX(bool toSave)
         {
-            return Module1.ColorGetBlueX(m_pUnman, toSave);
+            return NativeMethods.ColorGetBlueX(m_pUnman, toSave);
         }
 
         public override uint getBlueY()
@@ -323,7 +323,7 @@ namespace DeviceManagerSDKWrap
 
         public override uint getBlueY(bool toSave)
         {
-            return Module1.ColorGetBlueY(m_pUnman, toSave);
+            return NativeMethods.ColorGetBlueY(m_pUnman, toSave);
         }
 
         public override uint getWhiteX()
@@ -333,7 +333,7 @@ namespace DeviceManagerSDKWrap
 
         public override uint getWhiteX(bool toSave)
         {
-            return Module1.ColorGetWhiteX(m_pUnman, toSave);
+            return NativeMethods.ColorGetWhiteX(m_pUnman, toSave);
         }
 
         public override uint getWhiteY()
@@ -343,17 +343,17 @@ namespace DeviceManagerSDKWrap
 
         public override uint getWhiteY(bool toSave)
         {
-            return Module1.ColorGetWhiteY(m_pUnman, toSave);
+            return NativeMethods.ColorGetWhiteY(m_pUnman, toSave);
         }
 
         public override uint getColorXYMin()
         {
-            return Module1.ColorGetColorXYMin(m_pUnman);
+            return NativeMethods.ColorGetColorXYMin(m_pUnman);
         }
 
         public override uint getColorXYMax()
         {
-            return Module1.ColorGetColorXYMax(m_pUnman);
+            return NativeMethods.ColorGetColorXYMax(m_pUnman);
         }
 
         public override uint getColorTemperature()
@@ -363,40 +363,40 @@ namespace DeviceManagerSDKWrap
 
         public override uint getColorTemperature(bool toSave)
         {
-            return Module1.ColorGetColorTemperature(m_pUnman, toSave);
+            return NativeMethods.ColorGetColorTemperature(m_pUnman, toSave);
         }
 
         public override void setColorTemperature(uint colorTemperature)
         {
-            Module1.ColorSetColorTemperature(m_pUnman, colorTemperature);
+            NativeMethods.ColorSetColorTemperature(m_pUnman, colorTemperature);
         }
 
         public override void getColorTemperatureRange(ref uint min, ref uint max)
         {
             fixed (uint* pMin = &min, pMax = &max)
             {
-                Module1.ColorGetColorTemperatureRange(m_pUnman, pMin, pMax);
+                NativeMethods.ColorGetColorTemperatureRange(m_pUnman, pMin, pMax);
             }
         }
 
         public override uint getColorEnable()
         {
-            return Module1.ColorGetColorEnable(m_pUnman);
+            return NativeMethods.ColorGetColorEnable(m_pUnman);
         }
 
         public override void setColorEnable(uint enableColor)
         {
-            Module1.ColorSetColorEnable(m_pUnman, enableColor);
+            NativeMethods.ColorSetColorEnable(m_pUnman, enableColor);
         }
 
         public override bool recalcColorXY()
         {
-            return Module1.ColorRecalcColorXY(m_pUnman);
+            return NativeMethods.ColorRecalcColorXY(m_pUnman);
         }
 
         public override bool recalcColorSat()
         {
-            return Module1.ColorRecalcColorSat(m_pUnman);
+            return NativeMethods.ColorRecalcColorSat(m_pUnman);
         }
 
         /// <summary>
@@ -405,18 +405,18 @@ namespace DeviceManagerSDKWrap
         public override GamutWrap getGamut(String userIndex)
         {
             BufferHandle index;
-            Module1.ToNativeWString(userIndex, &index);
+            NativeMethods.ToNativeWString(userIndex, &index);
             GamutWrapImpl gamut = new GamutWrapImpl();
-            return (Module1.ColorGetGamut(m_pUnman, &index, gamut.Unman) != null) ? gamut : null;
+            return (NativeMethods.ColorGetGamut(m_pUnman, &index, gamut.Unman) != null) ? gamut : null;
         }
 
         public override void setGamut(String userIndex, GamutWrap newGamut)
         {
             BufferHandle index;
-            Module1.ToNativeWString(userIndex, &index);
+            NativeMethods.ToNativeWString(userIndex, &index);
             Gamut gamut;
             GamutWrapImpl.copy(newGamut, &gamut);
-            Module1.ColorSetGamut(m_pUnman, &index, &gamut);
+            NativeMethods.ColorSetGamut(m_pUnman, &index, &gamut);
         }
     }
 }

@@ -20,7 +20,7 @@ namespace DeviceManagerSDKWrap
             GamutWrapImpl.copy(space1, &first);
             GamutWrapImpl.copy(space2, &second);
             GamutWrapImpl common = new GamutWrapImpl();
-            Module1.CombineGamut(common.Unman, &first, &second);
+            NativeMethods.CombineGamut(common.Unman, &first, &second);
             return common;
         }
     }

@@ -40,7 +40,7 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle type;
-                return Module1.FromNativeWString(Module1.GetCommunicatorType(m_pUnman, &type));
+                return NativeMethods.FromNativeWString(NativeMethods.GetCommunicatorType(m_pUnman, &type));
             }
         }
 
@@ -49,13 +49,13 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle location;
-                return Module1.FromNativeWString(Module1.GetCommunicatorLocation(m_pUnman, &location));
+                return NativeMethods.FromNativeWString(NativeMethods.GetCommunicatorLocation(m_pUnman, &location));
             }
         }
 
         public override bool isConnected()
         {
-            return Module1.CheckCommunicator(m_pUnman);
+            return NativeMethods.CheckCommunicator(m_pUnman);
         }
     }
 }

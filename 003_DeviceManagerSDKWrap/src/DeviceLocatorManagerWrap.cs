@@ -18,7 +18,7 @@ namespace DeviceManagerSDKWrap
 
         private DeviceLocatorManagerWrap()
         {
-            m_pUnman = Module1.getInstance();
+            m_pUnman = NativeMethods.getInstance();
         }
 
         /***
@@ -50,9 +50,9 @@ namespace DeviceManagerSDKWrap
             BufferHandle where;
             BufferHandle nativePassword;
             std.DeviceTemplateCollection found;
-            Module1.ToNativeWString(typeOrPortOrIpList, &where);
-            Module1.ToNativeWString((password != null) ? password : "", &nativePassword);
-            Module1.FindDevices(m_pUnman, &found, &where, port, baud, devType, &nativePassword);
+            NativeMethods.ToNativeWString(typeOrPortOrIpList, &where);
+            NativeMethods.ToNativeWString((password != null) ? password : "", &nativePassword);
+            NativeMethods.FindDevices(m_pUnman, &found, &where, port, baud, devType, &nativePassword);
 
             List<DeviceTemplateWrap> templates = new List<DeviceTemplateWrap>();
             for (DeviceTemplate** deviceTemplate = found._first; deviceTemplate != found._last; ++deviceTemplate)

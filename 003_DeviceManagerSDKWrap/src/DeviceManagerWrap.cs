@@ -24,8 +24,8 @@ namespace DeviceManagerSDKWrap
 
         private DeviceManagerWrap()
         {
-            m_pUnman = Module1.GetDeviceManager();
-            m_pSelected = Module1.InitGroupDevice((GroupDevice*)Module1.@new(4u), null);
+            m_pUnman = NativeMethods.GetDeviceManager();
+            m_pSelected = NativeMethods.InitGroupDevice((GroupDevice*)NativeMethods.@new(4u), null);
         }
 
         /***
@@ -61,18 +61,18 @@ namespace DeviceManagerSDKWrap
         public DeviceWrap addDevice(String xml)
         {
             BufferHandle text;
-            Module1.ToNativeWString(xml, &text);
-            DeviceTemplate* deviceTemplate = Module1.LoadDeviceTemplate(m_pUnman, &text);
+            NativeMethods.ToNativeWString(xml, &text);
+            DeviceTemplate* deviceTemplate = NativeMethods.LoadDeviceTemplate(m_pUnman, &text);
             return (deviceTemplate != null) ? createDevice(deviceTemplate) : null;
         }
 
         private DeviceWrap createDevice(DeviceTemplate* deviceTemplate)
         {
-            Device* device = Module1.CreateDevice(m_pUnman, deviceTemplate, true);
-            DevicePasswordIncorrectException* passwordError = Module1.TakePasswordException(m_pUnman);
+            Device* device = NativeMethods.CreateDevice(m_pUnman, deviceTemplate, true);
+            DevicePasswordIncorrectException* passwordError = NativeMethods.TakePasswordException(m_pUnman);
             if (passwordError != null)
             {
-                Module1.DestroyPasswordException(passwordError);
+                NativeMethods.DestroyPasswordException(passwordError);
                 throw new DevicePwordInvalidException();
             }
             return (device != null) ? new DeviceWrapImpl(device) : null;
@@ -83,7 +83,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public void releaseDevice(DeviceWrap device)
         {
-            Module1.RemoveDevice(m_pUnman, (Device*)device.Unman.ToPointer());
+            NativeMethods.RemoveDevice(m_pUnman, (Device*)device.Unman.ToPointer());
         }
 
         /***
@@ -91,7 +91,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public void removeAllDevices()
         {
-            Module1.ClearDevices(m_pUnman);
+            NativeMethods.ClearDevices(m_pUnman);
         }
 
         /***
@@ -99,7 +99,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public void addSelected(DeviceWrap device)
         {
-            Module1.AddDeviceToGroup(m_pSelected, (Device*)device.Unman.ToPointer());
+            NativeMethods.AddDeviceToGroup(m_pSelected, (Device*)device.Unman.ToPointer());
         }
 
         /***
@@ -107,7 +107,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public void removeSelected(DeviceWrap device)
         {
-            Module1.RemoveDeviceFromGroup(m_pSelected, (Device*)device.Unman.ToPointer());
+            NativeMethods.RemoveDeviceFromGroup(m_pSelected, (Device*)device.Unman.ToPointer());
         }
 
         /***
@@ -115,7 +115,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public void setPower(int power)
         {
-            Module1.SetGroupPower(m_pSelected, power);
+            NativeMethods.SetGroupPower(m_pSelected, power);
         }
 
         /***
@@ -123,7 +123,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public void setShutter(uint shutter)
         {
-            Module1.SetGroupShutter(m_pSelected, shutter);
+            NativeMethods.SetGroupShutter(m_pSelected, shutter);
         }
 
         /***
@@ -131,7 +131,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public void setInternalTestPattern(int testPattern)
         {
-            Module1.SetGroupInternalTestPattern(m_pSelected, testPattern);
+            NativeMethods.SetGroupInternalTestPattern(m_pSelected, testPattern);
         }
 
         /***
@@ -139,7 +139,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public void setInputOrdinal(int ordinal)
         {
-            Module1.SetGroupInputOrdinal(m_pSelected, ordinal);
+            NativeMethods.SetGroupInputOrdinal(m_pSelected, ordinal);
         }
 
         /***
@@ -147,7 +147,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public void requestAutoSetup()
         {
-            Module1.RequestGroupAutoSetup(m_pSelected);
+            NativeMethods.RequestGroupAutoSetup(m_pSelected);
         }
     }
 }

@@ -74,12 +74,12 @@ namespace DeviceManagerSDKWrap
         /// </summary>
         public override DeviceTypeWrap DeviceType
         {
-            get { return new DeviceTypeWrapImpl(Module1.GetTemplateType(m_pUnman)); }
+            get { return new DeviceTypeWrapImpl(NativeMethods.GetTemplateType(m_pUnman)); }
             set
             {
                 BufferHandle name;
-                Module1.ToNativeWString(value.Name, &name);
-                Module1.SetTemplateType(m_pUnman, &name);
+                NativeMethods.ToNativeWString(value.Name, &name);
+                NativeMethods.SetTemplateType(m_pUnman, &name);
             }
         }
 
@@ -88,7 +88,7 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle name;
-                return Module1.FromNativeWString(Module1.GetTemplateName(m_pUnman, &name));
+                return NativeMethods.FromNativeWString(NativeMethods.GetTemplateName(m_pUnman, &name));
             }
         }
 
@@ -97,13 +97,13 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle uid;
-                return Module1.FromNativeWString(Module1.GetTemplateDeviceUID(m_pUnman, &uid));
+                return NativeMethods.FromNativeWString(NativeMethods.GetTemplateDeviceUID(m_pUnman, &uid));
             }
             set
             {
                 BufferHandle uid;
-                Module1.ToNativeWString(value, &uid);
-                Module1.SetTemplateDeviceUID(m_pUnman, &uid);
+                NativeMethods.ToNativeWString(value, &uid);
+                NativeMethods.SetTemplateDeviceUID(m_pUnman, &uid);
             }
         }
 
@@ -122,7 +122,7 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle id;
-                return Module1.FromNativeWString(Module1.GetTemplateId(m_pUnman, &id));
+                return NativeMethods.FromNativeWString(NativeMethods.GetTemplateId(m_pUnman, &id));
             }
         }
 
@@ -131,7 +131,7 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle uid;
-                return Module1.FromNativeWString(Module1.GetTemplateUID(m_pUnman, &uid));
+                return NativeMethods.FromNativeWString(NativeMethods.GetTemplateUID(m_pUnman, &uid));
             }
         }
 
@@ -142,7 +142,7 @@ namespace DeviceManagerSDKWrap
 
         public override CommunicatorWrap Communicator
         {
-            get { return new CommunicatorWrapImpl(Module1.GetTemplateCommunicator(m_pUnman)); }
+            get { return new CommunicatorWrapImpl(NativeMethods.GetTemplateCommunicator(m_pUnman)); }
         }
     }
 }

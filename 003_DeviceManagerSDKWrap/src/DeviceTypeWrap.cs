@@ -26,7 +26,7 @@ namespace DeviceManagerSDKWrap
 
         public override String Name
         {
-            get { return Module1.FromNativeWString(Module1.GetDeviceTypeName(m_pUnman)); }
+            get { return NativeMethods.FromNativeWString(NativeMethods.GetDeviceTypeName(m_pUnman)); }
         }
     }
 }

@@ -80,13 +80,13 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle name;
-                return Module1.FromNativeWString(Module1.GetDeviceName(m_pUnman, &name));
+                return NativeMethods.FromNativeWString(NativeMethods.GetDeviceName(m_pUnman, &name));
             }
             set
             {
                 BufferHandle name;
-                Module1.ToNativeWString(value, &name);
-                Module1.SetDeviceName(m_pUnman, &name);
+                NativeMethods.ToNativeWString(value, &name);
+                NativeMethods.SetDeviceName(m_pUnman, &name);
             }
         }
 
@@ -95,7 +95,7 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle id;
-                return Module1.FromNativeWString(Module1.GetDeviceId(m_pUnman, &id));
+                return NativeMethods.FromNativeWString(NativeMethods.GetDeviceId(m_pUnman, &id));
             }
         }
 
@@ -104,7 +104,7 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle uid;
-                return Module1.FromNativeWString(Module1.GetDeviceUID(m_pUnman, &uid));
+                return NativeMethods.FromNativeWString(NativeMethods.GetDeviceUID(m_pUnman, &uid));
             }
         }
 
@@ -113,18 +113,18 @@ namespace DeviceManagerSDKWrap
             get
             {
                 BufferHandle uid;
-                return Module1.FromNativeWString(Module1.GetDeviceDeviceUID(m_pUnman, &uid));
+                return NativeMethods.FromNativeWString(NativeMethods.GetDeviceDeviceUID(m_pUnman, &uid));
             }
         }
 
         public override DeviceTypeWrap DeviceType
         {
-            get { return new DeviceTypeWrapImpl(Module1.GetDeviceType(m_pUnman)); }
+            get { return new DeviceTypeWrapImpl(NativeMethods.GetDeviceType(m_pUnman)); }
         }
 
         public override CommunicatorWrap Communicator
         {
-            get { return new CommunicatorWrapImpl(Module1.GetCommunicator(m_pUnman)); }
+            get { return new CommunicatorWrapImpl(NativeMethods.GetCommunicator(m_pUnman)); }
         }
 
         public override IntPtr Unman
@@ -135,13 +135,13 @@ namespace DeviceManagerSDKWrap
         public override String getModel()
         {
             BufferHandle model;
-            return Module1.FromNativeWString(Module1.GetDeviceModel(m_pUnman, &model));
+            return NativeMethods.FromNativeWString(NativeMethods.GetDeviceModel(m_pUnman, &model));
         }
 
         public override String getVersion()
         {
             BufferHandle version;
-            return Module1.FromNativeWString(Module1.GetDeviceVersion(m_pUnman, &version));
+            return NativeMethods.FromNativeWString(NativeMethods.GetDeviceVersion(m_pUnman, &version));
         }
 
         /// <summary>
@@ -150,13 +150,13 @@ namespace DeviceManagerSDKWrap
         /// </summary>
         public override bool isAlive()
         {
-            return Module1.CheckCommunicator(Module1.GetCommunicator(m_pUnman));
+            return NativeMethods.CheckCommunicator(NativeMethods.GetCommunicator(m_pUnman));
         }
 
         public override String toXml()
         {
             BufferHandle xml;
-            return Module1.FromNativeWString(Module1.GetDeviceXml(m_pUnman, &xml));
+            return NativeMethods.FromNativeWString(NativeMethods.GetDeviceXml(m_pUnman, &xml));
         }
     }
 }

@@ -1,7 +1,7 @@
 /*
- * A colour gamut over the SDK's native Gamut, through Module1's gamut helpers. Each GamutWrapImpl
- * owns its Gamut, in unmanaged memory freed when the wrapper is collected; its points are
- * Point3DWrapImpl views into that Gamut, so setting a point's X changes the gamut.
+ * A colour gamut over the SDK's native Gamut, through NativeMethods's gamut helpers. Each
+ * GamutWrapImpl owns its Gamut, in unmanaged memory freed when the wrapper is collected; its points
+ * are Point3DWrapImpl views into that Gamut, so setting a point's X changes the gamut.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -18,10 +18,10 @@ namespace DeviceManagerSDKWrap
         internal GamutWrapImpl()
         {
             m_pUnman = (Gamut*)Marshal.AllocHGlobal(sizeof(Gamut)).ToPointer();
-            Module1.InitPoint3D(Module1.GetRed(m_pUnman));
-            Module1.InitPoint3D(Module1.GetGreen(m_pUnman));
-            Module1.InitPoint3D(Module1.GetBlue(m_pUnman));
-            Module1.InitPoint3D(Module1.GetWhite(m_pUnman));
+            NativeMethods.InitPoint3D(NativeMethods.GetRed(m_pUnman));
+            NativeMethods.InitPoint3D(NativeMethods.GetGreen(m_pUnman));
+            NativeMethods.InitPoint3D(NativeMethods.GetBlue(m_pUnman));
+            NativeMethods.InitPoint3D(NativeMethods.GetWhite(m_pUnman));
         }
 
         ~GamutWrapImpl()
@@ -40,15 +40,15 @@ namespace DeviceManagerSDKWrap
         internal static void copy(GamutWrap from, Gamut* to)
         {
             Point3DNative point;
-            Module1.SetRed(to, native(from.getRed(), &point));
-            Module1.SetGreen(to, native(from.getGreen(), &point));
-            Module1.SetBlue(to, native(from.getBlue(), &point));
-            Module1.SetWhite(to, native(from.getWhite(), &point));
+            NativeMethods.SetRed(to, native(from.getRed(), &point));
+            NativeMethods.SetGreen(to, native(from.getGreen(), &point));
+            NativeMethods.SetBlue(to, native(from.getBlue(), &point));
+            NativeMethods.SetWhite(to, native(from.getWhite(), &point));
         }
 
         private static Point3DNative* native(Point3DWrap from, Point3DNative* to)
         {
-            return Module1.InitPoint3D(to, from.getX(), from.getY(), from.getZ());
+            return NativeMethods.InitPoint3D(to, from.getX(), from.getY(), from.getZ());
         }
 
         /// <summary>
@@ -78,91 +78,91 @@ namespace DeviceManagerSDKWrap
         {
             Gamut theirs;
             copy(other, &theirs);
-            return Module1.GamutEquals(m_pUnman, &theirs);
+            return NativeMethods.GamutEquals(m_pUnman, &theirs);
         }
 
         public override Point3DWrap getRed()
         {
-            return new Point3DWrapImpl(Module1.GetRed(m_pUnman), this);
+            return new Point3DWrapImpl(NativeMethods.GetRed(m_pUnman), this);
         }
 
         public override Point3DWrap getGreen()
         {
-            return new Point3DWrapImpl(Module1.GetGreen(m_pUnman), this);
+            return new Point3DWrapImpl(NativeMethods.GetGreen(m_pUnman), this);
         }
 
         public override Point3DWrap getBlue()
         {
-            return new Point3DWrapImpl(Module1.GetBlue(m_pUnman), this);
+            return new Point3DWrapImpl(NativeMethods.GetBlue(m_pUnman), this);
         }
 
         public override Point3DWrap getWhite()
         {
-            return new Point3DWrapImpl(Module1.GetWhite(m_pUnman), this);
+            return new Point3DWrapImpl(NativeMethods.GetWhite(m_pUnman), this);
         }
 
         public override void setRed(Point3DWrap red)
         {
             Point3DNative point;
-            Module1.SetRed(m_pUnman, native(red, &point));
+            NativeMethods.SetRed(m_pUnman, native(red, &point));
         }
 
         public override void setGreen(Point3DWrap green)
         {
             Point3DNative point;
-            Module1.SetGreen(m_pUnman, native(green, &point));
+            NativeMethods.SetGreen(m_pUnman, native(green, &point));
         }
 
         public override void setBlue(Point3DWrap blue)
         {
             Point3DNative point;
-            Module1.SetBlue(m_pUnman, native(blue, &point));
+            NativeMethods.SetBlue(m_pUnman, native(blue, &point));
         }
 
         public override void setWhite(Point3DWrap white)
         {
             Point3DNative point;
-            Module1.SetWhite(m_pUnman, native(white, &point));
+            NativeMethods.SetWhite(m_pUnman, native(white, &point));
         }
 
         public override void setRedX(double value)
         {
-            Module1.SetX(Module1.GetRed(m_pUnman), &value);
+            NativeMethods.SetX(NativeMethods.GetRed(m_pUnman), &value);
         }
 
         public override void setRedY(double value)
         {
-            Module1.SetY(Module1.GetRed(m_pUnman), &value);
+            NativeMethods.SetY(NativeMethods.GetRed(m_pUnman), &value);
         }
 
         public override void setGreenX(double value)
         {
-            Module1.SetX(Module1.GetGreen(m_pUnman), &value);
+            NativeMethods.SetX(NativeMethods.GetGreen(m_pUnman), &value);
         }
 
         public override void setGreenY(double value)
         {
-            Module1.SetY(Module1.GetGreen(m_pUnman), &value);
+            NativeMethods.SetY(NativeMethods.GetGreen(m_pUnman), &value);
         }
 
         public override void setBlueX(double value)
         {
-            Module1.SetX(Module1.GetBlue(m_pUnman), &value);
+            NativeMethods.SetX(NativeMethods.GetBlue(m_pUnman), &value);
         }
 
         public override void setBlueY(double value)
         {
-            Module1.SetY(Module1.GetBlue(m_pUnman), &value);
+            NativeMethods.SetY(NativeMethods.GetBlue(m_pUnman), &value);
         }
 
         public override void setWhiteX(double value)
         {
-            Module1.SetX(Module1.GetWhite(m_pUnman), &value);
+            NativeMethods.SetX(NativeMethods.GetWhite(m_pUnman), &value);
         }
 
         public override void setWhiteY(double value)
         {
-            Module1.SetY(Module1.GetWhite(m_pUnman), &value);
+            NativeMethods.SetY(NativeMethods.GetWhite(m_pUnman), &value);
         }
     }
 }

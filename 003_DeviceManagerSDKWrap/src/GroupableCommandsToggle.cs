@@ -37,7 +37,7 @@ namespace DeviceManagerSDKWrap
         {
             if (m_pUnman != null && !m_enabled)
             {
-                Module1.GroupableCommandsToggleEnable(m_pUnman);
+                NativeMethods.GroupableCommandsToggleEnable(m_pUnman);
                 m_enabled = true;
             }
         }
@@ -49,7 +49,7 @@ namespace DeviceManagerSDKWrap
         {
             if (m_enabled)
             {
-                Module1.GroupableCommandsToggleDispose(m_pUnman);
+                NativeMethods.GroupableCommandsToggleDispose(m_pUnman);
                 m_enabled = false;
             }
         }

@@ -1,6 +1,6 @@
 /*
- * Static entry point that forwards initializeHitachi straight to Module1.initializeHitachi, as
- * KomodoWrap, MobiusWrap and TalvatoWrap do for their modules.
+ * Static entry point that forwards initializeHitachi straight to NativeMethods.initializeHitachi,
+ * as KomodoWrap, MobiusWrap and TalvatoWrap do for their modules.
  */
 namespace DeviceManagerSDKWrap
 {
@@ -11,7 +11,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public static void initializeHitachi()
         {
-            Module1.initializeHitachi();
+            NativeMethods.initializeHitachi();
         }
     }
 }

@@ -1,5 +1,5 @@
 /*
- * Static entry point that forwards initializeKomodo straight to Module1.initializeKomodo; it
+ * Static entry point that forwards initializeKomodo straight to NativeMethods.initializeKomodo; it
  * also declares static native and managed instance slots, both starting null.
  */
 namespace DeviceManagerSDKWrap
@@ -16,7 +16,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public static unsafe void initializeKomodo()
         {
-            Module1.initializeKomodo();
+            NativeMethods.initializeKomodo();
         }
     }
 }

@@ -77,13 +77,13 @@ namespace DeviceManagerSDKWrap
         internal unsafe LampHistoryBeanWrapImpl(LampHistoryBean* historyBean)
         {
             BufferHandle text;
-            m_block = Module1.GetLampHistoryNumber1(historyBean);
-            m_lampUsed = Module1.GetLampHistoryNumber2(historyBean);
-            m_hours = Module1.GetLampHistoryNumber3(historyBean);
-            m_strikes = Module1.GetLampHistoryNumber4(historyBean);
-            m_serialNumber = Module1.FromNativeWString(Module1.GetLampHistoryText1(historyBean, &text));
-            m_installTime = Module1.FromNativeWString(Module1.GetLampHistoryText2(historyBean, &text));
-            m_uninstallTime = Module1.FromNativeWString(Module1.GetLampHistoryText3(historyBean, &text));
+            m_block = NativeMethods.GetLampHistoryNumber1(historyBean);
+            m_lampUsed = NativeMethods.GetLampHistoryNumber2(historyBean);
+            m_hours = NativeMethods.GetLampHistoryNumber3(historyBean);
+            m_strikes = NativeMethods.GetLampHistoryNumber4(historyBean);
+            m_serialNumber = NativeMethods.FromNativeWString(NativeMethods.GetLampHistoryText1(historyBean, &text));
+            m_installTime = NativeMethods.FromNativeWString(NativeMethods.GetLampHistoryText2(historyBean, &text));
+            m_uninstallTime = NativeMethods.FromNativeWString(NativeMethods.GetLampHistoryText3(historyBean, &text));
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 /*
- * Static entry point that forwards initializeMobius straight to Module1.initializeMobius; it
+ * Static entry point that forwards initializeMobius straight to NativeMethods.initializeMobius; it
  * also declares static native and managed instance slots, both starting null.
  */
 namespace DeviceManagerSDKWrap
@@ -16,7 +16,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public static unsafe void initializeMobius()
         {
-            Module1.initializeMobius();
+            NativeMethods.initializeMobius();
         }
     }
 }

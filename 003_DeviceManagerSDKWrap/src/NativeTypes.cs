@@ -1,10 +1,10 @@
 /*
- * The native SDK types that Module1 and the wrappers point at. Most are opaque: managed code only
- * passes their pointers back to the SDK. Gamut, Point3DNative, ZenrolioExceptionBase and the string
- * and list carriers have the fields Module1 reads and writes, laid out as the SDK (and its stand-in,
- * stubs/DeviceControl/DeviceControl.h) lays them out. They are internal, so the program's own names
- * (Device, Event, ...) are not shadowed; only std.LampHistoryCollection is public, as
- * LampInterfaceWrap.getLampHistory takes it.
+ * The native SDK types that NativeMethods and the wrappers point at. Most are opaque: managed code
+ * only passes their pointers back to the SDK. Gamut, Point3DNative, ZenrolioExceptionBase and the
+ * string and list carriers have the fields NativeMethods reads and writes, laid out as the SDK (and
+ * its stand-in, stubs/DeviceControl/DeviceControl.h) lays them out. They are internal, so the
+ * program's own names (Device, Event, ...) are not shadowed; only std.LampHistoryCollection is
+ * public, as LampInterfaceWrap.getLampHistory takes it.
  */
 using System.Runtime.InteropServices;
 

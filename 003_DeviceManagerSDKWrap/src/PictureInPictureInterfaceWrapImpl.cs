@@ -15,45 +15,45 @@ namespace DeviceManagerSDKWrap
 
         public override int getAspectRatioPreset(bool toSave)
         {
-            return Module1.PictureInPictureGetAspectRatioPreset(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetAspectRatioPreset(m_pUnman, toSave);
         }
 
         public override void setAspectRatioPreset(uint aspectRatioPreset)
         {
-            Module1.PictureInPictureSetAspectRatioPreset(m_pUnman, aspectRatioPreset);
+            NativeMethods.PictureInPictureSetAspectRatioPreset(m_pUnman, aspectRatioPreset);
         }
 
         public override int getBorderColor(bool toSave)
         {
-            return Module1.PictureInPictureGetBorderColor(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetBorderColor(m_pUnman, toSave);
         }
 
         public override void setBorderColor(uint borderColor)
         {
-            Module1.PictureInPictureSetBorderColor(m_pUnman, borderColor);
+            NativeMethods.PictureInPictureSetBorderColor(m_pUnman, borderColor);
         }
 
         public override int getBorderWidth(bool toSave)
         {
-            return Module1.PictureInPictureGetBorderWidth(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetBorderWidth(m_pUnman, toSave);
         }
 
         public override void setBorderWidth(uint borderWidth)
         {
-            Module1.PictureInPictureSetBorderWidth(m_pUnman, borderWidth);
+            NativeMethods.PictureInPictureSetBorderWidth(m_pUnman, borderWidth);
         }
 
         public override void getBorderWidthRange(ref int min, ref int max)
         {
             fixed (int* pMin = &min, pMax = &max)
             {
-                Module1.PictureInPictureGetBorderWidthRange(m_pUnman, pMin, pMax);
+                NativeMethods.PictureInPictureGetBorderWidthRange(m_pUnman, pMin, pMax);
             }
         }
 
         public override int getHorizontalPosition(bool toSave)
         {
-            return Module1.PictureInPictureGetHorizontalPosition(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetHorizontalPosition(m_pUnman, toSave);
         }
 
         public override int getHorizontalPosition()
@@ -63,152 +63,152 @@ namespace DeviceManagerSDKWrap
 
         public override void setHorizontalPosition(uint horizontalPosition)
         {
-            Module1.PictureInPictureSetHorizontalPosition(m_pUnman, horizontalPosition);
+            NativeMethods.PictureInPictureSetHorizontalPosition(m_pUnman, horizontalPosition);
         }
 
         public override void getHorizontalPositionRange(ref int min, ref int max)
         {
             fixed (int* pMin = &min, pMax = &max)
             {
-                Module1.PictureInPictureGetHorizontalPositionRange(m_pUnman, pMin, pMax);
+                NativeMethods.PictureInPictureGetHorizontalPositionRange(m_pUnman, pMin, pMax);
             }
         }
 
         public override int getHorizontalSize(bool toSave)
         {
-            return Module1.PictureInPictureGetHorizontalSize(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetHorizontalSize(m_pUnman, toSave);
         }
 
         public override void setHorizontalSize(uint horizontalSize)
         {
-            Module1.PictureInPictureSetHorizontalSize(m_pUnman, horizontalSize);
+            NativeMethods.PictureInPictureSetHorizontalSize(m_pUnman, horizontalSize);
         }
 
         public override void getHorizontalSizeRange(ref int min, ref int max)
         {
             fixed (int* pMin = &min, pMax = &max)
             {
-                Module1.PictureInPictureGetHorizontalSizeRange(m_pUnman, pMin, pMax);
+                NativeMethods.PictureInPictureGetHorizontalSizeRange(m_pUnman, pMin, pMax);
             }
         }
 
         public override int getPictureInPicture(bool toSave)
         {
-            return Module1.PictureInPictureGetPictureInPicture(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetPictureInPicture(m_pUnman, toSave);
         }
 
         public override void setPictureInPicture(uint pictureInPicture)
         {
-            Module1.PictureInPictureSetPictureInPicture(m_pUnman, pictureInPicture);
+            NativeMethods.PictureInPictureSetPictureInPicture(m_pUnman, pictureInPicture);
         }
 
         public override int getPositionPreset(bool toSave)
         {
-            return Module1.PictureInPictureGetPositionPreset(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetPositionPreset(m_pUnman, toSave);
         }
 
         public override void setPositionPreset(uint positionPreset)
         {
-            Module1.PictureInPictureSetPositionPreset(m_pUnman, positionPreset);
+            NativeMethods.PictureInPictureSetPositionPreset(m_pUnman, positionPreset);
         }
 
         public override int getVerticalPosition(bool toSave)
         {
-            return Module1.PictureInPictureGetVerticalPosition(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetVerticalPosition(m_pUnman, toSave);
         }
 
         public override void setVerticalPosition(uint verticalPosition)
         {
-            Module1.PictureInPictureSetVerticalPosition(m_pUnman, verticalPosition);
+            NativeMethods.PictureInPictureSetVerticalPosition(m_pUnman, verticalPosition);
         }
 
         public override void getVerticalPositionRange(ref int min, ref int max)
         {
             fixed (int* pMin = &min, pMax = &max)
             {
-                Module1.PictureInPictureGetVerticalPositionRange(m_pUnman, pMin, pMax);
+                NativeMethods.PictureInPictureGetVerticalPositionRange(m_pUnman, pMin, pMax);
             }
         }
 
         public override int getInputSignal(bool toSave)
         {
-            return Module1.PictureInPictureGetInputSignal(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetInputSignal(m_pUnman, toSave);
         }
 
         public override void setInputSignal(uint inputSignal)
         {
-            Module1.PictureInPictureSetInputSignal(m_pUnman, inputSignal);
+            NativeMethods.PictureInPictureSetInputSignal(m_pUnman, inputSignal);
         }
 
         public override int getBrightness(bool toSave)
         {
-            return Module1.PictureInPictureGetBrightness(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetBrightness(m_pUnman, toSave);
         }
 
         public override void setBrightness(uint brightness)
         {
-            Module1.PictureInPictureSetBrightness(m_pUnman, brightness);
+            NativeMethods.PictureInPictureSetBrightness(m_pUnman, brightness);
         }
 
         public override void getBrightnessRange(ref int min, ref int max)
         {
             fixed (int* pMin = &min, pMax = &max)
             {
-                Module1.PictureInPictureGetBrightnessRange(m_pUnman, pMin, pMax);
+                NativeMethods.PictureInPictureGetBrightnessRange(m_pUnman, pMin, pMax);
             }
         }
 
         public override int getContrast(bool toSave)
         {
-            return Module1.PictureInPictureGetContrast(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetContrast(m_pUnman, toSave);
         }
 
         public override void setContrast(uint contrast)
         {
-            Module1.PictureInPictureSetContrast(m_pUnman, contrast);
+            NativeMethods.PictureInPictureSetContrast(m_pUnman, contrast);
         }
 
         public override void getContrastRange(ref int min, ref int max)
         {
             fixed (int* pMin = &min, pMax = &max)
             {
-                Module1.PictureInPictureGetContrastRange(m_pUnman, pMin, pMax);
+                NativeMethods.PictureInPictureGetContrastRange(m_pUnman, pMin, pMax);
             }
         }
 
         public override int getGamma(bool toSave)
         {
-            return Module1.PictureInPictureGetGamma(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetGamma(m_pUnman, toSave);
         }
 
         public override void setGamma(uint gamma)
         {
-            Module1.PictureInPictureSetGamma(m_pUnman, gamma);
+            NativeMethods.PictureInPictureSetGamma(m_pUnman, gamma);
         }
 
         public override void getGammaRange(ref int min, ref int max)
         {
             fixed (int* pMin = &min, pMax = &max)
             {
-                Module1.PictureInPictureGetGammaRange(m_pUnman, pMin, pMax);
+                NativeMethods.PictureInPictureGetGammaRange(m_pUnman, pMin, pMax);
             }
         }
 
         public override int getGammaCorrection(bool toSave)
         {
-            return Module1.PictureInPictureGetGammaCorrection(m_pUnman, toSave);
+            return NativeMethods.PictureInPictureGetGammaCorrection(m_pUnman, toSave);
         }
 
         public override void setGammaCorrection(uint gamma)
         {
-            Module1.PictureInPictureSetGammaCorrection(m_pUnman, gamma);
+            NativeMethods.PictureInPictureSetGammaCorrection(m_pUnman, gamma);
         }
 
         public override void getGammaCorrectionRange(ref int min, ref int max)
         {
             fixed (int* pMin = &min, pMax = &max)
             {
-                Module1.PictureInPictureGetGammaCorrectionRange(m_pUnman, pMin, pMax);
+                NativeMethods.PictureInPictureGetGammaCorrectionRange(m_pUnman, pMin, pMax);
             }
         }
 
@@ -217,20 +217,20 @@ namespace DeviceManagerSDKWrap
         /// </summary>
         public override void swap()
         {
-            Module1.PictureInPictureSwap(m_pUnman);
+            NativeMethods.PictureInPictureSwap(m_pUnman);
         }
 
         public override String getSignalStatus()
         {
             BufferHandle status;
-            return Module1.FromNativeWString(Module1.PictureInPictureGetSignalStatus(m_pUnman, &status));
+            return NativeMethods.FromNativeWString(NativeMethods.PictureInPictureGetSignalStatus(m_pUnman, &status));
         }
 
         public override bool getSettingsRange(int* minBrightness, int* maxBrightness, int* minContrast, int* maxContrast, int* minGamma, int* maxGamma,
             int* minBorderWidth, int* maxBorderWidth, int* minHorizontalSize, int* maxHorizontalSize, int* minHorizontalPosition, int* maxHorizontalPosition,
             int* minVerticalPosition, int* maxVerticalPosition)
         {
-            return Module1.PictureInPictureGetSettingsRange(m_pUnman, minBrightness, maxBrightness, minContrast, maxContrast, minGamma, maxGamma,
+            return NativeMethods.PictureInPictureGetSettingsRange(m_pUnman, minBrightness, maxBrightness, minContrast, maxContrast, minGamma, maxGamma,
                 minBorderWidth, maxBorderWidth, minHorizontalSize, maxHorizontalSize, minHorizontalPosition, maxHorizontalPosition,
                 minVerticalPosition, maxVerticalPosition);
         }
@@ -238,7 +238,7 @@ namespace DeviceManagerSDKWrap
         public override bool getSettings(int* pictureInPicture, int* inputSignal, int* positionPreset, int* brightness, int* contrast,
             int* gamma, int* borderWidth, int* horizontalSize, int* horizontalPosition, int* verticalPosition)
         {
-            return Module1.PictureInPictureGetSettings(m_pUnman, pictureInPicture, inputSignal, positionPreset, brightness, contrast,
+            return NativeMethods.PictureInPictureGetSettings(m_pUnman, pictureInPicture, inputSignal, positionPreset, brightness, contrast,
                 gamma, borderWidth, horizontalSize, horizontalPosition, verticalPosition);
         }
     }

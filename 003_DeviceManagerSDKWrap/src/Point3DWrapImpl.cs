@@ -1,6 +1,6 @@
 /*
- * A point of a colour gamut over the SDK's native Point3DNative, through Module1's point helpers:
- * a view into the Gamut of the GamutWrapImpl it came from, which it keeps alive.
+ * A point of a colour gamut over the SDK's native Point3DNative, through NativeMethods's point
+ * helpers: a view into the Gamut of the GamutWrapImpl it came from, which it keeps alive.
  */
 namespace DeviceManagerSDKWrap
 {
@@ -17,32 +17,32 @@ namespace DeviceManagerSDKWrap
 
         public override double getX()
         {
-            return Module1.GetX(m_pUnman);
+            return NativeMethods.GetX(m_pUnman);
         }
 
         public override double getY()
         {
-            return Module1.GetY(m_pUnman);
+            return NativeMethods.GetY(m_pUnman);
         }
 
         public override double getZ()
         {
-            return Module1.GetZ(m_pUnman);
+            return NativeMethods.GetZ(m_pUnman);
         }
 
         public override void setX(double x)
         {
-            Module1.SetX(m_pUnman, &x);
+            NativeMethods.SetX(m_pUnman, &x);
         }
 
         public override void setY(double y)
         {
-            Module1.SetY(m_pUnman, &y);
+            NativeMethods.SetY(m_pUnman, &y);
         }
 
         public override void setZ(double z)
         {
-            Module1.SetZ(m_pUnman, &z);
+            NativeMethods.SetZ(m_pUnman, &z);
         }
     }
 }

@@ -1,6 +1,6 @@
 /*
  * The preferences backup of one projector over the SDK's native PreferencesInterface: each member
- * calls the native function for it (see Module1's Preferences region).
+ * calls the native function for it (see NativeMethods's Preferences region).
  */
 using System;
 
@@ -18,15 +18,15 @@ namespace DeviceManagerSDKWrap
         public override bool backupPreferences(String absolutePath)
         {
             BufferHandle path;
-            Module1.ToNativeWString(absolutePath, &path);
-            return Module1.PreferencesBackupPreferences(m_pUnman, &path);
+            NativeMethods.ToNativeWString(absolutePath, &path);
+            return NativeMethods.PreferencesBackupPreferences(m_pUnman, &path);
         }
 
         public override bool restorePreferences(String absolutePath)
         {
             BufferHandle path;
-            Module1.ToNativeWString(absolutePath, &path);
-            return Module1.PreferencesRestorePreferences(m_pUnman, &path);
+            NativeMethods.ToNativeWString(absolutePath, &path);
+            return NativeMethods.PreferencesRestorePreferences(m_pUnman, &path);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace DeviceManagerSDKWrap
         public override String getBackupUrl()
         {
             BufferHandle url;
-            return Module1.FromNativeWString(Module1.PreferencesGetBackupUrl(m_pUnman, &url));
+            return NativeMethods.FromNativeWString(NativeMethods.PreferencesGetBackupUrl(m_pUnman, &url));
         }
     }
 }

@@ -2,7 +2,7 @@
  * Wraps one native Projector built from an existing device and hands out managed wrappers for its
  * interfaces. The constructor allocates native storage, builds the projector in it from the
  * device's native pointer, and frees the storage if construction throws. Each accessor creates its
- * wrapper on the first call from the matching Module1 getter and caches it in a field, so
+ * wrapper on the first call from the matching NativeMethods getter and caches it in a field, so
  * later calls return the same object. When the native getter yields null, nothing is cached and
  * the next call asks again.
  */
@@ -44,7 +44,7 @@ namespace DeviceManagerSDKWrap
             m_pUnman = null;
             // Raw native allocation for the Projector; the cast only reinterprets the returned
             // address.
-            Projector* projector = (Projector*)Module1.@new(4u);
+            Projector* projector = (Projector*)NativeMethods.@new(4u);
             // The flag becomes true only after the construction step returns, so the finally block
             // frees the allocation exactly when InitProjector throws. A null allocation also
             // reaches true, and in that case nothing was constructed.
@@ -55,7 +55,7 @@ namespace DeviceManagerSDKWrap
                 {
                     // m_pUnman takes the pointer returned by the native constructor, with the
                     // device's native handle unwrapped from device.Unman through ToPointer.
-                    m_pUnman = Module1.InitProjector(projector, (Device*)device.Unman.ToPointer());
+                    m_pUnman = NativeMethods.InitProjector(projector, (Device*)device.Unman.ToPointer());
                 }
                 bDidConstruct = true;
             }
@@ -65,7 +65,7 @@ namespace DeviceManagerSDKWrap
                 {
                     // Frees only on failure. After success m_pUnman points into this allocation,
                     // so deleting it here would leave the projector pointer dangling.
-                    Module1.delete(projector);
+                    NativeMethods.delete(projector);
                 }
             }   //end try-finally
         }   //end constructor
@@ -80,7 +80,7 @@ namespace DeviceManagerSDKWrap
             // cache empty, so this call returns null and a later call tries again.
             if (m_controlInterface == null)
             {
-                ControlInterface* controlInterface = Module1.GetControlInterface(m_pUnman);
+                ControlInterface* controlInterface = NativeMethods.GetControlInterface(m_pUnman);
                 if (controlInterface != null)
                 {
                     m_controlInterface = new ControlInterfaceWrapImpl(controlInterface);
@@ -99,7 +99,7 @@ namespace DeviceManagerSDKWrap
             // native status interface is missing.
             if (m_statusInterface == null)
             {
-                StatusInterface* statusInterface = Module1.GetStatusInterface(m_pUnman);
+                StatusInterface* statusInterface = NativeMethods.GetStatusInterface(m_pUnman);
                 if (statusInterface != null)
                 {
                     m_statusInterface = new StatusInterfaceWrapImpl(statusInterface);
@@ -117,7 +117,7 @@ namespace DeviceManagerSDKWrap
             // Same lazy pattern for the test pattern interface.
             if (m_testPatternInterface == null)
             {
-                TestPatternInterface* testPatternInterface = Module1.GetTestPatternInterface(m_pUnman);
+                TestPatternInterface* testPatternInterface = NativeMethods.GetTestPatternInterface(m_pUnman);
                 if (testPatternInterface != null)
                 {
                     m_testPatternInterface = new TestPatternInterfaceWrapImpl(testPatternInterface);
@@ -135,7 +135,7 @@ namespace DeviceManagerSDKWrap
             // Same lazy pattern for the lens interface.
             if (m_lensInterface == null)
             {
-                LensInterface* lensInterface = Module1.GetLensInterface(m_pUnman);
+                LensInterface* lensInterface = NativeMethods.GetLensInterface(m_pUnman);
                 if (lensInterface != null)
                 {
                     m_lensInterface = new LensInterfaceWrapImpl(lensInterface);
@@ -154,7 +154,7 @@ namespace DeviceManagerSDKWrap
             // its native pointer in the code shown.
             if (m_imageInterface == null)
             {
-                ImageInterface* imageInterface = Module1.GetImageInterface(m_pUnman);
+                ImageInterface* imageInterface = NativeMethods.GetImageInterface(m_pUnman);
                 if (imageInterface != null)
                 {
                     m_imageInterface = new ImageInterfaceWrapImpl(imageInterface);
@@ -171,7 +171,7 @@ namespace DeviceManagerSDKWrap
         {
             if (m_colorInterface == null)
             {
-                ColorInterface* colorInterface = Module1.GetColorInterface(m_pUnman);
+                ColorInterface* colorInterface = NativeMethods.GetColorInterface(m_pUnman);
                 if (colorInterface != null)
                 {
                     m_colorInterface = new ColorInterfaceWrapImpl(colorInterface);
@@ -189,7 +189,7 @@ namespace DeviceManagerSDKWrap
             // Same lazy pattern; the wrapper it returns can still report isLampInterfaceAvailable.
             if (m_lampInterface == null)
             {
-                LampInterface* lampInterface = Module1.GetLampInterface(m_pUnman);
+                LampInterface* lampInterface = NativeMethods.GetLampInterface(m_pUnman);
                 if (lampInterface != null)
                 {
                     m_lampInterface = new LampInterfaceWrapImpl(lampInterface);
@@ -206,7 +206,7 @@ namespace DeviceManagerSDKWrap
         {
             if (m_pictureInPictureInterface == null)
             {
-                PictureInPictureInterface* pictureInPictureInterface = Module1.GetPictureInPictureInterface(m_pUnman);
+                PictureInPictureInterface* pictureInPictureInterface = NativeMethods.GetPictureInPictureInterface(m_pUnman);
                 if (pictureInPictureInterface != null)
                 {
                     m_pictureInPictureInterface = new PictureInPictureInterfaceWrapImpl(pictureInPictureInterface);
@@ -226,7 +226,7 @@ namespace DeviceManagerSDKWrap
                 // Unlike the other accessors, this wraps whatever pointer the native getter
                 // returns without testing it. The first call therefore always caches a
                 // PreferencesInterfaceWrapImpl, and this method never returns null.
-                m_preferencesInterface = new PreferencesInterfaceWrapImpl(Module1.GetPreferencesInterface(m_pUnman));
+                m_preferencesInterface = new PreferencesInterfaceWrapImpl(NativeMethods.GetPreferencesInterface(m_pUnman));
             }
             return m_preferencesInterface;
         }
@@ -241,7 +241,7 @@ namespace DeviceManagerSDKWrap
             // interface exists.
             if (m_channelInterface == null)
             {
-                ChannelInterface* channelInterface = Module1.GetChannelInterface(m_pUnman);
+                ChannelInterface* channelInterface = NativeMethods.GetChannelInterface(m_pUnman);
                 if (channelInterface != null)
                 {
                     m_channelInterface = new ChannelInterfaceWrapImpl(channelInterface);
@@ -258,7 +258,7 @@ namespace DeviceManagerSDKWrap
         {
             if (m_gammaInterface == null)
             {
-                GammaInterface* gammaInterface = Module1.GetGammaInterface(m_pUnman);
+                GammaInterface* gammaInterface = NativeMethods.GetGammaInterface(m_pUnman);
                 if (gammaInterface != null)
                 {
                     m_gammaInterface = new GammaInterfaceWrapImpl(gammaInterface);
@@ -282,7 +282,7 @@ namespace DeviceManagerSDKWrap
         public int Id
         {
             // Asked of the native projector on every read; nothing is cached.
-            get { return Module1.GetProjectorNumber(m_pUnman); }
+            get { return NativeMethods.GetProjectorNumber(m_pUnman); }
             set { }
         }
 

@@ -1,6 +1,6 @@
 /*
  * The status interface of one projector over the SDK's native StatusInterface: each member calls
- * the native function for it (see Module1's Status region). Lists come back through buffers:
+ * the native function for it (see NativeMethods's Status region). Lists come back through buffers:
  * lamp hours and temperatures as numbers, the temperatures' names as one text of lines.
  */
 using System;
@@ -24,13 +24,13 @@ namespace DeviceManagerSDKWrap
 
         public override int getLampCounter()
         {
-            return Module1.StatusGetLampCounter(m_pUnman);
+            return NativeMethods.StatusGetLampCounter(m_pUnman);
         }
 
         public override List<int> getLampHours()
         {
             int* hours = stackalloc int[MAX_READINGS];
-            int lamps = Math.Min(Module1.StatusGetLampHours(m_pUnman, hours, MAX_READINGS), MAX_READINGS);
+            int lamps = Math.Min(NativeMethods.StatusGetLampHours(m_pUnman, hours, MAX_READINGS), MAX_READINGS);
             List<int> lampHours = new List<int>();
             for (int i = 0; i < lamps; i++)
             {
@@ -41,32 +41,32 @@ namespace DeviceManagerSDKWrap
 
         public override int getProjectorHours()
         {
-            return Module1.StatusGetProjectorHours(m_pUnman);
+            return NativeMethods.StatusGetProjectorHours(m_pUnman);
         }
 
         public override int getImageProcessorTemperature()
         {
-            return Module1.StatusGetImageProcessorTemperature(m_pUnman);
+            return NativeMethods.StatusGetImageProcessorTemperature(m_pUnman);
         }
 
         public override int getPanelDriverTemperature()
         {
-            return Module1.StatusGetPanelDriverTemperature(m_pUnman);
+            return NativeMethods.StatusGetPanelDriverTemperature(m_pUnman);
         }
 
         public override int getBackplaneTemperature()
         {
-            return Module1.StatusGetBackplaneTemperature(m_pUnman);
+            return NativeMethods.StatusGetBackplaneTemperature(m_pUnman);
         }
 
         public override int getPostProcessingTemperature()
         {
-            return Module1.StatusGetPostProcessingTemperature(m_pUnman);
+            return NativeMethods.StatusGetPostProcessingTemperature(m_pUnman);
         }
 
         public override int getTwistFPGATemperature()
         {
-            return Module1.StatusGetTwistFPGATemperature(m_pUnman);
+            return NativeMethods.StatusGetTwistFPGATemperature(m_pUnman);
         }
 
         /// <summary>
@@ -76,12 +76,12 @@ namespace DeviceManagerSDKWrap
         {
             BufferHandle text;
             int* values = stackalloc int[MAX_READINGS];
-            bool read = Module1.StatusGetAllTemperatures(m_pUnman, &text, values, MAX_READINGS);
+            bool read = NativeMethods.StatusGetAllTemperatures(m_pUnman, &text, values, MAX_READINGS);
             names.Clear();
             temperatures.Clear();
             if (read)
             {
-                names.AddRange(Module1.FromNativeWStringList(&text));
+                names.AddRange(NativeMethods.FromNativeWStringList(&text));
                 for (int i = 0; i < names.Count; i++)
                 {
                     temperatures.Add(values[i]);
@@ -93,72 +93,72 @@ namespace DeviceManagerSDKWrap
         public override String getSoftware()
         {
             BufferHandle software;
-            return Module1.FromNativeWString(Module1.StatusGetSoftware(m_pUnman, &software));
+            return NativeMethods.FromNativeWString(NativeMethods.StatusGetSoftware(m_pUnman, &software));
         }
 
         public override String getModel()
         {
             BufferHandle model;
-            return Module1.FromNativeWString(Module1.StatusGetModel(m_pUnman, &model));
+            return NativeMethods.FromNativeWString(NativeMethods.StatusGetModel(m_pUnman, &model));
         }
 
         public override List<int> getNativeResolution()
         {
             int horizontal = 0;
             int vertical = 0;
-            Module1.StatusGetNativeResolution(m_pUnman, &horizontal, &vertical);
+            NativeMethods.StatusGetNativeResolution(m_pUnman, &horizontal, &vertical);
             return new List<int> { horizontal, vertical };
         }
 
         public override String getSampleRate()
         {
             BufferHandle rate;
-            return Module1.FromNativeWString(Module1.StatusGetSampleRate(m_pUnman, &rate));
+            return NativeMethods.FromNativeWString(NativeMethods.StatusGetSampleRate(m_pUnman, &rate));
         }
 
         public override String getSyncType()
         {
             BufferHandle type;
-            return Module1.FromNativeWString(Module1.StatusGetSyncType(m_pUnman, &type));
+            return NativeMethods.FromNativeWString(NativeMethods.StatusGetSyncType(m_pUnman, &type));
         }
 
         public override int getLampIntakeTemperature()
         {
-            return Module1.StatusGetLampIntakeTemperature(m_pUnman);
+            return NativeMethods.StatusGetLampIntakeTemperature(m_pUnman);
         }
 
         public override int getLampExhaustTemperature()
         {
-            return Module1.StatusGetLampExhaustTemperature(m_pUnman);
+            return NativeMethods.StatusGetLampExhaustTemperature(m_pUnman);
         }
 
         public override int getDMDHeatsinkTemperature()
         {
-            return Module1.StatusGetDMDHeatsinkTemperature(m_pUnman);
+            return NativeMethods.StatusGetDMDHeatsinkTemperature(m_pUnman);
         }
 
         public override String getLampDriver()
         {
             BufferHandle driver;
-            return Module1.FromNativeWString(Module1.StatusGetLampDriver(m_pUnman, &driver));
+            return NativeMethods.FromNativeWString(NativeMethods.StatusGetLampDriver(m_pUnman, &driver));
         }
 
         public override String getSync()
         {
             BufferHandle sync;
-            return Module1.FromNativeWString(Module1.StatusGetSync(m_pUnman, &sync));
+            return NativeMethods.FromNativeWString(NativeMethods.StatusGetSync(m_pUnman, &sync));
         }
 
         public override int getLampOvertempIndicator()
         {
-            return Module1.StatusGetLampOvertempIndicator(m_pUnman);
+            return NativeMethods.StatusGetLampOvertempIndicator(m_pUnman);
         }
 
         public override String getErrorStatus(ref ErrorStatusEnum errorLevel)
         {
             BufferHandle status;
             int level = 0;
-            String text = Module1.FromNativeWString(Module1.StatusGetErrorStatus(m_pUnman, &status, &level));
+            String text = NativeMethods.FromNativeWString(NativeMethods.StatusGetErrorStatus(m_pUnman, &status, &level));
             errorLevel = (ErrorStatusEnum)level;
             return text;
         }

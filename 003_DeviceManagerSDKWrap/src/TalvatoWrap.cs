@@ -1,6 +1,6 @@
 /*
  * Static entry point that forwards initializeTalvato straight to
- * Module1.initializeTalvato; it also declares static native and managed instance slots,
+ * NativeMethods.initializeTalvato; it also declares static native and managed instance slots,
  * both starting null.
  */
 namespace DeviceManagerSDKWrap
@@ -17,7 +17,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public static unsafe void initializeTalvato()
         {
-            Module1.initializeTalvato();
+            NativeMethods.initializeTalvato();
         }
     }  
 }

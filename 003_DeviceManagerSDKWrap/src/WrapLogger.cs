@@ -10,7 +10,7 @@ namespace DeviceManagerSDKWrap
          ***/
         public static void close()
         {
-            Module1.CloseLog();
+            NativeMethods.CloseLog();
         }
     }
 }

@@ -11,27 +11,30 @@
  * image.cpp, color.cpp, lamp.cpp, pip.cpp, preferences.cpp, channel.cpp, gamma.cpp and
  * colourutilities.cpp (build.sh compiles every .cpp here).
  *
- * How calls cross the boundary (Module1 in 003_DeviceManagerSDKWrap declares the same layouts):
- * - Exports are DC_EXPORT (extern "C", plain names). Module1's ThisCall imports pass the object
- *   (@this) as the first argument, which on x86-64 and arm64 is the plain C convention. Module1's
- *   C++-mangled EntryPoints cannot be ELF export names; DeviceManagerSDKWrap.dll.config remaps
- *   them (and Komodo/Mobius/Talvato/Hitachi.dll) to the plain exports here.
+ * How calls cross the boundary (NativeMethods in 003_DeviceManagerSDKWrap declares the same
+ * layouts):
+ * - Exports are DC_EXPORT (extern "C", plain names). NativeMethods's ThisCall imports pass the
+ *   object (@this) as the first argument, which on x86-64 and arm64 is the plain C convention.
+ *   NativeMethods's C++-mangled EntryPoints cannot be ELF export names;
+ *   DeviceManagerSDKWrap.dll.config remaps them (and Komodo/Mobius/Talvato/Hitachi.dll) to the
+ *   plain exports here.
  * - One export per SDK method an interface member calls, named <Interface><Member> with the
  *   member's first letter raised: ControlInterfaceWrapImpl.setPower -> ControlSetPower(
  *   ControlInterface* self, uint32_t power). A toSave overload passes its flag as a bool; the
  *   parameterless getter calls the same export with false. Another overload gets a name of its own.
  * - Strings: BufferHandle, UTF-16 held inline (length, then up to BUFFER_CAPACITY units; longer
  *   text is cut). A string result is written into the BufferHandle the caller passes right after
- *   the object, and that pointer is returned (Module1.FromNativeWString reads it). A string
- *   argument is a BufferHandle the caller filled (Module1.ToNativeWString). Use text() and put().
+ *   the object, and that pointer is returned (NativeMethods.FromNativeWString reads it). A string
+ *   argument is a BufferHandle the caller filled (NativeMethods.ToNativeWString). Use text() and
+ *   put().
  * - A list of strings is one BufferHandle with the entries joined by '\n' (joinLines).
  * - std.NarrowString is the narrow (UTF-8) string carrier; std.DeviceTemplateCollection and the
  *   other std.* collections are PointerList: {first, last, end} over object pointers, written into
  *   the caller's slot; their storage belongs to this library and stays valid.
- * - bool is one byte both ways (Module1 marshals it U1); numbers are int32_t/uint32_t/double.
+ * - bool is one byte both ways (NativeMethods marshals it U1); numbers are int32_t/uint32_t/double.
  * - Objects handed out (devices, templates, types, communicators, interfaces) live until the
  *   process ends; removing a device only detaches it. Projector and GroupDevice are 4-byte
- *   handles built in storage from operatorNew (Module1.@new(4u)).
+ *   handles built in storage from operatorNew (NativeMethods.@new(4u)).
  * - Errors never cross as C++ exceptions. A call that meets the password error returns null and
  *   keeps a DevicePasswordIncorrectException for the calling thread; the wrapper takes it with
  *   TakePasswordException, destroys it and throws DevicePwordInvalidException.
@@ -39,12 +42,12 @@
  *   (ModelLock lock;). A setting's live and saved value and range live in SimProjector::setting
  *   under "<interface>.<member>", so an interface file needs no field in this header.
  *
- * Adding one native function: declare it in its interface's region of Module1.2.cs in Module1's
- * style, e.g. "unsafe internal extern static int ControlGetPower(ControlInterface* @this,
- * [MarshalAsAttribute(UnmanagedType.U1)] bool p0);", call it from the Impl member
- * (getPower(bool toSave) returns Module1.ControlGetPower(m_pUnman, toSave)), and export it from
- * control.cpp: "DC_EXPORT int32_t ControlGetPower(ControlInterface* self, bool toSave)
- * { ModelLock lock; return of(self)->power(); }".
+ * Adding one native function: declare it in its interface's region of NativeMethods.Interfaces.cs
+ * in NativeMethods's style, e.g. "unsafe internal extern static int
+ * ControlGetPower(ControlInterface* @this, [MarshalAsAttribute(UnmanagedType.U1)] bool p0);", call
+ * it from the Impl member (getPower(bool toSave) returns NativeMethods.ControlGetPower(m_pUnman,
+ * toSave)), and export it from control.cpp: "DC_EXPORT int32_t ControlGetPower(ControlInterface*
+ * self, bool toSave) { ModelLock lock; return of(self)->power(); }".
  */
 #pragma once
 

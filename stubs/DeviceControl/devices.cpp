@@ -15,7 +15,7 @@
 
 // ---- Allocation, module initialisers, singletons ------------------------------------------
 
-// operator new and delete (Module1.@new and delete).
+// operator new and delete (NativeMethods.@new and delete).
 DC_EXPORT void* operatorNew(uint32_t size)
 {
     return malloc(size);

@@ -16,7 +16,7 @@ using System.Security;
 #pragma warning disable 0414
 #pragma warning disable 1591
 
-internal static partial class Module1
+internal static partial class NativeMethods
 {
     #region Native Exports
     [DllImportAttribute(@"DeviceControl.dll", EntryPoint=@"?getInstance@DeviceLocatorManager@@SAPAV1@XZ")]
@@ -129,8 +129,9 @@ internal static partial class Module1
 
                 /// <summary>
                 /// This overload and the one with extra p4 and p5 both take and return
-                /// std.DeviceTemplateCollection pointers on a DeviceLocatorManager. The C# overload chosen depends only on the
-                /// argument count, but the two still need distinct native entries.
+                /// std.DeviceTemplateCollection pointers on a DeviceLocatorManager. The C# overload
+                /// chosen depends only on the argument count, but the two still need distinct
+                /// native entries.
                 /// </summary>
                 [DllImportAttribute(@"DeviceControl.dll", CallingConvention=CallingConvention.ThisCall, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
                 [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -401,10 +402,10 @@ internal static partial class Module1
 
     /// <summary>
     /// Reads from as two consecutive ints and takes the matching value for each index through
-    /// Component2D. The differences are squared, summed and the square root is truncated toward zero. Example:
-    /// from (0,0) and values (3,4) give 9+16=25 and a result of 5, while (1,1) gives the square
-    /// root of 2 truncated to 1. Each square is formed in int before it joins the double sum, so
-    /// each difference is assumed to stay within about ±46340.
+    /// Component2D. The differences are squared, summed and the square root is truncated toward
+    /// zero. Example: from (0,0) and values (3,4) give 9+16=25 and a result of 5, while (1,1) gives
+    /// the square root of 2 truncated to 1. Each square is formed in int before it joins the double
+    /// sum, so each difference is assumed to stay within about ±46340.
     /// </summary>
     unsafe internal static int ComputeDistance2D(IntVector2D* from, IntVector2D* to)
     {
@@ -419,8 +420,8 @@ internal static partial class Module1
 
     /// <summary>
     /// This works the same way over three ints with Component3D. Example: from (0,0,0) and values
-    /// (1,2,2) give 1+4+4=9 and a result of 3. The int-squared range rule of the 2D version applies to each
-    /// difference.
+    /// (1,2,2) give 1+4+4=9 and a result of 3. The int-squared range rule of the 2D version applies
+    /// to each difference.
     /// </summary>
     unsafe internal static int ComputeDistance3D(IntVector3D* from, IntVector3D* to)
     {
@@ -487,7 +488,8 @@ internal static partial class Module1
     /// The caller's values buffer must hold nine doubles when saturation is true and eight when it
     /// is false. With saturation, it gets the X, Y and Z of red, green and blue, with blue's three
     /// values read through Component3D, and white is not written. Without saturation, it gets two
-    /// values per point for red, green, blue and white, in that order, all read through Component3D.
+    /// values per point for red, green, blue and white, in that order, all read through
+    /// Component3D.
     /// </summary>
     unsafe internal static void ExtractGamut(Gamut* gamut, double* values, [MarshalAs(UnmanagedType.U1)] bool saturation)
     {
@@ -809,7 +811,8 @@ internal static partial class Module1
     /// <summary>
     /// Copies the managed string into a temporary unmanaged UTF-16 buffer and counts the characters
     /// up to the terminator. It then passes the buffer start and that count to CopyToNativeWString,
-    /// and frees the buffer right after that returns, so the pointer is valid only during that call.
+    /// and frees the buffer right after that returns, so the pointer is valid only during that
+    /// call.
     /// </summary>
     unsafe internal static void ToNativeWString(string @string, BufferHandle* wstring)
     {

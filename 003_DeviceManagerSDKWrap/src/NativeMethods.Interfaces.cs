@@ -1,11 +1,11 @@
 /*
- * The other half of Module1: the native functions the first half lacks and the helpers and small
- * types its own lines use (CopyToNativeWString, Component2D, Component3D, IntVector2D, IntVector3D,
- * Vector3D). Natives keep the first half's declaration style; device-level ones are named like its
- * own (GetDeviceName), and each interface's are named <Interface><Member>
- * (ControlInterfaceWrapImpl.setPower calls ControlSetPower) and kept in that interface's region.
- * How strings, lists and errors cross is told at the top of the SDK stand-in's header,
- * stubs/DeviceControl/DeviceControl.h.
+ * The interfaces' part of NativeMethods: the native functions NativeMethods.cs lacks and the
+ * helpers and small types its own lines use (CopyToNativeWString, Component2D, Component3D,
+ * IntVector2D, IntVector3D, Vector3D). Natives keep NativeMethods.cs's declaration style;
+ * device-level ones are named like its own (GetDeviceName), and each interface's are named
+ * <Interface><Member> (ControlInterfaceWrapImpl.setPower calls ControlSetPower) and kept in that
+ * interface's region. How strings, lists and errors cross is told at the top of the SDK stand-in's
+ * header, stubs/DeviceControl/DeviceControl.h.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -14,7 +14,7 @@ using System.Security;
 
 #pragma warning disable 0649
 
-internal static partial class Module1
+internal static partial class NativeMethods
 {
     #region Projectors and Devices
     /// <summary>
