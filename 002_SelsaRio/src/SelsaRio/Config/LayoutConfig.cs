@@ -1,8 +1,9 @@
 /*
  * Holds a user's layout settings for export and import. This part gives the refresh timer and the
- * warning thresholds their defaults and holds the dirty flag; LayoutConfig.2.cs holds the grid
- * size, device list, root node, file name and their accessors. All members are plain stored values
- * with no validation. Rows and columns start at 0, and the thresholds keep their defaults until set.
+ * warning thresholds their defaults and holds the dirty flag; LayoutConfig.GridAndDevices.cs holds
+ * the grid size, device list, root node, file name and their accessors. All members are plain
+ * stored values with no validation. Rows and columns start at 0, and the thresholds keep their
+ * defaults until set.
  */
 using System.Collections.ObjectModel;
 

@@ -1,5 +1,5 @@
 /*
- * The other half of Color: reading the saturation grid with its ranges and the XY sets, and writing
+ * The part of Color that reads the saturation grid with its ranges and the XY sets, and writes
  * changed XY values. The white saturation row holds no device values of its own, since its cells
  * use the diagonal's setters, so it is filled from the diagonal. The colour interface offers no
  * grouped read, so groupSerialAPICalls is taken but not consulted. The XY getters and setColorXY
