@@ -11,8 +11,7 @@
  * image.cpp, color.cpp, lamp.cpp, pip.cpp, preferences.cpp, channel.cpp, gamma.cpp and
  * colourutilities.cpp (build.sh compiles every .cpp here).
  *
- * How calls cross the boundary (NativeMethods in 003_DeviceManagerSDKWrap declares the same
- * layouts):
+ * How calls cross the boundary (NativeMethods in DeviceManagerSDKWrap declares the same layouts):
  * - Exports are DC_EXPORT (extern "C", plain names). NativeMethods's ThisCall imports pass the
  *   object (@this) as the first argument, which on x86-64 and arm64 is the plain C convention.
  *   NativeMethods's C++-mangled EntryPoints cannot be ELF export names;
