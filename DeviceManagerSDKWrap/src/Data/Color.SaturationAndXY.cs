@@ -21,33 +21,32 @@ namespace DeviceManagerSDKWrap.Data
         /// </summary>
         private void refreshSatRangeValues(ColorInterfaceWrap colorInterface, [MarshalAs(UnmanagedType.U1)]bool groupSerialAPICalls)
         {
-            ColorSatValues sat = m_sat;
-            if (sat.Red.Red.Min == Int32.MinValue)
+            if (m_sat.Red.Red.Min == Int32.MinValue)
             {
-                sat.Red.Red.Min = colorInterface.getRedOfRedMin();
-                sat.Red.Red.Max = colorInterface.getRedOfRedMax();
-                sat.Red.Green.Min = colorInterface.getGreenOfRedMin();
-                sat.Red.Green.Max = colorInterface.getGreenOfRedMax();
-                sat.Red.Blue.Min = colorInterface.getBlueOfRedMin();
-                sat.Red.Blue.Max = colorInterface.getBlueOfRedMax();
-                sat.Green.Red.Min = colorInterface.getRedOfGreenMin();
-                sat.Green.Red.Max = colorInterface.getRedOfGreenMax();
-                sat.Green.Green.Min = colorInterface.getGreenOfGreenMin();
-                sat.Green.Green.Max = colorInterface.getGreenOfGreenMax();
-                sat.Green.Blue.Min = colorInterface.getBlueOfGreenMin();
-                sat.Green.Blue.Max = colorInterface.getBlueOfGreenMax();
-                sat.Blue.Red.Min = colorInterface.getRedOfBlueMin();
-                sat.Blue.Red.Max = colorInterface.getRedOfBlueMax();
-                sat.Blue.Green.Min = colorInterface.getGreenOfBlueMin();
-                sat.Blue.Green.Max = colorInterface.getGreenOfBlueMax();
-                sat.Blue.Blue.Min = colorInterface.getBlueOfBlueMin();
-                sat.Blue.Blue.Max = colorInterface.getBlueOfBlueMax();
-                sat.White.Red.Min = sat.Red.Red.Min;
-                sat.White.Red.Max = sat.Red.Red.Max;
-                sat.White.Green.Min = sat.Green.Green.Min;
-                sat.White.Green.Max = sat.Green.Green.Max;
-                sat.White.Blue.Min = sat.Blue.Blue.Min;
-                sat.White.Blue.Max = sat.Blue.Blue.Max;
+                m_sat.Red.Red.Min = colorInterface.getRedOfRedMin();
+                m_sat.Red.Red.Max = colorInterface.getRedOfRedMax();
+                m_sat.Red.Green.Min = colorInterface.getGreenOfRedMin();
+                m_sat.Red.Green.Max = colorInterface.getGreenOfRedMax();
+                m_sat.Red.Blue.Min = colorInterface.getBlueOfRedMin();
+                m_sat.Red.Blue.Max = colorInterface.getBlueOfRedMax();
+                m_sat.Green.Red.Min = colorInterface.getRedOfGreenMin();
+                m_sat.Green.Red.Max = colorInterface.getRedOfGreenMax();
+                m_sat.Green.Green.Min = colorInterface.getGreenOfGreenMin();
+                m_sat.Green.Green.Max = colorInterface.getGreenOfGreenMax();
+                m_sat.Green.Blue.Min = colorInterface.getBlueOfGreenMin();
+                m_sat.Green.Blue.Max = colorInterface.getBlueOfGreenMax();
+                m_sat.Blue.Red.Min = colorInterface.getRedOfBlueMin();
+                m_sat.Blue.Red.Max = colorInterface.getRedOfBlueMax();
+                m_sat.Blue.Green.Min = colorInterface.getGreenOfBlueMin();
+                m_sat.Blue.Green.Max = colorInterface.getGreenOfBlueMax();
+                m_sat.Blue.Blue.Min = colorInterface.getBlueOfBlueMin();
+                m_sat.Blue.Blue.Max = colorInterface.getBlueOfBlueMax();
+                m_sat.White.Red.Min = m_sat.Red.Red.Min;
+                m_sat.White.Red.Max = m_sat.Red.Red.Max;
+                m_sat.White.Green.Min = m_sat.Green.Green.Min;
+                m_sat.White.Green.Max = m_sat.Green.Green.Max;
+                m_sat.White.Blue.Min = m_sat.Blue.Blue.Min;
+                m_sat.White.Blue.Max = m_sat.Blue.Blue.Max;
             }
         }
 
@@ -60,21 +59,20 @@ namespace DeviceManagerSDKWrap.Data
                                     , [MarshalAs(UnmanagedType.U1)]bool forceRefresh
                                     , [MarshalAs(UnmanagedType.U1)]bool groupSerialAPICalls)
         {
-            ColorSatValues sat = m_sat;
-            if (forceRefresh || (sat.Red.Red.Initialized == false))
+            if (forceRefresh || (m_sat.Red.Red.Initialized == false))
             {
-                sat.Red.Red.setInitialValue(colorInterface.getRedOfRed());
-                sat.Red.Green.setInitialValue(colorInterface.getGreenOfRed());
-                sat.Red.Blue.setInitialValue(colorInterface.getBlueOfRed());
-                sat.Green.Red.setInitialValue(colorInterface.getRedOfGreen());
-                sat.Green.Green.setInitialValue(colorInterface.getGreenOfGreen());
-                sat.Green.Blue.setInitialValue(colorInterface.getBlueOfGreen());
-                sat.Blue.Red.setInitialValue(colorInterface.getRedOfBlue());
-                sat.Blue.Green.setInitialValue(colorInterface.getGreenOfBlue());
-                sat.Blue.Blue.setInitialValue(colorInterface.getBlueOfBlue());
-                sat.White.Red.setInitialValue(sat.Red.Red.Value);
-                sat.White.Green.setInitialValue(sat.Green.Green.Value);
-                sat.White.Blue.setInitialValue(sat.Blue.Blue.Value);
+                m_sat.Red.Red.setInitialValue(colorInterface.getRedOfRed());
+                m_sat.Red.Green.setInitialValue(colorInterface.getGreenOfRed());
+                m_sat.Red.Blue.setInitialValue(colorInterface.getBlueOfRed());
+                m_sat.Green.Red.setInitialValue(colorInterface.getRedOfGreen());
+                m_sat.Green.Green.setInitialValue(colorInterface.getGreenOfGreen());
+                m_sat.Green.Blue.setInitialValue(colorInterface.getBlueOfGreen());
+                m_sat.Blue.Red.setInitialValue(colorInterface.getRedOfBlue());
+                m_sat.Blue.Green.setInitialValue(colorInterface.getGreenOfBlue());
+                m_sat.Blue.Blue.setInitialValue(colorInterface.getBlueOfBlue());
+                m_sat.White.Red.setInitialValue(m_sat.Red.Red.Value);
+                m_sat.White.Green.setInitialValue(m_sat.Green.Green.Value);
+                m_sat.White.Blue.setInitialValue(m_sat.Blue.Blue.Value);
             }
         }
 

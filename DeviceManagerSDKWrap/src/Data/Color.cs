@@ -422,36 +422,35 @@ namespace DeviceManagerSDKWrap.Data
         /// </summary>
         public void updateWhiteSatValues()
         {
-            ColorSatValues sat = m_sat;
-            IntValue temp = sat.White.Red;
+            IntValue temp = m_sat.White.Red;
             if (temp.Updated)
             {
-                sat.Red.Red.setInitialValue(temp.Value);
+                m_sat.Red.Red.setInitialValue(temp.Value);
             }
-            temp = sat.White.Green;
+            temp = m_sat.White.Green;
             if (temp.Updated)
             {
-                sat.Green.Green.setInitialValue(temp.Value);
+                m_sat.Green.Green.setInitialValue(temp.Value);
             }
-            temp = sat.White.Blue;
+            temp = m_sat.White.Blue;
             if (temp.Updated)
             {
-                sat.Blue.Blue.setInitialValue(temp.Value);
+                m_sat.Blue.Blue.setInitialValue(temp.Value);
             }
-            temp = sat.Red.Red;
+            temp = m_sat.Red.Red;
             if (temp.Updated)
             {
-                sat.White.Red.setInitialValue(temp.Value);
+                m_sat.White.Red.setInitialValue(temp.Value);
             }
-            temp = sat.Green.Green;
+            temp = m_sat.Green.Green;
             if (temp.Updated)
             {
-                sat.White.Green.setInitialValue(temp.Value);
+                m_sat.White.Green.setInitialValue(temp.Value);
             }
-            temp = sat.Blue.Blue;
+            temp = m_sat.Blue.Blue;
             if (temp.Updated)
             {
-                sat.White.Blue.setInitialValue(temp.Value);
+                m_sat.White.Blue.setInitialValue(temp.Value);
             }
         }
 
@@ -493,12 +492,11 @@ namespace DeviceManagerSDKWrap.Data
             // read.
             if (forceRefresh || (m_colorTemp.Value == (UInt32)Int32.MaxValue))
             {
-                ColorTempValues colorTemp = m_colorTemp;
-                if (colorTemp.Min == 0)
+                if (m_colorTemp.Min == 0)
                 {
                     // The fields are passed by ref, so the interface can fill Min and Max in
                     // place.
-                    colorInterface.getColorTemperatureRange(ref colorTemp.Min, ref colorTemp.Max);
+                    colorInterface.getColorTemperatureRange(ref m_colorTemp.Min, ref m_colorTemp.Max);
                 }
                 // setInitialValue leaves Updated as it was, so a temperature read does not lower a
                 // pending edit.

@@ -116,17 +116,13 @@ namespace DeviceManagerSDKWrap.Data
                 {
                     if (forceRefresh == true || m_gammaCorrectionInitialized == false)
                     {
-                        // IntValue fields can be assigned null elsewhere, so IntValue is a class,
-                        // and gammaCor is the same object as m_gammaCorrection. The range written
-                        // through it therefore lands in the stored setting.
-                        IntValue gammaCor = m_gammaCorrection;
                         // Once getGammaCorrectionRange has replaced Int32.MaxValue in Max, later
                         // refreshes skip the range query and reuse the stored bounds. Passing Max
                         // and Min by ref means they are fields of IntValue, not properties.
-                        if (gammaCor.Max == Int32.MaxValue)
+                        if (m_gammaCorrection.Max == Int32.MaxValue)
                         {
                             //Gamma Correction not initialized -> Init max/min
-                            m_gammaInterface.getGammaCorrectionRange(ref gammaCor.Min, ref gammaCor.Max);
+                            m_gammaInterface.getGammaCorrectionRange(ref m_gammaCorrection.Min, ref m_gammaCorrection.Max);
                         }
 
                         m_gammaCorrection.setInitialValue(m_gammaInterface.getGammaCorrection());
@@ -182,28 +178,25 @@ namespace DeviceManagerSDKWrap.Data
                 // never reached for that value.
                 if ((mask & TYPE) == TYPE)
                 {
-                    IntValue type = m_type;
-                    if (type.Updated == true)
+                    if (m_type.Updated == true)
                     {
-                        m_gammaInterface.setType(type.Value);
+                        m_gammaInterface.setType(m_type.Value);
                         m_type.resetUpdated();
                     }
                 }
                 if ((mask & GAMMA) == GAMMA)
                 {
-                    IntValue gamma = m_gamma;
-                    if (gamma.Updated == true)
+                    if (m_gamma.Updated == true)
                     {
-                        m_gammaInterface.setGamma(gamma.Value);
+                        m_gammaInterface.setGamma(m_gamma.Value);
                         m_gamma.resetUpdated();
                     }
                 }
                 if ((mask & GAMMA_CORRECTION) == GAMMA_CORRECTION)
                 {
-                    IntValue gammaCorrection = m_gammaCorrection;
-                    if (gammaCorrection.Updated == true)
+                    if (m_gammaCorrection.Updated == true)
                     {
-                        m_gammaInterface.setGammaCorrection(gammaCorrection.Value);
+                        m_gammaInterface.setGammaCorrection(m_gammaCorrection.Value);
                         m_gammaCorrection.resetUpdated();
                     }
                 }

@@ -363,11 +363,10 @@ namespace DeviceManagerSDKWrap.Data
                 }
                 if ((mask & AUTOLEVELS) == AUTOLEVELS)
                 {
-                    BoolValue autoLevels = m_autoLevels;
-                    if (autoLevels.Updated == true)
+                    if (m_autoLevels.Updated == true)
                     {
                         // The BoolValue is sent as 1u for true and 0u for false.
-                        uint autoLevelsValue = (autoLevels.Value == true) ? 1u : 0u;
+                        uint autoLevelsValue = (m_autoLevels.Value == true) ? 1u : 0u;
                         m_imageInterface.setAutoLevels(autoLevelsValue);
                         m_autoLevels.resetUpdated();
                     }
@@ -444,48 +443,41 @@ namespace DeviceManagerSDKWrap.Data
         /// </summary>
         private void updateBlackAndDriveLevels()
         {
-            ImageInterfaceWrap image = m_imageInterface;
-            if (image != null && m_colorInterface != null)
+            if (m_imageInterface != null && m_colorInterface != null)
             {
-                IntValue redBlackLevel = m_redBlackLevel;
-                if (redBlackLevel.Updated == true)
+                if (m_redBlackLevel.Updated == true)
                 {
-                    image.setRedBlackLevel(redBlackLevel.Value);
+                    m_imageInterface.setRedBlackLevel(m_redBlackLevel.Value);
                     m_colorInterface.setColorEnable(1u);
                     m_redBlackLevel.resetUpdated();
                 }
-                IntValue greenBlackLevel = m_greenBlackLevel;
-                if (greenBlackLevel.Updated == true)
+                if (m_greenBlackLevel.Updated == true)
                 {
-                    m_imageInterface.setGreenBlackLevel(greenBlackLevel.Value);
+                    m_imageInterface.setGreenBlackLevel(m_greenBlackLevel.Value);
                     m_colorInterface.setColorEnable(2u);
                     m_greenBlackLevel.resetUpdated();
                 }
-                IntValue blueBlackLevel = m_blueBlackLevel;
-                if (blueBlackLevel.Updated == true)
+                if (m_blueBlackLevel.Updated == true)
                 {
-                    m_imageInterface.setBlueBlackLevel(blueBlackLevel.Value);
+                    m_imageInterface.setBlueBlackLevel(m_blueBlackLevel.Value);
                     m_colorInterface.setColorEnable(3u);
                     m_blueBlackLevel.resetUpdated();
                 }
-                IntValue redDriveLevel = m_redDriveLevel;
-                if (redDriveLevel.Updated == true)
+                if (m_redDriveLevel.Updated == true)
                 {
-                    m_imageInterface.setRedInputDrive(redDriveLevel.Value);
+                    m_imageInterface.setRedInputDrive(m_redDriveLevel.Value);
                     m_colorInterface.setColorEnable(1u);
                     m_redDriveLevel.resetUpdated();
                 }
-                IntValue greenDriveLevel = m_greenDriveLevel;
-                if (greenDriveLevel.Updated == true)
+                if (m_greenDriveLevel.Updated == true)
                 {
-                    m_imageInterface.setGreenInputDrive(greenDriveLevel.Value);
+                    m_imageInterface.setGreenInputDrive(m_greenDriveLevel.Value);
                     m_colorInterface.setColorEnable(2u);
                     m_greenDriveLevel.resetUpdated();
                 }
-                IntValue blueDriveLevel = m_blueDriveLevel;
-                if (blueDriveLevel.Updated == true)
+                if (m_blueDriveLevel.Updated == true)
                 {
-                    m_imageInterface.setBlueInputDrive(blueDriveLevel.Value);
+                    m_imageInterface.setBlueInputDrive(m_blueDriveLevel.Value);
                     m_colorInterface.setColorEnable(3u);
                     m_blueDriveLevel.resetUpdated();
                 }
@@ -498,19 +490,16 @@ namespace DeviceManagerSDKWrap.Data
         /// </summary>
         private void updateContrastSettings()
         {
-            ImageInterfaceWrap image = m_imageInterface;
-            if (image != null)
+            if (m_imageInterface != null)
             {
-                IntValue contrast = m_contrast;
-                if (contrast.Updated == true)
+                if (m_contrast.Updated == true)
                 {
-                    image.setContrast((uint)contrast.Value);
+                    m_imageInterface.setContrast((uint)m_contrast.Value);
                     m_contrast.resetUpdated();
                 }
-                IntValue brightness = m_brightness;
-                if (brightness.Updated == true)
+                if (m_brightness.Updated == true)
                 {
-                    m_imageInterface.setBrightness((uint)brightness.Value);
+                    m_imageInterface.setBrightness((uint)m_brightness.Value);
                     m_brightness.resetUpdated();
                 }
             }
@@ -522,13 +511,11 @@ namespace DeviceManagerSDKWrap.Data
         /// </summary>
         private void updateGammaSettings()
         {
-            ImageInterfaceWrap image = m_imageInterface;
-            if (image != null)
+            if (m_imageInterface != null)
             {
-                IntValue gamma = m_gamma;
-                if (gamma.Updated == true)
+                if (m_gamma.Updated == true)
                 {
-                    image.setGamma(gamma.Value);
+                    m_imageInterface.setGamma(m_gamma.Value);
                     m_gamma.resetUpdated();
                 }
             }

@@ -334,43 +334,37 @@ namespace DeviceManagerSDKWrap.Data
                 // dynamic iris mode.
                 if ((mask & NON_ENABLED_SETTINGS) == NON_ENABLED_SETTINGS)
                 {
-                    IntValue lampMode = m_lampMode;
-                    if (lampMode.Updated == true)
+                    if (m_lampMode.Updated == true)
                     {
                         // IntValue holds an int, and these setters take uint.
                         // setApertureControlType is the only one here that receives the value
                         // without a cast.
-                        m_lampInterface.setLampMode((uint)lampMode.Value);
+                        m_lampInterface.setLampMode((uint)m_lampMode.Value);
                         m_lampMode.resetUpdated();
                     }
-                    IntValue lampPower = m_lampPower;
-                    if (lampPower.Updated == true)
+                    if (m_lampPower.Updated == true)
                     {
-                        m_lampInterface.setLampPower((uint)lampPower.Value);
+                        m_lampInterface.setLampPower((uint)m_lampPower.Value);
                         m_lampPower.resetUpdated();
                     }
-                    IntValue intensity = m_intensity;
-                    if (intensity.Updated == true)
+                    if (m_intensity.Updated == true)
                     {
-                        m_lampInterface.setIntensity((uint)intensity.Value);
+                        m_lampInterface.setIntensity((uint)m_intensity.Value);
                         m_intensity.resetUpdated();
                     }
-                    IntValue aperture = m_aperture;
-                    if (aperture.Updated == true)
+                    if (m_aperture.Updated == true)
                     {
-                        m_lampInterface.setAperture((uint)aperture.Value);
+                        m_lampInterface.setAperture((uint)m_aperture.Value);
                         m_aperture.resetUpdated();
                     }
-                    IntValue apertureControlType = m_apertureControlType;
-                    if (apertureControlType.Updated == true)
+                    if (m_apertureControlType.Updated == true)
                     {
-                        m_lampInterface.setApertureControlType(apertureControlType.Value);
+                        m_lampInterface.setApertureControlType(m_apertureControlType.Value);
                         m_apertureControlType.resetUpdated();
                     }
-                    IntValue dynamicIris = m_dynamicIrisMode;
-                    if (dynamicIris.Updated == true)
+                    if (m_dynamicIrisMode.Updated == true)
                     {
-                        m_lampInterface.setDynamicIrisMode((uint)dynamicIris.Value);
+                        m_lampInterface.setDynamicIrisMode((uint)m_dynamicIrisMode.Value);
                         m_dynamicIrisMode.resetUpdated();
                     }
                 }
@@ -380,21 +374,18 @@ namespace DeviceManagerSDKWrap.Data
                 // before this check runs.
                 if ((mask & LAMPMODE) == LAMPMODE)
                 {
-                    IntValue lampMode = m_lampMode;
-                    if (lampMode.Updated == true)
+                    if (m_lampMode.Updated == true)
                     {
-                        m_lampInterface.setLampMode((uint)lampMode.Value);
+                        m_lampInterface.setLampMode((uint)m_lampMode.Value);
                         m_lampMode.resetUpdated();
                     }
                 }
                 // Same single-setting path for dynamic iris mode, for example with mask 0x100.
                 if ((mask & DYNAMIC_IRIS_MODE) == DYNAMIC_IRIS_MODE)
                 {
-                    IntValue dynamicIrisMode = m_dynamicIrisMode;
-
-                    if (dynamicIrisMode.Updated == true)
+                    if (m_dynamicIrisMode.Updated == true)
                     {
-                        m_lampInterface.setDynamicIrisMode((uint)dynamicIrisMode.Value);
+                        m_lampInterface.setDynamicIrisMode((uint)m_dynamicIrisMode.Value);
                         m_dynamicIrisMode.resetUpdated();
                     }
                 }

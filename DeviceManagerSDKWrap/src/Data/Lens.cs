@@ -252,37 +252,33 @@ namespace DeviceManagerSDKWrap.Data
                 // unchecked context an offset of -5 is sent as 4294967291.
                 if((mask & ZOOM) != 0)
                 {
-                    IntValue zoom = m_zoom;
-                    if (zoom.Updated == true)
+                    if (m_zoom.Updated == true)
                     {
-                        m_lensInterface.setZoom((int)zoom.Value);
+                        m_lensInterface.setZoom(m_zoom.Value);
                         m_zoom.resetUpdated();
                     }
                 }
                 if ((mask & FOCUS) != 0)
                 {
-                    IntValue focus = m_focus;
-                    if (focus.Updated == true)
+                    if (m_focus.Updated == true)
                     {
-                        m_lensInterface.setFocus((int)focus.Value);
+                        m_lensInterface.setFocus(m_focus.Value);
                         m_focus.resetUpdated();
                     }
                 }
                 if ((mask & HORIZONTALOFFSET) != 0)
                 {
-                    IntValue horizontalOffset = m_horizontalOffset;
-                    if (horizontalOffset.Updated == true)
+                    if (m_horizontalOffset.Updated == true)
                     {
-                        m_lensInterface.setHorizontalOffset((uint)horizontalOffset.Value);
+                        m_lensInterface.setHorizontalOffset((uint)m_horizontalOffset.Value);
                         m_horizontalOffset.resetUpdated();
                     }
                 }
                 if ((mask & VERTICALOFFSET) != 0)
                 {
-                    IntValue verticalOffset = m_verticalOffset;
-                    if (verticalOffset.Updated == true)
+                    if (m_verticalOffset.Updated == true)
                     {
-                        m_lensInterface.setVerticalOffset((uint)verticalOffset.Value);
+                        m_lensInterface.setVerticalOffset((uint)m_verticalOffset.Value);
                         m_verticalOffset.resetUpdated();
                     }
                 }
