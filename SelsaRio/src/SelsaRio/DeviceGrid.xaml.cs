@@ -572,7 +572,7 @@ namespace SelsaRio
                         {
                             // DoDragDrop blocks until the drag ends, so DataGrid_Drop has already
                             // run by the time the flag below is set.
-                            DragDrop.DoDragDrop((DependencyObject)this.m_dataGridRow,
+                            DragDrop.DoDragDrop(this.m_dataGridRow,
                                                 (object)this.m_dropListItem ?? this.m_dataGridRow.Item, System.Windows.DragDropEffects.Move);
                             this.m_bIsDragStarted = true;
                         }

@@ -141,7 +141,7 @@ namespace SelsaRio
                 case DeviceSearchModes.SearchModePJLink:
                     // PJLink passes SerialPort first, -1 in the baud position and the chosen
                     // DeviceType.
-                    m_deviceList = manager.detectDevices( m_serialPort, (uint)m_ethernetPort, -1, m_deviceType, m_password );
+                    m_deviceList = manager.detectDevices( m_serialPort, m_ethernetPort, -1, m_deviceType, m_password );
                     m_hWorkerFinishedEvent.Set();
                     m_deviceLocatorFinishedCallback();
                     break;

@@ -236,7 +236,7 @@ namespace SelsaRio
             // Writes the raw power value 1, then passes Control.POWER to updateProjector on the
             // control data. The result is true whatever waitForTransition is.
             ControlData.Power.Value = 1;
-            ((DeviceControlInterface)ControlData).updateProjector(Control.POWER);
+            ControlData.updateProjector(Control.POWER);
             return true;
         }
 
@@ -244,7 +244,7 @@ namespace SelsaRio
         {
             // Same as powerOn, but with the raw value 0.
             ControlData.Power.Value = 0;
-            ((DeviceControlInterface)ControlData).updateProjector(Control.POWER);
+            ControlData.updateProjector(Control.POWER);
             return true;
         }
 

@@ -482,7 +482,7 @@ namespace SelsaRio.Forms
             int signal = -1;
             foreach (DeviceListItem device in m_deviceList)
             {
-                Control controlData = (Control)device.ControlData;
+                Control controlData = device.ControlData;
                 if (controlData != null)
                 {
                     // The second argument is false here, whereas the signal checks pass through
@@ -520,7 +520,7 @@ namespace SelsaRio.Forms
             int signal = -1;
             foreach (DeviceListItem device in m_deviceList)
             {
-                PIP pipData = (PIP)device.PIPData;
+                PIP pipData = device.PIPData;
                 if (pipData != null)
                 {
                     pipData.refresh(PIP.INPUT_SIGNAL, false);
@@ -571,7 +571,7 @@ namespace SelsaRio.Forms
             m_allPIPSigsActive = true;
             foreach (DeviceListItem device in m_deviceList)
             {
-                PIP pipData = (PIP)device.PIPData;
+                PIP pipData = device.PIPData;
                 if (pipData != null)
                 {
                     pipData.refresh(PIP.PICTUREINPICTURE, forceRefresh);
@@ -613,7 +613,7 @@ namespace SelsaRio.Forms
 
             foreach (DeviceListItem device in m_deviceList)
             {
-                Control controlData = (Control)device.ControlData;
+                Control controlData = device.ControlData;
                 if (controlData != null)
                 {
                     controlData.refresh(Control.SIGNALSTATUS, forceRefresh);
@@ -659,7 +659,7 @@ namespace SelsaRio.Forms
             {
                 if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                 {
-                    testPattern testPatternData = (testPattern)device.TestPatternData;
+                    testPattern testPatternData = device.TestPatternData;
                     if (testPatternData != null)
                     {
                         testPatternData.refresh(testPattern.SETTINGS, false);
@@ -701,7 +701,7 @@ namespace SelsaRio.Forms
             {
                 if (device.PowerStatus == DeviceManagerSDKWrap.ControlInterfaceWrap.PowerStatusEnum.ePoweredOn)
                 {
-                    testPattern testPatternData = (testPattern)device.TestPatternData;
+                    testPattern testPatternData = device.TestPatternData;
                     if (testPatternData != null)
                     {
                         testPatternData.refresh(testPattern.SETTINGS, false);

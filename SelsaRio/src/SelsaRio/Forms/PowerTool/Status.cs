@@ -53,7 +53,7 @@ namespace SelsaRio.Forms.PowerTool
                     // The filter stays 0 for a family not listed below, so such a device is
                     // refreshed with an empty filter, and its ALLTEMPERATURES test further down
                     // fails.
-                    ulong filterSetting = (ulong)0;
+                    ulong filterSetting = 0;
                     if (m_deviceList[0].isMobius())
                     {
                         filterSetting = DeviceManagerSDKWrap.Data.Status.MOBIUS_FILTER;
