@@ -235,7 +235,7 @@ namespace SelsaRio
         {
             // Writes the raw power value 1, then passes Control.POWER to updateProjector on the
             // control data. The result is true whatever waitForTransition is.
-            ControlData.Power.Value = 1;
+            ControlData.Power.Value = DeviceManagerSDKWrap.Constants.POWER_ON;
             ControlData.updateProjector(Control.POWER);
             return true;
         }
@@ -243,7 +243,7 @@ namespace SelsaRio
         public override bool powerOff(bool waitForTransition)
         {
             // Same as powerOn, but with the raw value 0.
-            ControlData.Power.Value = 0;
+            ControlData.Power.Value = DeviceManagerSDKWrap.Constants.POWER_OFF;
             ControlData.updateProjector(Control.POWER);
             return true;
         }

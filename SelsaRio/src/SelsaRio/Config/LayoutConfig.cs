@@ -18,9 +18,9 @@ namespace SelsaRio.Config
         /// warning 45 and critical 50. Nothing here keeps the warning value below the critical one.
         /// </summary>
         int m_autoRefreshTimer = 10;
-        int m_lampHoursWarningPct = 90;
-        int m_imageProcTempWarning = 45;
-        int m_imageProcTempCritical = 50;
+        int m_lampHoursWarningPct = DeviceManagerSDKWrap.Constants.LAMP_HOURS_WARNING_LIMIT;
+        int m_imageProcTempWarning = DeviceManagerSDKWrap.Constants.TEMPERATURE_WARNING_LIMIT;
+        int m_imageProcTempCritical = DeviceManagerSDKWrap.Constants.TEMPERATURE_CRITICAL_LIMIT;
 
         /// <summary>
         /// Only callers set and clear this flag; no member of this class changes it on its own.

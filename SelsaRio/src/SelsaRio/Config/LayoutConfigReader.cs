@@ -147,7 +147,7 @@ namespace SelsaRio.Config
         private void ReadCptMonitors(LayoutConfig config, XPathNavigator navigator)
         {
             // Each threshold falls back to 90 when its element is missing or is not an integer.
-            config.LampHoursWarningPct = getXMLValue(navigator, "configuration//monitors//lampHours//warningAtPct", 90);
+            config.LampHoursWarningPct = getXMLValue(navigator, "configuration//monitors//lampHours//warningAtPct", DeviceManagerSDKWrap.Constants.LAMP_HOURS_WARNING_LIMIT);
             config.ImageProcTempWarning = getXMLValue(navigator, "configuration//monitors//imageProcTemperature//warningTemperature", 90);
             config.ImageProcTempCritical = getXMLValue(navigator, "configuration//monitors//imageProcTemperature//criticalTemperature", 90);
         }

@@ -99,7 +99,7 @@ namespace SelsaRio.Forms.ColorMatcher
                         // On Yes, the manager-wide setPower call runs first, then each device
                         // reporting PowerStatus_Off is powered on and, if a monitor manager is
                         // attached, registered with it so its state is tracked.
-                        DeviceManagerWrap.getInstance().setPower(1);
+                        DeviceManagerWrap.getInstance().setPower(DeviceManagerSDKWrap.Constants.POWER_ON);
                         foreach (DeviceListItem device in m_deviceList)
                         {
                             if (device.PowerStatus == ControlInterfaceWrap.PowerStatusEnum.ePoweredOff)

@@ -383,7 +383,7 @@ namespace SelsaRio.Forms.Ribbon
 					{
 						if (doit)
 						{
-							device.ControlData.Power.Value = 1;
+							device.ControlData.Power.Value = DeviceManagerSDKWrap.Constants.POWER_ON;
 							device.ControlData.updateProjector(DeviceManagerSDKWrap.Data.Control.POWER);
 							// Asks the device to power on, waits for the On state with a limit of
 							// 60, and then reads the power state again. A device that is still not

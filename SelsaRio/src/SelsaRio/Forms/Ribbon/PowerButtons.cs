@@ -96,7 +96,7 @@ namespace SelsaRio.Forms.Ribbon
 
             if (confirmChange == DialogResult.Yes)
             {
-                DeviceManagerSDKWrap.DeviceManagerWrap.getInstance().setPower(1);
+                DeviceManagerSDKWrap.DeviceManagerWrap.getInstance().setPower(DeviceManagerSDKWrap.Constants.POWER_ON);
 
                 // After the command goes out through the wrapper, only devices still reported as
                 // off are told to power on. Each is re-added to the monitor manager, a step
@@ -137,7 +137,7 @@ namespace SelsaRio.Forms.Ribbon
 
             if (confirmChange == DialogResult.Yes)
             {
-                DeviceManagerSDKWrap.DeviceManagerWrap.getInstance().setPower(0);
+                DeviceManagerSDKWrap.DeviceManagerWrap.getInstance().setPower(DeviceManagerSDKWrap.Constants.POWER_OFF);
 
                 // Mirrors the On handler: only devices reported as on are powered off and
                 // re-added, so warming-up devices are not touched in this loop.

@@ -314,7 +314,7 @@ namespace SelsaRio.Forms.Ribbon
                             // Power is set to 1 and sent to the projector. The code then waits for
                             // the ON status with a limit of 60 and reads the status again, so
                             // powerhold holds the result of the attempt.
-                            key.ControlData.Power.Value = 1;
+                            key.ControlData.Power.Value = DeviceManagerSDKWrap.Constants.POWER_ON;
                             key.ControlData.updateProjector(DeviceManagerSDKWrap.Data.Control.POWER);
                             key.ControlData.waitForPowerStatus(ControlInterfaceWrap.PowerStatusEnum.ePoweredOn, 60);
                             powerhold = DeviceListItem.ConvertPowerStatus(key.ControlData.Power.Value);
