@@ -180,12 +180,12 @@ namespace SelsaRio.Forms.PowerTool
                 // Set when any selected device answers isKomodo or isMobius. For example, three
                 // powered-on devices with one match still enable the lens group for the whole
                 // selection.
-                bool isKomodo = false;
+                bool isKomodoOrMobius = false;
                 foreach (DeviceListItem item in m_deviceList)
                 {
                     if (item.isKomodo() || item.isMobius())
                     {
-                        isKomodo = true;
+                        isKomodoOrMobius = true;
                         break;
                     }
                 }
@@ -193,7 +193,7 @@ namespace SelsaRio.Forms.PowerTool
                 if (isAllDevicesPoweredOn())
                 {
                     this.enableInfoPanel(true);
-                    enableControl(this.kryptonHeaderGroupPowerControlLens, true, isKomodo);
+                    enableControl(this.kryptonHeaderGroupPowerControlLens, true, isKomodoOrMobius);
                     enableControl(this.sourcePanel, true, true);
                 }
                 else if (this.isAllDevicesPoweredOff())
