@@ -102,13 +102,15 @@ namespace SelsaRio.Forms.Ribbon
                                         client.DownloadFile(path, tempPath);
                                     }
                                     File.Copy(tempPath, absolutePath, true);
-                                    File.Delete(tempPath);
                                     return true;
                                 }
                                 catch
                                 {
-                                    File.Delete(tempPath);
                                     return false;
+                                }
+                                finally
+                                {
+                                    File.Delete(tempPath);
                                 }
                             }
                         }
