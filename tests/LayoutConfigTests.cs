@@ -72,6 +72,10 @@ namespace PowerTool.Tests
                 + "</Group></Group><Group name=\"Right\">" + device("C") + "</Group>" + device("D") + "</DeviceList></configuration>");
 
             Assert.Equal("Left(A,Inner(B)),Right(C),D", tree(new LayoutConfigReader().Read(path).RootNode));
+
+            string after = write("after.cpt", "<configuration><DeviceList>" + device("A") + "<Group name=\"Empty\"><!-- none --></Group></DeviceList>"
+                + "<dimensions><row>2</row></dimensions></configuration>");
+            Assert.Equal("A,Empty()", tree(new LayoutConfigReader().Read(after).RootNode));
         }
 
         [Fact]

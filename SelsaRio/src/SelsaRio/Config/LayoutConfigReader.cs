@@ -223,26 +223,31 @@ namespace SelsaRio.Config
                         // searches, so DeviceList does not count as device.
                         int nGroupIndex = navigator.InnerXml.IndexOf("Group", 0);
                         int nDeviceIndex = navigator.InnerXml.IndexOf("device", 0);
+                        bool movedToChild;
 
                         if (nGroupIndex != -1)
                         {
                             if (nGroupIndex < nDeviceIndex || nDeviceIndex == -1)
                             {
-                                navigator.MoveToChild("Group", "");
+                                movedToChild = navigator.MoveToChild("Group", "");
                             }
                             else
                             {
-                                navigator.MoveToChild("device", "");
+                                movedToChild = navigator.MoveToChild("device", "");
                             }
                         }
                         else
                         {
-                            navigator.MoveToChild("device", "");
+                            movedToChild = navigator.MoveToChild("device", "");
                         }
                         // A group's children are read into its own newNode. For the DeviceList
                         // element itself newNode is still node, so its children go straight under
-                        // the root.
-                        ReadCptDeviceList(newNode, navigator);
+                        // the root. An element with no Group or device child, such as dimensions or
+                        // a group holding only a comment, is not descended into.
+                        if (movedToChild)
+                        {
+                            ReadCptDeviceList(newNode, navigator);
+                        }
                     }
                 }
                 while (navigator.MoveToNext(XPathNodeType.Element));
