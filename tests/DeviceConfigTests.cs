@@ -51,6 +51,10 @@ namespace PowerTool.Tests
 
             Assert.Equal(describe(old), describe(load(old.Xml, DeviceConfig.XmlLoadResults.OK)));
             assertRoundTrip(old, "KOMODO Left KOMODO***00:11 1 127.0.0.2:3002 ");
+
+            DeviceConfig marked = load("<device><deviceProtocol>KOMODO</deviceProtocol><name>Left &amp; \"Right\"</name><mac>00:11</mac>"
+                + "<communication><ip>127.0.0.2</ip><port>3002</port></communication><id>1</id></device>", DeviceConfig.XmlLoadResults.PREVIOUSVERSION);
+            Assert.Equal(describe(marked), describe(load(marked.Xml, DeviceConfig.XmlLoadResults.OK)));
         }
     }
 }

@@ -8,6 +8,7 @@
  * subclasses, told apart by their Type.
  */
 using System;
+using System.Security;
 using System.Xml;
 using System.Xml.XPath;
 
@@ -317,15 +318,16 @@ namespace SelsaRio.Config
                     retVal = XmlLoadResults.PREVIOUSVERSION;
 
                     // Rebuilds the record in the 1.0 layout by string concatenation, inserting the
-                    // values as read, so m_xml takes the same shape a 1.0 record has.
-                    string xml = "<device type=\"" + type + "\"" +
-                                     " name=\"" + name + "\"" +
-                                     " UID=\"" + deviceConfig.m_UID + "\"" +
+                    // values as read with their markup characters escaped, so m_xml takes the same
+                    // shape a 1.0 record has.
+                    string xml = "<device type=\"" + SecurityElement.Escape(type) + "\"" +
+                                     " name=\"" + SecurityElement.Escape(name) + "\"" +
+                                     " UID=\"" + SecurityElement.Escape(deviceConfig.m_UID) + "\"" +
                                      " version=\"" + "1.0\">" +
-                                     "<id>" + deviceConfig.m_id + "</id>" +
+                                     "<id>" + SecurityElement.Escape(deviceConfig.m_id) + "</id>" +
                                      "<connection type=\"ETHERNET\">" +
-                                        "<address>" + ip + "</address>" +
-                                        "<port>" + port + "</port>" +
+                                        "<address>" + SecurityElement.Escape(ip) + "</address>" +
+                                        "<port>" + SecurityElement.Escape(port) + "</port>" +
                                      "</connection></device>";
 
                     deviceConfig.m_xml = xml;
