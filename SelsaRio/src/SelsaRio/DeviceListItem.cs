@@ -227,7 +227,7 @@ namespace SelsaRio
         /// <summary>
         /// Shares the device, projector and GUID with the source, so the copy is Equal to it and
         /// hashes the same. Feature data objects are not copied and are rebuilt lazily on first
-        /// access.
+        /// access, and the copy starts with no listeners.
         /// </summary>
         public DeviceListItem(DeviceListItem copy)
                 : base((copy.Device == null) ? "Device" : copy.Device.Name)
@@ -241,6 +241,7 @@ namespace SelsaRio
 
             m_GUID = copy.m_GUID;
             m_powerLock = new object();
+            m_deviceStatusUpdateListeners = new ArrayList();
         }
 
         private delegate void DummyDelegate();
@@ -1259,8 +1260,8 @@ namespace SelsaRio
                 }
             }
 
-            // The projector wrapper is created once per device. It is not rebuilt when m_device
-            // changes later.
+            // The projector wrapper is created once per device. ReleaseDevice drops it, so a
+            // device added again gets a wrapper of its own.
             if (m_projector == null)
             {
                 if (m_device != null)
@@ -1377,8 +1378,7 @@ namespace SelsaRio
         }      
 
         /// <summary>
-        /// Recreates the list if it was never created, as for copies, so listeners can be added
-        /// afterwards.
+        /// Recreates the list if it was never created, so listeners can be added afterwards.
         /// </summary>
         public void clearStatusUpdateListeners()
         {
@@ -1563,9 +1563,9 @@ namespace SelsaRio
         }
 
         /// <summary>
-        /// Applies only to KOMODO devices and is computed once. The leading digits and dots after a
-        /// "v" prefix are parsed, so "v1.7" gives 1.7 and returns true, and "v2.0b" gives 2.0 and
-        /// returns false.
+        /// Applies only to KOMODO devices and is computed once. The leading digits and first dot
+        /// after a "v" prefix are parsed, so "v1.7" and "v1.7.2" give 1.7 and return true, and
+        /// "v2.0b" gives 2.0 and returns false.
         /// </summary>
         public bool requiresXYSatRecalc()
         {
@@ -1587,7 +1587,7 @@ namespace SelsaRio
                 String ver = "";
                 for (int i = 1; i < appVersion.Length; i++)
                 {
-                    if (!Char.IsDigit(appVersion[i]) && (appVersion[i] != '.'))
+                    if (!Char.IsDigit(appVersion[i]) && ((appVersion[i] != '.') || ver.Contains(".")))
                     {
                         break;
                     }
@@ -1637,8 +1637,8 @@ namespace SelsaRio
         }
 
         /// <summary>
-        /// Hands the device back to the manager. The projector wrapper and cached data objects are
-        /// kept, and a template-backed node reconnects on the next access to Device.
+        /// Hands the device back to the manager and drops the projector wrapper and cached data
+        /// objects built on it; a template-backed node reconnects on the next access to Device.
         /// </summary>
         public void ReleaseDevice()
         {
@@ -1646,6 +1646,16 @@ namespace SelsaRio
             {
                 DeviceManagerWrap.getInstance().releaseDevice(m_device);
                 m_device = null;
+                m_projector = null;
+                m_colorData = null;
+                m_controlData = null;
+                m_lensData = null;
+                m_imageData = null;
+                m_gammaData = null;
+                m_lampData = null;
+                m_pipData = null;
+                m_statusData = null;
+                m_testPatternData = null;
             }
         }
     }
