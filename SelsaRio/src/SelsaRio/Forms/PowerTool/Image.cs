@@ -77,9 +77,9 @@ namespace SelsaRio.Forms.PowerTool {
 
 		#region MULTIPLE DEVICE VARIABLES
 			/// <summary>
-			/// The contrast callback reads these only when Updated is set; brightness and contrast
-			/// are on a 0 to 1000 scale and are mapped back to the device range by denormalize,
-			/// while gamma is written as it is.
+			/// The first device's own values, which showMultiDevicesSelected binds to the shared
+			/// sliders. The contrast callback reads these only when Updated is set and writes each
+			/// value as it is to every selected device.
 			/// </summary>
 			private DeviceManagerSDKWrap.Data.IntValue m_multiDeviceBrightness;
 			private DeviceManagerSDKWrap.Data.IntValue m_multiDeviceContrast;
@@ -660,7 +660,8 @@ namespace SelsaRio.Forms.PowerTool {
 						// The conversion factor is set before Values and updateDisplay, so the
 						// first display is already scaled.
 						brightnessLevelControl.ConversionFactor = DeviceManagerSDKWrap.Constants.BRIGHTNESS_CONVERSION_FACTOR;
-						brightnessLevelControl.Values = m_deviceList[0].ImageData.Brightness;
+						m_multiDeviceBrightness = m_deviceList[0].ImageData.Brightness;
+						brightnessLevelControl.Values = m_multiDeviceBrightness;
 						brightnessLevelControl.updateDisplay(forceRefresh);
 					}
 
@@ -670,7 +671,8 @@ namespace SelsaRio.Forms.PowerTool {
 					}
 					else if (m_contrastSliderEnabled) {
 						contrastLevelControl.ConversionFactor = DeviceManagerSDKWrap.Constants.CONTRAST_CONVERSION_FACTOR;
-						contrastLevelControl.Values = m_deviceList[0].ImageData.Contrast;
+						m_multiDeviceContrast = m_deviceList[0].ImageData.Contrast;
+						contrastLevelControl.Values = m_multiDeviceContrast;
 						contrastLevelControl.updateDisplay(forceRefresh);
 					}
 
@@ -680,7 +682,8 @@ namespace SelsaRio.Forms.PowerTool {
 					}
 					else if (m_gammaSliderEnabled) {
 						gammaLevelControl.ConversionFactor = DeviceManagerSDKWrap.Constants.GAMMA_CONVERSION_FACTOR;
-						gammaLevelControl.Values = gammaValues;
+						m_multiDeviceGamma = gammaValues;
+						gammaLevelControl.Values = m_multiDeviceGamma;
 						gammaLevelControl.updateDisplay(forceRefresh);
 					}
 				}
@@ -801,12 +804,10 @@ namespace SelsaRio.Forms.PowerTool {
 				}
 				else if (m_deviceList.Count > 1) {
 					if ((m_multiDeviceBrightness != null) && (m_multiDeviceBrightness.Updated)) {
-						// Example for a device range of -100 to 100: a value of 500 on the 0 to
-						// 1000 scale becomes 500 / (1000 / 200) - 100 = 0.
-						setAllBrightness(denormalize(m_multiDeviceBrightness.Value, 1000, m_multiDeviceBrightness.Min, m_multiDeviceBrightness.Max));
+						setAllBrightness(m_multiDeviceBrightness.Value);
 					}
 					if ((m_multiDeviceContrast != null) && (m_multiDeviceContrast.Updated)) {
-						setAllContrast(denormalize(m_multiDeviceContrast.Value, 1000, m_multiDeviceContrast.Min, m_multiDeviceContrast.Max));
+						setAllContrast(m_multiDeviceContrast.Value);
 					}
 					if ((m_multiDeviceGamma != null) && (m_multiDeviceGamma.Updated)) {
 						setAllGamma(m_multiDeviceGamma.Value);
@@ -1047,7 +1048,7 @@ namespace SelsaRio.Forms.PowerTool {
 					gammaData = item.GammaData;
 					if (gammaData != null) {
 						gammaData.GammaCorrection.Value = value;
-						gammaData.updateProjector(DeviceManagerSDKWrap.Data.Gamma.GAMMA);
+						gammaData.updateProjector(DeviceManagerSDKWrap.Data.Gamma.GAMMA_CORRECTION);
 					}
 				}
 			}
