@@ -841,9 +841,9 @@ namespace SelsaRio.Forms.PowerTool
 
             foreach (DeviceListItem item in devicesWithLamps)
             {
-                // Only isMobius devices receive the shared aperture value; other lamps in the
-                // selection are left unchanged.
-                if(item.isMobius())
+                // Only isMobius and isKomodo devices receive the shared aperture value; other
+                // lamps in the selection are left unchanged.
+                if(item.isMobius() || item.isKomodo())
                 {
                     DeviceManagerSDKWrap.Data.Lamp lampData = item.LampData;
 
