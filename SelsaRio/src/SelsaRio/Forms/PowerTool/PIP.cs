@@ -181,11 +181,10 @@ namespace SelsaRio.Forms.PowerTool
                     }
                     // Forced refresh of ranges, settings and gamma for each device; the third
                     // argument is false only on serial connections. A failed refresh marks that
-                    // device with setCommunicationError.
-                    commError = !deviceListItem.PIPData.refresh(DeviceManagerSDKWrap.Data.PIP.SETTING_RANGES | DeviceManagerSDKWrap.Data.PIP.SETTINGS | DeviceManagerSDKWrap.Data.PIP.GAMMA_CORRECTION, forceRefresh, !deviceListItem.isSerialConnection());
-
-                    if (commError)
+                    // device with setCommunicationError, and the error stays for the whole list.
+                    if (!deviceListItem.PIPData.refresh(DeviceManagerSDKWrap.Data.PIP.SETTING_RANGES | DeviceManagerSDKWrap.Data.PIP.SETTINGS | DeviceManagerSDKWrap.Data.PIP.GAMMA_CORRECTION, forceRefresh, !deviceListItem.isSerialConnection()))
                     {
+                        commError = true;
                         deviceListItem.setCommunicationError();
                     }
                 }
@@ -2048,7 +2047,8 @@ namespace SelsaRio.Forms.PowerTool
             {
                 DeviceManagerSDKWrap.Data.PIP pipData = deviceListItem.PIPData;
                 DeviceManagerSDKWrap.Data.Control controlData = deviceListItem.ControlData;
-                int value = m_inputSignalComboSelectedIndex;
+                // The input number is the first two digits of the chosen entry, as applied below.
+                int value = Int32.Parse(inputSignalComboBox.Items[m_inputSignalComboSelectedIndex].ToString().Substring(0, 2));
                 if (controlData != null && pipData != null)
                 {
                     controlData.refresh(DeviceManagerSDKWrap.Data.Control.INPUTSIGNAL, true, !deviceListItem.isSerialConnection());
